@@ -1,0 +1,8 @@
+using System.Web;
+
+public partial class stringconstants
+{
+	public stringconstants()
+	{
+	}
+}

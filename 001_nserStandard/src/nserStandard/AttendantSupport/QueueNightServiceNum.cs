@@ -1,0 +1,11 @@
+public class QueueNightServiceNum
+{
+    public string QueueUniqueRef;
+    public string NightServiceNum;
+
+    public QueueNightServiceNum()
+    {
+        
+    }
+
+}

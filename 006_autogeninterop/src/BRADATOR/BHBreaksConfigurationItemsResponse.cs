@@ -1,0 +1,87 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace BRADATOR
+{
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [Guid("D2A5C728-5CD5-4443-8CAC-7D4FEA08D50D")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComImport]
+    public class BHBreaksConfigurationItemsResponseClass : IBHBreaksConfigurationItemsResponse, BHBreaksConfigurationItemsResponse, IResponse, IBaseAutoObject, ICollection, IArrayCollection, IEnumerator, IInfoObject, IAPIError
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ToStr();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Clear();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Add([In][MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In][MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddItem([In][MarshalAs(UnmanagedType.IUnknown)] object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItem([In] int Index, [MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In] int Index);
+
+        extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Next();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Previous();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes First();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Last();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddInfoItems([In] int Count);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateInfoItem([MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessNewInfo([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes VerifySourceType([In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessPasswords([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo([In] uint Destination, [In] DataSourceTypes DestinationType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In][MarshalAs(UnmanagedType.BStr)] string ErrorString);
+    }
+}

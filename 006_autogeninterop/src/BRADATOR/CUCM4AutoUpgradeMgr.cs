@@ -1,0 +1,125 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace BRADATOR
+{
+    [Guid("BF28FDC0-EB25-4FDD-9F8F-AA079910A9ED")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class CUCM4AutoUpgradeMgrClass : ICUCMAutoUpgradeMgr, CUCM4AutoUpgradeMgr, IBaseAutoObject, IAPIError, IUpgradeMgrEvent, IUpgradeMgrEventProcessor, IUpgMgrsCollEvtProcessor
+    {
+        [DispId(208)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes LoadUpgradeState();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(210)]
+        public virtual extern ReturnCodes UpgradeCheck();
+
+        [DispId(211)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes PreUpgradeActions();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(212)]
+        public virtual extern ReturnCodes PostUpgradeActions();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(213)]
+        public virtual extern ReturnCodes StartUpgrade();
+
+        [DispId(215)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes SaveUpgradeState();
+
+        [DispId(217)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes LoadUpgradeMgrs();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(218)]
+        public virtual extern ReturnCodes InitializeUpgradeMgr();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(221)]
+        public virtual extern ReturnCodes SetCompletionStates([In][Out] ref int CompletionState);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(223)]
+        public virtual extern ReturnCodes SetUpgradeStates([In] int UpgradeState);
+
+        [DispId(224)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ValidateUpgrade();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(225)]
+        public virtual extern ReturnCodes InitializeOwnedUpgradeMgr([In][MarshalAs(UnmanagedType.Interface)] UpgradeMgr UpgradeMgr);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(226)]
+        public virtual extern ReturnCodes LoadUpgradeData();
+
+        [DispId(227)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes UpgradeActions();
+
+        [DispId(228)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CheckUpgradeCriteria();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(303)]
+        public virtual extern ReturnCodes CreateExtSrcUpgMgr([MarshalAs(UnmanagedType.Interface)] out UpgradeMgr Instance);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ToStr();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RaiseSystemEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RaiseUpgradeMgrEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrEventCodes UpgradeMgrEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RaiseUpgradeMgrStateEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RaiseUpgradeMgrCompStateEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessSystemEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessUpgradeMgrEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrEventCodes UpgradeMgrEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessUpgradeMgrStateEvt([In][MarshalAs(UnmanagedType.IUnknown)] object Sender);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessUpgradeMgrCompStateEvt([In][MarshalAs(UnmanagedType.IUnknown)] object Sender);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        extern ReturnCodes IUpgMgrsCollEvtProcessor.ProcessSystemEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessUpgMgrsCollEvent([In][MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrsCollEventCodes UpgradeMgrsCollEventCode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([In][MarshalAs(UnmanagedType.IUnknown)] object Sender);
+    }
+}

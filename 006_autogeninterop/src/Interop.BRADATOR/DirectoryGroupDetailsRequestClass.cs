@@ -1,0 +1,95 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace BRADATOR
+{
+    [ComImport, Guid("19DAAAA5-C1C8-4090-8BB7-730270E3EC36"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    public class DirectoryGroupDetailsRequestClass : IDirectoryGroupDetailsRequest, DirectoryGroupDetailsRequest, IRequest, IBaseAutoObject, IAsync, ICollection, IArrayCollection, IEnumerator, IInfoObject, IAPIError
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AssignResponse();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessNextAllowed();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string ToStr();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Clear();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Add([In, MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In, MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddItem([In, MarshalAs(UnmanagedType.IUnknown)] object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItem([In] int Index, [MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In] int Index);
+
+        extern int IEnumerator.Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Next();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Previous();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes First();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Last();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddInfoItems([In] int Count);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateInfoItem([MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessNewInfo([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes VerifySourceType([In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessPasswords([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom([In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo([In] uint Destination, [In] DataSourceTypes DestinationType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In, MarshalAs(UnmanagedType.BStr)] string ErrorString);
+    }
+}

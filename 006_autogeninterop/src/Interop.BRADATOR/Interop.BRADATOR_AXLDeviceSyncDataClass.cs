@@ -1,0 +1,32 @@
+namespace BRADATOR
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ClassInterface((short) 0), Guid("6BF02080-2F46-47CF-937E-32943B3B5C7E"), ComImport, TypeLibType((short) 2)]
+    public class AXLDeviceSyncDataClass : IAXLDeviceSyncData, AXLDeviceSyncData, IBaseAutoObject, IDataItem
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern string ToStr();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom([In] uint Source, [In] DataSourceTypes SourceType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo([In] uint Destination, [In] DataSourceTypes DestinationType);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItemPropStrVal([MarshalAs(UnmanagedType.BStr), In] string PropName, [MarshalAs(UnmanagedType.BStr)] out string PropValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CompareTo([In] uint Item, [In] DataSourceTypes ItemType, [In] bool IgnoreUnique);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateNewInstance([In] DataSourceTypes DataSourceType, out uint Instance);
+    }
+}

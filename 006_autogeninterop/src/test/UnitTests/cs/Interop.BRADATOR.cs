@@ -1,0 +1,399 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace BRADATOR
+{
+    [ComImport]
+    [Guid("0D55EFCC-CB1E-41C7-9A22-05D91BE9FA48")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class ConfigurationRequestClass : IConfigurationRequest, ConfigurationRequest, IRequest, IBaseAutoObject,
+                                             IAsync, ICollection, IArrayCollection, IEnumerator, IInfoObject, IAPIError,
+                                             IMultiIndexInfoObject
+    {
+        #region ConfigurationRequest Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AssignResponse();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessNextAllowed();
+
+        #endregion
+
+        #region IBaseAutoObject Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string ToStr();
+
+        #endregion
+
+        #region IEnumerator Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Clear();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Add([In] [MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In] [MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
+
+        #endregion
+
+        #region IArrayCollection Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddItem([In] [MarshalAs(UnmanagedType.IUnknown)] object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItem([In] int Index, [MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Remove([In] int Index);
+
+        extern int IEnumerator.Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Reset();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Next();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Previous();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes First();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Last();
+
+        #endregion
+
+        #region IInfoObject Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddInfoItems([In] int Count);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateInfoItem(
+            [MarshalAs(UnmanagedType.IUnknown)] out object Item);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessNewInfo([In] uint Source,
+                                                         [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes VerifySourceType(
+            [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ProcessPasswords([In] uint Source,
+                                                           [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom([In] uint Source,
+                                                   [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo([In] uint Destination,
+                                                 [In] DataSourceTypes DestinationType);
+
+        #endregion
+
+        #region IAPIError Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AssignErrorsToAll(
+            [In] ReturnCodes LastError,
+            [In] int ErrorCode,
+            [In] [MarshalAs(UnmanagedType.BStr)] string ErrorString);
+
+        #endregion
+
+        #region IMultiIndexInfoObject Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RemoveIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [MarshalAs(UnmanagedType.Interface)] out IKeyCollection Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddItemToIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] [MarshalAs(UnmanagedType.BStr)] string InfoItemKey,
+            [In] [MarshalAs(UnmanagedType.Interface)] IDataItem InfoItem);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RemoveItemFromIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] [MarshalAs(UnmanagedType.BStr)] string InfoItemKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItemFromIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] [MarshalAs(UnmanagedType.BStr)] string InfoItemKey,
+            [MarshalAs(UnmanagedType.Interface)] out IDataItem InfoItem);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddItemToAll([In] [MarshalAs(UnmanagedType.Interface)] IDataItem InfoItem);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RemoveItemFromAll([In] [MarshalAs(UnmanagedType.Interface)] IDataItem InfoItem);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes AddInfoItemIndices();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RemoveInfoItemIndices();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ValidateIndexKey(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RemoveAllIndices();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ClearIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RefreshIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes RefreshAll();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ClearAll();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes HasIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes IndexOfItem(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] [MarshalAs(UnmanagedType.BStr)] string InfoItemKey,
+            out int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CountOfItem(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] [MarshalAs(UnmanagedType.BStr)] string InfoItemKey,
+            [In] bool CompCaseSensitive,
+            out int ItemCount);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItemByIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] int InfoItemIndex,
+            [MarshalAs(UnmanagedType.Interface)] out IDataItem InfoItem);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        public virtual extern int get_ItemsCount(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CustomSortIndex(
+            [In] [MarshalAs(UnmanagedType.BStr)] string IndexKey,
+            [In] int StartIndex,
+            [In] int EndIndex,
+            [In] [MarshalAs(UnmanagedType.BStr)] string SortProperty,
+            [In] bool CaseSensitive);
+
+        #endregion
+    }
+
+    [ComImport]
+    [Guid("200BEA2D-F2A9-4B64-A4E5-A0603DAF6347")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class DataItemClass : IDataItem, DataItem, IBaseAutoObject
+    {
+        #region DataItem Members
+
+        [DispId(201)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom(
+            [In] uint Source, [In] DataSourceTypes SourceType);
+
+        [DispId(202)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo(
+            [In] uint Destination, [In] DataSourceTypes DestinationType);
+
+        [DispId(204)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItemPropStrVal(
+            [In] [MarshalAs(UnmanagedType.BStr)] string PropName,
+            [MarshalAs(UnmanagedType.BStr)] out string PropValue);
+
+        [DispId(205)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CompareTo([In] uint Item, [In] DataSourceTypes ItemType,
+                                                    [In] bool IgnoreUnique);
+
+        [DispId(206)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateNewInstance(
+            [In] DataSourceTypes DataSourceType, out uint Instance);
+
+        #endregion
+
+        #region IBaseAutoObject Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string ToStr();
+
+        #endregion
+    }
+
+    [ComImport]
+    [Guid("5B023592-1664-4597-8CDD-CADC8C63DAD8")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class DefaultDetailsClass : IDefaultDetails, DefaultDetails, IBaseAutoObject, IDataItem
+    {
+        #region IBaseAutoObject Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes InitializeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes Validate();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes FinalizeObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes ResetObject();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string ToStr();
+
+        #endregion
+
+        #region DataItem Members
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyFrom(
+            [In] uint Source, [In] DataSourceTypes SourceType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CopyTo(
+            [In] uint Destination, [In] DataSourceTypes DestinationType);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes GetItemPropStrVal(
+            [In] [MarshalAs(UnmanagedType.BStr)] string PropName,
+            [MarshalAs(UnmanagedType.BStr)] out string PropValue);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CompareTo([In] uint Item, [In] DataSourceTypes ItemType,
+                                                    [In] bool IgnoreUnique);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern ReturnCodes CreateNewInstance(
+            [In] DataSourceTypes DataSourceType, out uint Instance);
+
+        #endregion
+    }
+
+    // Constants for enum DataSourceTypes
+    [Guid("39156178-D185-4846-8E14-DCD6C93B47E8")]
+    public enum DataSourceTypes
+    {
+        SessionInformationData = 0,
+        AgentDetailsData = 1,
+        HuntDeviceDetailsData = 2,
+        NativeDataItem = 3,
+        ExtSourceDetailsData = 4,
+        ExtSourcePropData = 5,
+        DefaultDetailsData = 6,
+        QueueDetailsData = 7,
+        FilterItemDetailsData = 8,
+        EnvironmentPropertyData = 9,
+        QueueOverflowDetailsData = 10,
+        BHBreakData = 11,
+        BHBreakItemData = 12,
+        ArcServerRegSettingsData = 13,
+        ServerPropertyData = 14,
+        AXLConnData = 15,
+        AXLTemplateDeviceData = 16,
+        ExtSourceMappingData = 17,
+        DirectoryGroupDetailsData = 18,
+        ExtSourceRuleHeaderData = 19,
+        ExtSourceRuleGroupData = 20,
+        ReasonCodeDetailsData = 21,
+        ArcServerStatisticsData = 22,
+        ArcLDAPServerStatisticsData = 23,
+        DirectoryGroupAllocationData = 24,
+        ExtSourceRuleItemData = 25,
+        LicenseDetailsData = 26,
+        ServerInformationData = 27,
+        VersionInfoData = 28,
+        DOMDocumentData = 29,
+        CUCMRoutePartitionData = 30,
+        ListCollectionData = 31,
+        AXLDevLinesPropData = 32,
+        AXLDeviceData = 33,
+        AXLDevLinesPropNativeDataItem = 34,
+        HuntDeviceDetailsNativeDataItem = 35,
+        UnknownDataSourceType = 10000
+    }
+
+    // Constants for enum DataTypes
+    [Guid("B8E7469A-960C-4B76-BA7B-A06FAC7B0A0C")]
+    public enum DataTypes
+    {
+        UnknownDataType = 0,
+        IntegerDataType = 1,
+        StringDataType = 2,
+        ICDClientTypeDataType = 3,
+        UnsignedIntDataType = 4
+    }
+}
