@@ -193,16 +193,6 @@ namespace BRADATOR
         public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [MarshalAs(UnmanagedType.BStr)][In] string ErrorString);
     }
 
-    [Guid("F2E7E587-3BC8-4009-A782-0DDCC41B8C9C")]
-    public enum ArcServerStatusType
-    {
-        ArcServerStatusUnknown,
-        ArcServerStatusStartup,
-        ArcServerStatusActive,
-        ArcServerStatusShutdown,
-        ArcServerStatusInactive,
-    }
-
     [Guid("02AB7E62-7868-4F7F-BB3F-A8CA5408E981")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]

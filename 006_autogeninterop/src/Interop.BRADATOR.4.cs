@@ -113,44 +113,6 @@ namespace BRADATOR
     public virtual extern ReturnCodes CustomSortIndex([In, MarshalAs(UnmanagedType.BStr)] string IndexKey, [In] int StartIndex, [In] int EndIndex, [In, MarshalAs(UnmanagedType.BStr)] string SortProperty, [In] bool CaseSensitive);
   }
 
-  [Guid("F8D27928-8213-4573-8678-10C0488DA649")]
-  public enum LicenseTypes
-  {
-    LtNotRegisteredVal,
-    LtEvaluationTier1Val,
-    LtEvaluationTier2Val,
-    LtRegisteredVal
-  }
-
-  [Guid("6C0B8DAB-5DA2-4413-B43F-A61F119B1360")]
-  public enum LogLevels
-  {
-    NoLog = 0,
-    ExceptionLog = 1,
-    CriticalLog = 2,
-    NormalLog = 3,
-    FailuresLog = 4,
-    GeneralLog = 5,
-    ExtraLog = 6,
-    DebugLog = 7,
-    ObjectLifetimeLog = 256,
-    AxlActivityLog = 512,
-    HeartbeatsLog = 1024
-  }
-
-  [Guid("5004399E-F08B-4787-89FC-2E6AE4322B94")]
-  public enum ModuleIDs
-  {
-    APIClientsModule = 65,
-    ClientsModule = 67,
-    DataObjectsModule = 68,
-    ExternalAPIsModule = 69,
-    InternalObjectsModule = 73,
-    ManagementModule = 77,
-    RequestResponseModule = 82,
-    SystemModule = 83
-  }
-
   [Guid("4B7B667E-175F-437B-89DE-FC263F8013EC")]
   [ComImport]
   [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -243,22 +205,4 @@ namespace BRADATOR
     public virtual extern ReturnCodes Last();
   }
 
-  [Guid("BC2610B8-7AE5-4830-80F1-9156DCE89992")]
-  public enum ProductEditionSources
-  {
-    PelSourceUnknown,
-    PelSourceLicensingAPI,
-    PelSourceRegistry,
-    PelSourceLicenseEntry
-  }
-
-  [Guid("C83EE4EB-4378-471C-8434-5D5EC6789B19")]
-  public enum ProductEditions
-  {
-    PelNoneVal,
-    PelAnswerPointVal,
-    PelStandardVal,
-    PelEnterpriseVal,
-    PelServiceProviderVal
-  }
 }

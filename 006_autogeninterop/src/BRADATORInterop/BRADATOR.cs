@@ -4,62 +4,6 @@ namespace BRADATOR
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [Guid("C59C23D3-DE30-4783-BA2C-D58B4765576D"), ComImport, TypeLibType((short) 0x1040)]
-    public interface IUpgradeMgrEvent : ISystemEvent
-    {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xc9)]
-        ReturnCodes RaiseSystemEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12d)]
-        ReturnCodes RaiseUpgradeMgrEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrEventCodes UpgradeMgrEventCode);
-        [DispId(0x12e), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes RaiseUpgradeMgrStateEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender);
-        [DispId(0x12f), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes RaiseUpgradeMgrCompStateEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender);
-    }
-
-    [Guid("987B4AF4-7AC3-4568-8EFD-F43CF97A8407"), ComImport, TypeLibType((short) 0x1040)]
-    public interface IUpgradeMgrEventProcessor : ISystemEventProcessor
-    {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xc9)]
-        ReturnCodes ProcessSystemEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12d)]
-        ReturnCodes ProcessUpgradeMgrEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrEventCodes UpgradeMgrEventCode);
-        [DispId(0x12e), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes ProcessUpgradeMgrStateEvt([In, MarshalAs(UnmanagedType.IUnknown)] object Sender);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12f)]
-        ReturnCodes ProcessUpgradeMgrCompStateEvt([In, MarshalAs(UnmanagedType.IUnknown)] object Sender);
-    }
-
-    [Guid("F74DEC30-40E8-4D54-A7D6-9D81687B6498"), ComImport, TypeLibType((short) 0x1040)]
-    public interface IUpgradeMgrsCollection : ICollection
-    {
-        [DispId(0xca), MethodImpl(MethodImplOptions.InternalCall)]
-        new ReturnCodes Clear();
-        [DispId(0xcb), MethodImpl(MethodImplOptions.InternalCall)]
-        new ReturnCodes Add([In, MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
-        [DispId(0xcc), MethodImpl(MethodImplOptions.InternalCall)]
-        new ReturnCodes Remove([In, MarshalAs(UnmanagedType.Interface)] ICollectionItem Item);
-        [DispId(0xce), MethodImpl(MethodImplOptions.InternalCall)]
-        new ReturnCodes AddItem([In, MarshalAs(UnmanagedType.IUnknown)] object Item);
-        [DispId(0xcf), MethodImpl(MethodImplOptions.InternalCall)]
-        new ReturnCodes GetItem([In] int Index, [MarshalAs(UnmanagedType.IUnknown)] out object Item);
-        [DispId(0x12d), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes AddUpgradeMgr([In, MarshalAs(UnmanagedType.Interface)] UpgradeMgr UpgradeMgr);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12e)]
-        ReturnCodes RemoveUpgradeMgr([In] int Index);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12f)]
-        ReturnCodes GetUpgradeMgr([In] int Index, [MarshalAs(UnmanagedType.Interface)] out UpgradeMgr UpgradeMgr);
-    }
-
-    [Guid("B2744C9E-4832-4B3F-8E09-410187C464B6"), ComImport, TypeLibType((short) 0x1040)]
-    public interface IUpgradeMgrsCollectionEvent : ISystemEvent
-    {
-        [DispId(0xc9), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes RaiseSystemEvent([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] SystemEventTypes SystemEventType, [In] int SystemEventCode);
-        [DispId(0x12d), MethodImpl(MethodImplOptions.InternalCall)]
-        ReturnCodes RaiseUpgradeMgrsCollEvt([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In] UpgradeMgrsCollEventCodes UpgradeMgrsCollEventCode);
-    }
-
     [ComImport, Guid("B3C1F11C-0630-44E0-9D24-E234100154E8"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
     public class IntegerPropertyClass : IIntegerProperty, IntegerProperty, IProperty, IBaseAutoObject
     {
@@ -193,14 +137,6 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string ToStr();
-    }
-
-    [Guid("D6BB70E5-EB2C-416F-82AB-36986FF538B9")]
-    public enum LDAPSearchScopes
-    {
-        LDAPScopeBase = 0,
-        LDAPScopeOneLevel = 1,
-        LDAPScopeSubTree = 2
     }
 
     [Guid("C6FF591E-A8B9-4E85-A357-6D3791148A56"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None), ComImport]

@@ -176,14 +176,6 @@ namespace BRADATOR
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes AssignErrorsToAll([System.Runtime.InteropServices.In] ReturnCodes LastError, [System.Runtime.InteropServices.In] int ErrorCode, [System.Runtime.InteropServices.In][MarshalAs(UnmanagedType.BStr)] string ErrorString);
 	}
-	[global::System.Runtime.InteropServices.Guid("55CA3A55-4955-4235-B562-0835570D6F99")]
-	public enum DeviceConnectionType
-	{
-		NoConnection,
-		HeadsetConnection,
-		HandsetConnection,
-		UserConnection
-	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.TypeLibType((short)2)]
 	[global::System.Runtime.InteropServices.Guid("DFF3A396-7BB1-4897-9213-2033EB5978E6")]

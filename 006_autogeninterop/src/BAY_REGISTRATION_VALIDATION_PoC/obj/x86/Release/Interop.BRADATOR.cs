@@ -352,40 +352,6 @@ namespace BRADATOR
     using System;
     
     
-    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(BRADATOR.QueueDetailsResponseClass))]
-    [global::System.Runtime.InteropServices.GuidAttribute("E15BF193-97AF-45B5-9524-FF342B9D5091")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    public interface QueueDetailsResponse : BRADATOR.IQueueDetailsResponse, BRADATOR.IQueueDetailsResponse_Event
-    {
-    }
-    
-    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(BRADATOR.QueueOverflowDetailsClass))]
-    [global::System.Runtime.InteropServices.GuidAttribute("C52E97FC-B086-4906-BB88-24A9FFDD81F9")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    public interface QueueOverflowDetails : BRADATOR.IQueueOverflowDetails, BRADATOR.IQueueOverflowDetails_Event
-    {
-    }
-    
-    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(BRADATOR.QueueOverflowDetailsRequestClass))]
-    [global::System.Runtime.InteropServices.GuidAttribute("0CC98C69-9A7A-45C5-A4A1-D988228EA3A9")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    public interface QueueOverflowDetailsRequest : BRADATOR.IQueueOverflowDetailsRequest, BRADATOR.IQueueOverflowDetailsRequest_Event
-    {
-    }
-    
-    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(BRADATOR.QueueOverflowDetailsResponseClass))]
-    [global::System.Runtime.InteropServices.GuidAttribute("C8ADE596-6C3F-40D0-B3E1-FFC27DA116B2")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    public interface QueueOverflowDetailsResponse : BRADATOR.IQueueOverflowDetailsResponse, BRADATOR.IQueueOverflowDetailsResponse_Event
-    {
-    }
-    
-    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(BRADATOR.ReasonCodeDetailsClass))]
-    [global::System.Runtime.InteropServices.GuidAttribute("0862F757-7B35-4522-87AF-1186E8FBAE92")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
-    public interface ReasonCodeDetails : BRADATOR.IReasonCodeDetails, BRADATOR.IReasonCodeDetails_Event
-    {
-    }
 }
 
 #pragma warning restore 1591

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("53615667-1C2E-52C5-8E86-3A9026297D47"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [ComImport]
+    public interface ICUCMRoutePartition
+    {
+
+    }
+
+}

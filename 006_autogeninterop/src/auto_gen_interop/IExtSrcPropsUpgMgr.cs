@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("8DBC818B-EBBC-5EBB-98C9-A2FDFC68DB1C"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [ComImport]
+    public interface IExtSrcPropsUpgMgr
+    {
+
+    }
+
+}

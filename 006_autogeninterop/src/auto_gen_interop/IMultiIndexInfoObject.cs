@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("3F94700F-7B9E-5456-90AB-DE5CB5A0223B"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [ComImport]
+    public interface IMultiIndexInfoObject
+    {
+
+    }
+
+}

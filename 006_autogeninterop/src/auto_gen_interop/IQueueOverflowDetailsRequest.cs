@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("17F7AE17-27E2-5634-8BA8-B2FE724A38F2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [ComImport]
+    public interface IQueueOverflowDetailsRequest : IEnumerator
+    {
+
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("7A20FCC7-BB5C-51FB-8F9A-70876EF9FFCC")]
+    [CoClass(typeof(AXLSyncReportClass))]
+    [ComImport]
+    public interface AXLSyncReport : IAXLSyncReport
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("7BB6A53D-8E3D-545F-95A2-BD75C0C81694")]
+    [CoClass(typeof(AgentDetailsClass))]
+    [ComImport]
+    public interface AgentDetails : IAgentDetails
+    {
+    }
+
+}

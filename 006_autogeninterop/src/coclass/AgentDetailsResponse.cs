@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("341890E2-AFF6-5089-9357-C288AA3F4AC4")]
+    [CoClass(typeof(AgentDetailsResponseClass))]
+    [ComImport]
+    public interface AgentDetailsResponse : IAgentDetailsResponse
+    {
+    }
+
+}

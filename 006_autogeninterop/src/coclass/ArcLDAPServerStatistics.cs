@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("43A343C9-148B-5E13-931D-AC2A9B96C20F")]
+    [CoClass(typeof(ArcLDAPServerStatisticsClass))]
+    [ComImport]
+    public interface ArcLDAPServerStatistics : IArcLDAPServerStatistics
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("F3B5BAEA-E997-52F4-B512-61F05E5FD267")]
+    [CoClass(typeof(BHBreakDetailsClass))]
+    [ComImport]
+    public interface BHBreakDetails : IBHBreakDetails
+    {
+    }
+
+}

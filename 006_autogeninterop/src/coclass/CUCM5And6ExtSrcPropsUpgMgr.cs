@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("9E357931-08F6-56FE-A3E8-FD40A4A57F90")]
+    [CoClass(typeof(CUCM5And6ExtSrcPropsUpgMgrClass))]
+    [ComImport]
+    public interface CUCM5And6ExtSrcPropsUpgMgr : ICUCMExtSrcPropsUpgMgr
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("69B6E3FA-C3A2-594B-B10B-FF94388FBF21")]
+    [CoClass(typeof(CUCMExtSrcMappingUpgMgrClass))]
+    [ComImport]
+    public interface CUCMExtSrcMappingUpgMgr : ICUCMExtSrcMappingUpgMgr
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("879EFC77-4A10-5FB2-9DAD-F16D254F90BA")]
+    [CoClass(typeof(ConfigurationRequestClass))]
+    [ComImport]
+    public interface ConfigurationRequest : IConfigurationRequest
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("3F65340C-C3E6-5B19-968E-6704B4732249")]
+    [CoClass(typeof(DataItemClass))]
+    [ComImport]
+    public interface DataItem : IDataItem
+    {
+    }
+
+}

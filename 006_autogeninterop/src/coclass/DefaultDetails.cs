@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("87656118-7D29-52FD-992B-ADDC9D4A9FF4")]
+    [CoClass(typeof(DefaultDetailsClass))]
+    [ComImport]
+    public interface DefaultDetails : IDefaultDetails
+    {
+    }
+
+}

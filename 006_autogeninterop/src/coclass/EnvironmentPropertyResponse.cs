@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("13DCCFEA-DEC7-50EE-A293-31BEE0598AEA")]
+    [CoClass(typeof(EnvironmentPropertyResponseClass))]
+    [ComImport]
+    public interface EnvironmentPropertyResponse : IEnvironmentPropertyResponse
+    {
+    }
+
+}

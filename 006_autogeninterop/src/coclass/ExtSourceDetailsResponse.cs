@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("46F21622-DE84-53EC-BE73-70AE0F983CF0")]
+    [CoClass(typeof(ExtSourceDetailsResponseClass))]
+    [ComImport]
+    public interface ExtSourceDetailsResponse : IExtSourceDetailsResponse
+    {
+    }
+
+}

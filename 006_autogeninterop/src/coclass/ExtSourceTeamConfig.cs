@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("ECBA5161-3753-5301-8048-004E52EF8B7E")]
+    [CoClass(typeof(ExtSourceTeamConfigClass))]
+    [ComImport]
+    public interface ExtSourceTeamConfig : IExtSourceTeamConfig
+    {
+    }
+
+}

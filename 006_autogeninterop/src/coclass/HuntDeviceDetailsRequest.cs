@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("7DE15E4D-FC9A-51BF-A223-65564ACFE9B9")]
+    [CoClass(typeof(HuntDeviceDetailsRequestClass))]
+    [ComImport]
+    public interface HuntDeviceDetailsRequest : IHuntDeviceDetailsRequest
+    {
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Security.Permissions;
+using System.Runtime.InteropServices;
+using System;
+
+namespace BRADATOR
+{
+    [Guid("A8677EDF-C099-5615-96BF-45FC762FB428")]
+    [CoClass(typeof(HuntDeviceDetailsResponseClass))]
+    [ComImport]
+    public interface HuntDeviceDetailsResponse : IHuntDeviceDetailsResponse
+    {
+    }
+
+}
