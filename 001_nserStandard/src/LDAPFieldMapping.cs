@@ -27,25 +27,25 @@ public abstract class LDAPFieldMapping
         m_BRADATORRequestManager = BRADATORRequestMgr;
         m_ExtLDAPInt = ExtLDAPInt;
         m_SourceUniqueRef = SourceUniqueRef;
-        m_ModuleID = Convert.ToChar(ModuleIDs.LDAP_INTEGRATION).ToString();
+        m_ModuleID = Convert.ToChar(ModuleIDs.ManagementModule).ToString();
     }
 
     public ReturnCodes CreateSourceMapping()
     {
-        ReturnCodes retval = ReturnCodes.FAILED;
+        ReturnCodes retval = ReturnCodes.WinSystemError;
         int currentLine = 101;
         try
         {
             retval = DeleteExistingSourceMapping();
-            if (retval != ReturnCodes.SUCCESS)
+            if (retval != ReturnCodes.NoErrors)
                 return retval;
 
             ExtSourceMappingRequestClass objRequest = new ExtSourceMappingRequestClass();
-            objRequest.RequestSubType = RequestSubTypes.CFG_CREATE;
+            objRequest.RequestSubType = RequestSubTypes.ReqSTypeExtSourceMappingCreate;
             objRequest.Reset();
 
             retval = GetFieldMapping(objRequest);
-            if (retval != ReturnCodes.SUCCESS)
+            if (retval != ReturnCodes.NoErrors)
                 return retval;
 
             retval = m_BRADATORRequestManager.ExecuteRequest(objRequest);
@@ -53,7 +53,7 @@ public abstract class LDAPFieldMapping
         catch (Exception e)
         {
             m_BRADATORRequestManager.GlobalLogException(10100, currentLine, m_ModuleID, this.GetType().Name, "LDAPFieldMapping.CreateSourceMapping", e.GetType().FullName, e.ToString());
-            retval = ReturnCodes.DMI_ERROR;
+            retval = ReturnCodes.ErrExceptions;
         }
 
         return retval;
@@ -61,7 +61,7 @@ public abstract class LDAPFieldMapping
 
     public ReturnCodes DeleteExistingSourceMapping()
     {
-        ReturnCodes retval = ReturnCodes.FAILED;
+        ReturnCodes retval = ReturnCodes.WinSystemError;
         int currentLine = 101;
         ConfigurationRequestClass objRequest = null;
         IExtSourceMappingResponse objResp = null;
@@ -71,12 +71,12 @@ public abstract class LDAPFieldMapping
         try
         {
             objRequest = new ConfigurationRequestClass();
-            objRequest.RequestSubType = RequestSubTypes.CFG_GETLIST;
-            ((BRADATOR.IConfiguration)objRequest.RequestItem).CfgType = ICDConfigurationType.CFG_EXTSOURCEMAPPING;
+            objRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
+            ((BRADATOR.IConfiguration)objRequest.RequestItem).CfgType = ICDConfigurationType.ExtSourceMappingConfiguration;
             ((BRADATOR.IConfiguration)objRequest.RequestItem).MaxRecords = 1000;
             retval = m_BRADATORRequestManager.ExecuteRequest(objRequest);
 
-            if (retval != ReturnCodes.SUCCESS)
+            if (retval != ReturnCodes.NoErrors)
                 return retval;
 
             objResp = (IExtSourceMappingResponse)objRequest.Response;
@@ -84,14 +84,14 @@ public abstract class LDAPFieldMapping
             objEnum.Reset();
 
             if (objEnum.Count <= 0)
-                return ReturnCodes.SUCCESS;
+                return ReturnCodes.NoErrors;
                 
             objReqClass = new ExtSourceMappingRequestClass();
-            objReqClass.RequestSubType = RequestSubTypes.CFG_DELMULTIPLE;
+            objReqClass.RequestSubType = RequestSubTypes.ReqSTypeExtSourceMappingDelete;
             objReqClass.AddInfoItems(objEnum.Count - 1);
             objReqClass.Reset();
 
-            while (objEnum.Next() == ReturnCodes.SUCCESS)
+            while (objEnum.Next() == ReturnCodes.NoErrors)
             {
                 objReqClass.Next();
                 ((IExtSourceMapping)objReqClass.RequestItem).SourceMappingUniqueRef = ((IExtSourceMapping)objResp.ResponseItem).SourceMappingUniqueRef;
@@ -102,7 +102,7 @@ public abstract class LDAPFieldMapping
         catch (Exception e)
         {
             m_BRADATORRequestManager.GlobalLogException(10200, currentLine, m_ModuleID, this.GetType().Name, "LDAPFieldMapping.DeleteExistingSourceMapping", e.GetType().FullName, e.ToString());
-            retval = ReturnCodes.DMI_ERROR;
+            retval = ReturnCodes.ErrExceptions;
         }
 
         return retval;

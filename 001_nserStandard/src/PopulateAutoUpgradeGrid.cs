@@ -47,7 +47,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
             currentLine = 130;
             if (!isUpgraded)
             {
-                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus != ServiceStateType.SERVICE_STOPPED)
+                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus != ServiceStateType.SubSystemStopped)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_STOPLDAPSERVICE;
@@ -62,19 +62,19 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
             }
             else
             {
-                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SERVICE_STOPPED && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
+                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SubSystemStopped && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_STOPLDAPSERVICE;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_COMPLETE;
                 }
-                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.CUCM_PLUGIN_DISABLE_FAILED)
+                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.ErrCUCMPluginDisableFailed)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_STOPLDAPSERVICE;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_FAILED;
                 }
-                else if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SERVICE_RUNNING && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
+                else if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SubSystemRunning && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_STOPLDAPSERVICE;
@@ -87,7 +87,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_DISABLECONTACTSYNC;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_COMPLETE;
                 }
-                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.CUCM_PLUGIN_ENABLE_FAILED)
+                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.ErrCUCMPluginEnableFailed)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_DISABLECONTACTSYNC;
@@ -114,7 +114,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
             arrayMsgs.Add(stringconstants.TEXT_CUCMUPGRADE_UPDATEFLDMAPPING);
 
             currentLine = 170;
-            while (objEnum.Next() == ReturnCodes.SUCCESS)
+            while (objEnum.Next() == ReturnCodes.NoErrors)
             {
                 row = this.AddRow();
                 row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = arrayMsgs[objEnum.CurrentIndex];
@@ -132,7 +132,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
                 }
                 else
                 {
-                    m_BRADATORRequestMgr.LogEvent(LogLevels.ELL_INFO, currentLine, m_ModuleID, this.GetType().Name, "PopulateAutoUpgradeGrid.AddData", "CUCM Upgrade Status not found for Description: "+arrayMsgs[objEnum.CurrentIndex]);
+                    m_BRADATORRequestMgr.LogEvent(LogLevels.GeneralLog, currentLine, m_ModuleID, this.GetType().Name, "PopulateAutoUpgradeGrid.AddData", "CUCM Upgrade Status not found for Description: "+arrayMsgs[objEnum.CurrentIndex]);
                 }
             }
 
@@ -145,7 +145,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_ENABLECONTACTSYNC;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_PENDING;
                 }
-                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus != ServiceStateType.SERVICE_STOPPED)
+                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus != ServiceStateType.SubSystemStopped)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_RESTARTLDAPSERVICE;
@@ -166,25 +166,25 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_ENABLECONTACTSYNC;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_FAILED;
                 }
-                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.CUCM_PLUGIN_ENABLE_FAILED)
+                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.ErrCUCMPluginEnableFailed)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_ENABLECONTACTSYNC;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_PENDING;
                 }
-                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SERVICE_RUNNING && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
+                if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SubSystemRunning && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_RESTARTLDAPSERVICE;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_COMPLETE;
                 }
-                else if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SERVICE_STOPPED && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
+                else if (objCUCMExtSourceUpgradeMgr.LDAPPluginStatus == ServiceStateType.SubSystemStopped && objCUCMExtSourceUpgradeMgr.StartLDAPPlugin)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_RESTARTLDAPSERVICE;
                     row[stringconstants.TEXT_STATUS] = stringconstants.TEXT_CUCMUPGRADE_FAILED;
                 }
-                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.CUCM_PLUGIN_DISABLE_FAILED)
+                else if (((IBaseAutoObject)objCUCMAutoUpgradeMgr).LastError == ReturnCodes.ErrCUCMPluginDisableFailed)
                 {
                     row = this.AddRow();
                     row[stringconstants.LBL_CUCMUPGRADE_DESCRIPTION] = stringconstants.TEXT_CUCMUPGRADE_RESTARTLDAPSERVICE;
@@ -203,7 +203,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
 
     public ReturnCodes RefreshGrid(ref System.Web.UI.WebControls.GridView grid, ICUCMAutoUpgradeMgr objCUCMAutoUpgradeMgr, bool addColumns, bool isUpgraded)
     {
-        ReturnCodes returnVal = ReturnCodes.FAILED;
+        ReturnCodes returnVal = ReturnCodes.WinSystemError;
         int currentLine = 101;
         try
         {
@@ -218,7 +218,7 @@ public class PopulateAutoUpgradeGrid : PopulateGridControl
             {
                 m_BRADATORRequestMgr.GlobalLogException(10200, currentLine, m_ModuleID, this.GetType().Name, "PopulateAutoUpgradeGrid.RefreshGrid", e.GetType().FullName, e.ToString());
             }
-            returnVal = ReturnCodes.DMI_ERROR;
+            returnVal = ReturnCodes.ErrExceptions;
         }
         return returnVal;
     }

@@ -12,7 +12,7 @@ using System.Web.UI.HtmlControls;
 
 #endregion
 
-public class stringconstants
+public partial class stringconstants
 {
     #region Misc strings
 

@@ -163,7 +163,7 @@ public partial class adminmgt : PageEx
     {
         // trace error code 10210
         Int32 traceID = 101;
-        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.failure;
+        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ConfigurationRequestClass requestCfgEdit = null;
         BRADATOR.IAgentDetails bradaTor_Skillgroup = null;
         BRADATOR.IDataItem bradaTor_DataItem = null;
@@ -179,7 +179,7 @@ public partial class adminmgt : PageEx
             // one would always fail -- that's what the lock prevents.
             // No intermediate error reporting and recovery is needed, just propagate them to the UI layer.
             rc = base.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);	// exposed by PageEx
-            if (rc != BRADATOR.ReturnCodes.success)
+            if (rc != BRADATOR.ReturnCodes.NoErrors)
             {
                 base.GlobalLogException(10200, traceID, this.m_ModuleID, this.GetType().Name, "AdministratorMgt.ChangeAdminPassword: Lock failure", "", "");
                 base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -210,17 +210,17 @@ public partial class adminmgt : PageEx
                     // add an index on the AgentUniqueRef column so that the get AgentDetails later on will work
 
                     traceID = 150;
-                    requestCfgEdit.RequestType = BRADATOR.RequestTypes.getRequest;
-                    requestCfgEdit.RequestSubType = BRADATOR.RequestSubTypes.getRequestConfigurationSingle;
+                    requestCfgEdit.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    requestCfgEdit.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
 
                     traceID = 160;
-                    ((BRADATOR.IConfiguration)requestCfgEdit.RequestItem).CfgType = BRADATOR.ICDConfigurationType.agentDetailsType;
+                    ((BRADATOR.IConfiguration)requestCfgEdit.RequestItem).CfgType = BRADATOR.ICDConfigurationType.AgentConfiguration;
                     ((BRADATOR.IConfiguration)requestCfgEdit.RequestItem).CfgPReference = m_BRADATORRequestMgr.LoggedInAgent.AgentUniqueRef;
                     ((BRADATOR.IConfiguration)requestCfgEdit.RequestItem).MaxRecords = 1;
 
                     traceID = 170;
                     rc = requestCfgEdit.ResetObject();
-                    if (rc != BRADATOR.ReturnCodes.success)
+                    if (rc != BRADATOR.ReturnCodes.NoErrors)
                     {
                         base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                         return rc;
@@ -228,7 +228,7 @@ public partial class adminmgt : PageEx
 
                     traceID = 180;
                     rc = requestCfgEdit.AddIndex("AgentUniqueRef");
-                    if (rc != BRADATOR.ReturnCodes.success)
+                    if (rc != BRADATOR.ReturnCodes.NoErrors)
                     {
                         base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                         return rc;
@@ -236,18 +236,18 @@ public partial class adminmgt : PageEx
 
                     traceID = 190;
                     rc = m_BRADATORRequestMgr.ExecuteRequest(requestCfgEdit);
-                    if (rc != BRADATOR.ReturnCodes.success)
+                    if (rc != BRADATOR.ReturnCodes.NoErrors)
                     {
                         base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                         return rc;
                     }
 
                     traceID = 200;
-                    if (rc == BRADATOR.ReturnCodes.success)
+                    if (rc == BRADATOR.ReturnCodes.NoErrors)
                     {
                         traceID = 210;
                         rc = (BRADATOR.ReturnCodes)requestCfgEdit.GetItemFromIndex("AgentUniqueRef", m_BRADATORRequestMgr.LoggedInAgent.AgentUniqueRef, ref bradaTor_DataItem);
-                        if (rc != BRADATOR.ReturnCodes.success)
+                        if (rc != BRADATOR.ReturnCodes.NoErrors)
                         {
                             base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                             return rc;
@@ -260,15 +260,15 @@ public partial class adminmgt : PageEx
                         if (string.Compare(strPasswordInput, bradaTor_Skillgroup.Password, false) != 0)
                         {
                             SetErrorText(stringconstants.TEXT_INCORRECT_OLD_PASSWORD, true);
-                            return BRADATOR.ReturnCodes.failure;
+                            return BRADATOR.ReturnCodes.WinSystemError;
                         }
 
                         traceID = 240;
-                        requestSGEdit.RequestSubType = BRADATOR.RequestSubTypes.putRequestRawSQL;
+                        requestSGEdit.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAgentUpdate;
 
                         traceID = 250;
                         skillgroup = (BRADATOR.AgentDetailsClass)requestSGEdit.RequestItem;
-                        rc = skillgroup.CopyFrom(bradaTor_DataItem.APIObject, BRADATOR.DataSourceTypes.dataSourceAXLInterface);
+                        rc = skillgroup.CopyFrom(bradaTor_DataItem.APIObject, BRADATOR.DataSourceTypes.AgentDetailsData);
 
                         traceID = 260;
                         if (!Reset == true)
@@ -283,7 +283,7 @@ public partial class adminmgt : PageEx
 
                         traceID = 270;
                         rc = m_BRADATORRequestMgr.ExecuteRequest(requestSGEdit);
-                        if (rc == BRADATOR.ReturnCodes.success)
+                        if (rc == BRADATOR.ReturnCodes.NoErrors)
                         {
                             m_BRADATORRequestMgr.LoggedInAgent.Password = txtNnewPassword.Text.ToUpper();
                             base.SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
@@ -305,7 +305,7 @@ public partial class adminmgt : PageEx
         {
             //Unexpected program exception. No need to distinguish those not caught by other error handling clauses.
             base.GlobalLogException(10210, traceID, "WEB_UI", this.GetType().Name, "AdminMgt.ChangeAdminPassword", ex.GetType().FullName, ex.ToString());
-            rc = BRADATOR.ReturnCodes.unexpectedProgramError;
+            rc = BRADATOR.ReturnCodes.ErrExceptions;
 
             base.HandlePageException(ex, false);
         }	// end of catch

@@ -107,7 +107,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
     //**********************************************************************
     protected ReturnCodes ShowLicenseAndVersionInfo(bool Lock)
     {
-        ReturnCodes error = ReturnCodes.e_N0SyncError;
+        ReturnCodes error = ReturnCodes.WinSystemError;
         int localLineNumber = 101;
         string sVersion = string.Empty;
 
@@ -115,7 +115,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
 
             error = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (error != ReturnCodes.e_OK)
+            if (error != ReturnCodes.NoErrors)
             {
                 localLineNumber = 110;
                 GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name,
@@ -134,7 +134,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
                 error = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetStringEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_VERSION + CommonDefs.REG_VAL_SYSTEM, 
                     ref sVersion);
 
-                if ((error == ReturnCodes.e_OK) && (!string.IsNullOrEmpty(sVersion)))
+                if ((error == ReturnCodes.NoErrors) && (!string.IsNullOrEmpty(sVersion)))
                 {
                     lblSystemVersion.Text = stringconstants.SYSTEM_VERSION + " " + sVersion;
                 }
@@ -152,7 +152,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
             GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name, 
                 "licensemgt.ShowLicenseAndVersionInfo", err.GetType().FullName, err.ToString());
-            error = ReturnCodes.e_Failure;
+            error = ReturnCodes.ErrExceptions;
             HandlePageException(err, false);
         }
 
@@ -173,7 +173,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
     //**********************************************************************
     protected ReturnCodes ShowLicensesInfo(bool Lock)
     {
-        ReturnCodes error = ReturnCodes.e_N0SyncError;
+        ReturnCodes error = ReturnCodes.WinSystemError;
         int localLineNumber = 101;
 
         ProductLicenseRequestClass reqProductLic = null;
@@ -183,7 +183,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
 
             error = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (error != ReturnCodes.e_OK)
+            if (error != ReturnCodes.NoErrors)
             {
                 localLineNumber = 110;
                 GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name,
@@ -199,11 +199,11 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
                 //request obtain all product licences
                 localLineNumber = 130;
                 reqProductLic = new ProductLicenseRequestClass();
-                reqProductLic.RequestType = RequestTypes.e_RequestTypeLicense;
-                reqProductLic.RequestSubType = RequestSubTypes.e_Lic_GetProductLicenses;
+                reqProductLic.RequestType = RequestTypes.ReqTypeProductLicense;
+                reqProductLic.RequestSubType = RequestSubTypes.ReqSTypeProductLicenseGet;
                 localLineNumber = 140;
                 error = m_BRADATORRequestMgr.ExecuteRequest(reqProductLic);
-                if (error == ReturnCodes.e_OK)
+                if (error == ReturnCodes.NoErrors)
                 {
                     localLineNumber = 150;
                     if (reqProductLic.Count > 0)
@@ -221,12 +221,12 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
                         //set the label for whether or not the license has expired/about to expire
                         switch(ProductLicense.LicenseType)
                         {
-                            case LicenseTypes.e_LicenseNotFound :
+                            case LicenseTypes.LtNotRegisteredVal :
                                 localLineNumber = 190;
                                 lblLicenseInfo.Text = stringconstants.TEXT_NOLICENSE_FOUND;
                                 lblLicenseInfo.ForeColor = System.Drawing.Color.Red;
                                 break;
-                            case LicenseTypes.e_LicenseEval :
+                            case LicenseTypes.LtEvaluationTier1Val :
                                 localLineNumber = 200;
                                 lblLicenseInfo.ForeColor = System.Drawing.Color.Red;
                                 lblLicenseInfo.Text = stringconstants.TEXT_UNREGISTERED_EVALUATION_COPY;
@@ -246,12 +246,12 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
                                 }
 
                                 break;
-                            case LicenseTypes.e_LicenseValidFullRegistration :
+                            case LicenseTypes.LtEvaluationTier2Val :
                                 localLineNumber = 210;
                                 lblLicenseInfo.ForeColor = System.Drawing.Color.Red;
                                 lblLicenseInfo.Text = stringconstants.TEXT_EVALUATION_COPY;
                                 break;
-                            case LicenseTypes.e_LicenseValid :
+                            case LicenseTypes.LtRegisteredVal :
                                 localLineNumber = 220;
                                 lblLicenseInfo.ForeColor = System.Drawing.Color.Silver;
                                 lblLicenseInfo.Text = stringconstants.TEXT_FULLY_REGISTERED;
@@ -290,7 +290,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
             GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name, "licensemgt.ShowLicensesInfo",
                 err.GetType().FullName, err.ToString());
-            error = ReturnCodes.e_Failure;
+            error = ReturnCodes.ErrExceptions;
             HandlePageException(err, false);
         }
         finally
@@ -314,7 +314,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
     //**********************************************************************
     protected ReturnCodes ShowSystemVersion(bool Lock)
     {
-        ReturnCodes error = ReturnCodes.e_N0SyncError;
+        ReturnCodes error = ReturnCodes.WinSystemError;
         int localLineNumber = 101;
 
         ArcServerStatisticsRequestClass reqArcSvrStat = null;
@@ -324,7 +324,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
 
             error = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (error != ReturnCodes.e_OK)
+            if (error != ReturnCodes.NoErrors)
             {
                 localLineNumber = 110;
                 GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name,
@@ -338,12 +338,12 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
             {
                 //get system version information
                 reqArcSvrStat = new ArcServerStatisticsRequestClass();
-                reqArcSvrStat.RequestSubType = RequestSubTypes.e_Ser_GetSystemVersionInfo;
-                reqArcSvrStat.ServerType = ServerTypes.e_ServerTypeCallDetail;
+                reqArcSvrStat.RequestSubType = RequestSubTypes.ReqSTypeSystemVersionInfo;
+                reqArcSvrStat.ServerType = ServerTypes.ServerTypeCallDetail;
 
                 error = m_BRADATORRequestMgr.ExecuteRequest(reqArcSvrStat);
 
-                if (error == ReturnCodes.e_OK)
+                if (error == ReturnCodes.NoErrors)
                 {
                     error = reqArcSvrStat.Reset();
 
@@ -367,7 +367,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
         {
             GlobalLogException(10200, localLineNumber, m_ModuleID, this.GetType().Name,
                 "licensemgt.ShowSystemVersion", err.GetType().FullName, err.ToString());
-            error = ReturnCodes.e_Failure;
+            error = ReturnCodes.ErrExceptions;
             HandlePageException(err, false);
         }
         finally

@@ -52,7 +52,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     protected override void InitializePage(Object sender, EventArgs e)
 	{
-		BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+		BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
 		MasterPage PageMaster = null;
 		int iMethodID = 101;
 		
@@ -113,7 +113,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 lblFormat6.Text = stringconstants.LBL_INPUT_FORMAT_NUMERIC2;
                 
                 ReturnCode = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-                if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                 {
                     GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.InitializePage: Lock failure", "", "");
                     SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -196,7 +196,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     protected BRADATOR.ReturnCodes SeparateDNParts(ref TextBox DNTextBox, out string strStart, out string strRemaining, out string strZeros)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         strStart = string.Empty;
         strRemaining = string.Empty;
@@ -235,12 +235,12 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 }
             }
 
-            ReturnCode = BRADATOR.ReturnCodes.NoErr;
+            ReturnCode = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.SeparateDNParts", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         return ReturnCode;
@@ -250,11 +250,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 return stringconstants.VLAIDATION_INVALID_LENGTH_CTGATEWAY;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 return stringconstants.VALIDATION_INVALID_LENGTH_SERVICE;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 return stringconstants.VALIDATION_INVALID_LENGTH_PARK;
             default:
                 throw new System.ArgumentOutOfRangeException("DeviceType", DeviceType,
@@ -265,11 +265,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 return stringconstants.VLAIDATION_DN_FORMAT_CTGATEWAY;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 return stringconstants.VALIDATION_DN_FORMAT_SERVICE;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 return stringconstants.VALIDATION_DN_FORMAT_PARK;
             default:
                 throw new System.ArgumentOutOfRangeException("DeviceType", DeviceType,
@@ -281,11 +281,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.FLD_CTGATEWAY + ". " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.FLD_SERVICEDEVICES + ". " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.FLD_PARKDEVICES + ". " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
             default:
                 throw new System.ArgumentOutOfRangeException("DeviceType", DeviceType,
@@ -297,11 +297,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 return stringconstants.TEXT_DEVICERANGE_CT + " " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 return stringconstants.TEXT_DEVICERANGE_SERVICE + " " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 return stringconstants.TEXT_DEVICERANGE_PARK + " " + stringconstants.TEXT_CHANGE_CONFIG_RETRY;
             default:
                 throw new System.ArgumentOutOfRangeException("DeviceType", DeviceType,
@@ -313,11 +313,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.VALIDATION_FROM_TO_ERROR_CTGATEWAY_2;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.VALIDATION_FROM_TO_ERROR_SERVICE_2;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 return stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.VALIDATION_FROM_TO_ERROR_PARK_2;
             default:
                 throw new System.ArgumentOutOfRangeException("DeviceType", DeviceType,
@@ -329,15 +329,15 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
     {
         switch (DeviceType)
         {
-            case BRADATOR.ICDDeviceType.Gate:
+            case BRADATOR.ICDDeviceType.GatewayDevice:
                 FromTB = txtFromCTGateway;
                 ToTB = txtToCTGateway;
                 break;
-            case BRADATOR.ICDDeviceType.Service:
+            case BRADATOR.ICDDeviceType.ServiceDevice:
                 FromTB = txtFromServiceDevice;
                 ToTB = txtToServiceDevice;
                 break;
-            case BRADATOR.ICDDeviceType.ParkingLoop:
+            case BRADATOR.ICDDeviceType.ParkDevice:
                 FromTB = txtFromParkDevice;
                 ToTB = txtToParkDevice;
                 break;
@@ -349,7 +349,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     protected BRADATOR.ReturnCodes AddDevices(ref BRADATOR.DefaultDetailsClass DefaultDetailsObj, ref BRADATOR.HuntDeviceDetailsRequestClass HuntDvcObj, BRADATOR.ICDDeviceType DeviceType, bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         string deviceDNStart = string.Empty;
         string deviceDNStart2 = string.Empty;
@@ -364,11 +364,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         try
         {
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.AddDevices: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.DataError;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
             try
             {
@@ -391,7 +391,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                             AppendErrorText(DNLengthBetweenError(DeviceType)
                                 + " " + DefaultDetailsObj.MinIntDeviceDigitSize.ToString()
                                 + "-" + DefaultDetailsObj.MaxIntDeviceDigitSize.ToString(), true, true);
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                         }
                         //Get the start values in local variables.
                         iMethodID = 150;
@@ -405,21 +405,21 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                         {
                             iMethodID = 180;
                             AppendErrorText(DNFormatSameError(DeviceType), true, true);
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                         }
 
                         if (System.Convert.ToInt64(strRemaining) > System.Convert.ToInt64(strRemaining2))
                         {
                             iMethodID = 200;
                             AppendErrorText(DNInvalidRangeError(DeviceType), true, true);
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                         }
                         iMethodID = 210;
                         if ((System.Convert.ToInt64(strRemaining2) - System.Convert.ToInt64(strRemaining)) + 1 > 100)
                         {
                             iMethodID = 220;
                             AppendErrorText(DNRangeLimitError(DeviceType), true, true);
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                         }
 
                         //Start adding devices in the hunt device object
@@ -461,10 +461,10 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                         iMethodID = 320;
                         AppendErrorText(DNFromToError(DeviceType), true, true);
                         iMethodID = 330;
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
                     iMethodID = 340;
-                    ReturnCode = BRADATOR.ReturnCodes.NoErr;
+                    ReturnCode = BRADATOR.ReturnCodes.NoErrors;
                 }
                 iMethodID = 350;
             }
@@ -477,7 +477,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.AddDevices", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         return ReturnCode;
@@ -485,8 +485,8 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     protected BRADATOR.ReturnCodes UpdateDevices(bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException, rc1 = BRADATOR.ReturnCodes.CMException, rc2 = BRADATOR.ReturnCodes.CMException,
-            rc3 = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError, rc1 = BRADATOR.ReturnCodes.WinSystemError, rc2 = BRADATOR.ReturnCodes.WinSystemError,
+            rc3 = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         object cfgReqRes = null;
         object DefaultDetailsResObj = null;
@@ -501,11 +501,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         {
 
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.UpdateDevices: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.DataError;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
             try
             {
@@ -521,25 +521,25 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                     SystemDevsRequest = new BRADATOR.ConfigurationRequestClass();
                     ReturnCode = LoadSystemDevices(ref SystemDevsRequest, false);
-                    if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                    if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
 
-                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestType = BRADATOR.RequestTypes.Get;
-                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestSubType = BRADATOR.RequestSubTypes.Keys;
-                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestItem.CfgType = BRADATOR.ICDConfigurationType.Default;
+                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
+                    ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestItem.CfgType = BRADATOR.ICDConfigurationType.DefaultDetailsConfiguration;
                     ((BRADATOR.ConfigurationRequestClass)cfgReqRes).RequestItem.MaxRecords = 1;
 
                     iMethodID = 130;
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)cfgReqRes);
-                    if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                    if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         iMethodID = 140;
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     iMethodID = 150;
@@ -553,7 +553,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     iMethodID = 170;
                     // create the objects for the template device setting of this server
                     EnvPropReqObj = new BRADATOR.EnvironmentPropertyRequestClass();
-                    EnvPropReqObj.RequestSubType = BRADATOR.RequestSubTypes.Set;
+                    EnvPropReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeEnvPropUpdate;
                     EnvPropertyObj = (BRADATOR.EnvironmentPropertyClass)EnvPropReqObj.RequestItem;
 
                     EnvPropertyObj.PropertyUnique = "WEBCONFIG";
@@ -566,48 +566,48 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                     iMethodID = 180;
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)EnvPropReqObj);
-                    if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                    if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     iMethodID = 190;
                     HuntDvcReqObj = new BRADATOR.HuntDeviceDetailsRequestClass();
-                    HuntDvcReqObj.RequestSubType = BRADATOR.RequestSubTypes.Add;
+                    HuntDvcReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeHuntDeviceAdd;
                     HuntDvcReqObj.Clear();
                     HuntDvcReqObj.Reset();
                     iMethodID = 200;
                     rc1 = AddDevices(ref DefaultDetailsObj, ref HuntDvcReqObj,
-                        BRADATOR.ICDDeviceType.Gate, false);
+                        BRADATOR.ICDDeviceType.GatewayDevice, false);
 
                     iMethodID = 210;
                     rc2 = AddDevices(ref DefaultDetailsObj, ref HuntDvcReqObj,
-                        BRADATOR.ICDDeviceType.Service, false);
+                        BRADATOR.ICDDeviceType.ServiceDevice, false);
 
                     iMethodID = 220;
                     rc3 = AddDevices(ref DefaultDetailsObj, ref HuntDvcReqObj,
-                        BRADATOR.ICDDeviceType.ParkingLoop, false);
+                        BRADATOR.ICDDeviceType.ParkDevice, false);
 
-                    if (rc1 != BRADATOR.ReturnCodes.NoErr
-                        || rc2 != BRADATOR.ReturnCodes.NoErr
-                        || rc3 != BRADATOR.ReturnCodes.NoErr)
+                    if (rc1 != BRADATOR.ReturnCodes.NoErrors
+                        || rc2 != BRADATOR.ReturnCodes.NoErrors
+                        || rc3 != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     iMethodID = 230;
                     rc1 = OverlappingDevicesCheck(ref HuntDvcReqObj,
-                        BRADATOR.ICDDeviceType.Gate, BRADATOR.ICDDeviceType.Service,
-                        BRADATOR.ICDDeviceType.ParkingLoop, false);
+                        BRADATOR.ICDDeviceType.GatewayDevice, BRADATOR.ICDDeviceType.ServiceDevice,
+                        BRADATOR.ICDDeviceType.ParkDevice, false);
                     iMethodID = 240;
                     rc2 = OverlappingDevicesCheck(ref HuntDvcReqObj,
-                        BRADATOR.ICDDeviceType.Service, BRADATOR.ICDDeviceType.ArcDevice,
-                        BRADATOR.ICDDeviceType.ParkingLoop, false);
-                    if (rc1 != BRADATOR.ReturnCodes.NoErr
-                        || rc2 != BRADATOR.ReturnCodes.NoErr)
+                        BRADATOR.ICDDeviceType.ServiceDevice, BRADATOR.ICDDeviceType.UnknownDevice,
+                        BRADATOR.ICDDeviceType.ParkDevice, false);
+                    if (rc1 != BRADATOR.ReturnCodes.NoErrors
+                        || rc2 != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     iMethodID = 250;
@@ -615,7 +615,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     {
                         iMethodID = 260;
                         AppendErrorText(stringconstants.TEXT_DEVICERANGE_ALL + " " + stringconstants.TEXT_CHANGE_CONFIG_RETRY, true, true);
-                        return BRADATOR.ReturnCodes.DataError;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     iMethodID = 270;
@@ -624,9 +624,9 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                         iMethodID = 280;
                         //check for duplicate device identifier and device already in use in services and profiles.
                         ReturnCode = ValidateNewDevices(ref HuntDvcReqObj, false);
-                        if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                        if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                         {
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                         }
                     }
                     //validate 
@@ -634,20 +634,20 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     ReturnCode = ValidateAgainstACDevs(ref HuntDvcReqObj, ref SystemDevsRequest, false);
                     switch (ReturnCode)
                     {
-                        case BRADATOR.ReturnCodes.DupeKey:
+                        case BRADATOR.ReturnCodes.ErrDuplicateKey:
                             //no further action needed
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
 
-                        case BRADATOR.ReturnCodes.NoErr:
+                        case BRADATOR.ReturnCodes.NoErrors:
 
                             iMethodID = 290;
                             ReturnCode = DeleteExistingDevices(ref SystemDevsRequest, false);
-                            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                             {
                                 iMethodID = 300;
                                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
                                     m_BRADATORRequestMgr.ErrorString);
-                                return BRADATOR.ReturnCodes.DataError;
+                                return BRADATOR.ReturnCodes.ErrAlreadyReported;
                             }
 
                             iMethodID = 310;
@@ -655,7 +655,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                                 ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)HuntDvcReqObj);
 
                             iMethodID = 320;
-                            if (ReturnCode == BRADATOR.ReturnCodes.NoErr)
+                            if (ReturnCode == BRADATOR.ReturnCodes.NoErrors)
                             {
                                 iMethodID = 330;
                                 SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
@@ -676,13 +676,13 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                                         m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
                                         m_BRADATORRequestMgr.ErrorString);
                                 }
-                                return BRADATOR.ReturnCodes.DataError;
+                                return BRADATOR.ReturnCodes.ErrAlreadyReported;
                             }
                             break;
 
                         default:
                             SetStatusTxtCommonMgrErrors();
-                            return BRADATOR.ReturnCodes.DataError;
+                            return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
                 }
 
@@ -697,7 +697,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, "WEB_UI", GetType().Name, "CTGatewayDeviceMgt.UpdateDevices", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -718,7 +718,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     private BRADATOR.ReturnCodes GetTemplateDevice(bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.ConfigurationRequestClass cfgReqObj = null;
         BRADATOR.EnvironmentPropertyClass EnvProperties = null;
@@ -731,7 +731,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         {
 
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.GetTemplateDevice: Lock failure", "", "");
                 return ReturnCode;
@@ -742,29 +742,29 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 if (m_BRADATORRequestMgr.IsLoggedIn)
                 {
                     cfgReqObj = new BRADATOR.ConfigurationRequestClass();
-                    cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.Keys;
+                    cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     cfgReqObj.RequestItem.CfgPReference = "";
-                    cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ArcClones;
+                    cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EnvironmentPropConfiguration;
                     cfgReqObj.RequestItem.MaxRecords = 100;
                     iMethodID = 110;
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)cfgReqObj);
 
                     //If error occurs... find out if we are online. If we are then report the error. If we are not online, then continue locading(Offline Mode).
-                    if (m_BRADATORRequestMgr.OnlineLogin == true && ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                    if (m_BRADATORRequestMgr.OnlineLogin == true && ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                         return ReturnCode;
                     }
 
-                    if (ReturnCode == BRADATOR.ReturnCodes.NoErr)
+                    if (ReturnCode == BRADATOR.ReturnCodes.NoErrors)
                     {
                         EnvPropResObj = ((BRADATOR.EnvironmentPropertyResponse)cfgReqObj.Response);
                         EnvPropResEnu = (BRADATOR.IEnumerator)EnvPropResObj;
                         EnvPropResEnu.Reset();
                         ListItem none = new ListItem(stringconstants.TEXT_NONE, "None");
                         drpTemplatedevice.Items.Add(none);
-                        while (EnvPropResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                        while (EnvPropResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                         {
                             EnvProperties = (BRADATOR.EnvironmentPropertyClass)EnvPropResObj.ResponseItem;
                             if (EnvProperties.PropertyUnique == "WEBCONFIG"
@@ -792,11 +792,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     iMethodID = 130;
                     //Get All templates
                     TemplateDevRequestobj = new BRADATOR.AXLTemplateDeviceRequestClass();
-                    TemplateDevRequestobj.RequestSubType = BRADATOR.RequestSubTypes.GetListContaining;
+                    TemplateDevRequestobj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAXLTemplateDeviceList;
                     ReturnCode = TemplateDevRequestobj.Clear();
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)TemplateDevRequestobj);
                     TemplateDevRequestobj.Reset();
-                    while (TemplateDevRequestobj.Next() == BRADATOR.ReturnCodes.NoErr)
+                    while (TemplateDevRequestobj.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         AXLTemplateDevObj = (BRADATOR.AXLTemplateDeviceClass)TemplateDevRequestobj.RequestItem;
                         ListItem li = new ListItem();
@@ -822,7 +822,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, "WEB_UI", GetType().Name, "CTGatewayDeviceMgt.GetTemplateDevice", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -839,7 +839,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     private BRADATOR.ReturnCodes DeleteExistingDevices(ref BRADATOR.ConfigurationRequestClass ConfigReqObj, bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.HuntDeviceDetailsClass HuntDvcsObj;
         BRADATOR.HuntDeviceDetailsRequestClass HuntDvcsReqObj = null;
@@ -850,7 +850,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         try
         {
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.DeleteExistingDevices: Lock failure", "", "");
                 return ReturnCode;
@@ -858,7 +858,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
             try
             {
                 HuntDvcsReqObj = new BRADATOR.HuntDeviceDetailsRequestClass();
-                HuntDvcsReqObj.RequestSubType = BRADATOR.RequestSubTypes.Delete;
+                HuntDvcsReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeHuntDeviceDelete;
                 HuntDvcsReqObj.Clear();
                 HuntDvcsReqObj.Reset();
 
@@ -869,18 +869,18 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     HuntDvcsResEnu = (BRADATOR.IEnumerator)HuntDvcsResObj;
                     HuntDvcsResEnu.Reset();
                     if (HuntDvcsResEnu.Count < 1)
-                        return BRADATOR.ReturnCodes.NoErr;
-                    while (HuntDvcsResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                        return BRADATOR.ReturnCodes.NoErrors;
+                    while (HuntDvcsResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         HuntDvcsObj = (BRADATOR.HuntDeviceDetailsClass)HuntDvcsResObj.ResponseItem;
-                        if (HuntDvcsObj.DeviceType != BRADATOR.ICDDeviceType.VoiceMailBox &&
-                            HuntDvcsObj.DeviceType != BRADATOR.ICDDeviceType.ArcDevice)
+                        if (HuntDvcsObj.DeviceType != BRADATOR.ICDDeviceType.VoicemailDevice &&
+                            HuntDvcsObj.DeviceType != BRADATOR.ICDDeviceType.UnknownDevice)
                         {
                             HuntDvcsReqObj.AddInfoItems(1);
                             HuntDvcsReqObj.Next();
 
                             HuntDetailsClass = (BRADATOR.HuntDeviceDetailsClass)HuntDvcsReqObj.RequestItem;
-                            ReturnCode = HuntDetailsClass.CopyFrom(HuntDvcsObj.NativeObject, BRADATOR.DataSourceTypes.WSESource);
+                            ReturnCode = HuntDetailsClass.CopyFrom(HuntDvcsObj.NativeObject, BRADATOR.DataSourceTypes.HuntDeviceDetailsNativeDataItem);
                         }
                     }
                 }
@@ -891,7 +891,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)HuntDvcsReqObj);
                 }
                 else
-                    ReturnCode = BRADATOR.ReturnCodes.NoErr;
+                    ReturnCode = BRADATOR.ReturnCodes.NoErrors;
             }
             finally
             {
@@ -901,7 +901,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, "WEB_UI", GetType().Name, "CTGatewayDeviceMgt.DeleteExistingDevices", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -918,7 +918,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     protected BRADATOR.ReturnCodes SetDeviceFieldsLengths(bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.ConfigurationRequestClass cfgReqObj = null;
         BRADATOR.DefaultDetailsResponse DefaultDetailsResObj = null;
@@ -929,7 +929,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         {
 
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.SetDeviceFieldsLengths: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -943,14 +943,14 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     // create the object for configuration
                     cfgReqObj = new BRADATOR.ConfigurationRequestClass();
 
-                    cfgReqObj.RequestType = BRADATOR.RequestTypes.Get;
-                    cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.Keys;
-                    cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.Default;
+                    cfgReqObj.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
+                    cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.DefaultDetailsConfiguration;
                     cfgReqObj.RequestItem.MaxRecords = 1;
 
                     iMethodID = 110;
                     ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)cfgReqObj);
-                    if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                    if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                         return ReturnCode;
@@ -979,7 +979,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.SetDeviceFieldsLengths", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -994,7 +994,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
     private BRADATOR.ReturnCodes GetExistingDevices(bool Lock)
     {
-        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes ReturnCode = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
 
         BRADATOR.HuntDeviceDetailsResponse HuntDvcsResObj = null;
@@ -1009,7 +1009,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         {
 
             ReturnCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+            if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.GetExistingDevices: Lock failure", "", "");
                 return ReturnCode;
@@ -1018,14 +1018,14 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
             {
                 cfgReqObj = new BRADATOR.ConfigurationRequestClass();
 
-                cfgReqObj.RequestType = BRADATOR.RequestTypes.Get;
-                cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.Keys;
+                cfgReqObj.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                cfgReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                 cfgReqObj.RequestItem.CfgPReference = "";
-                cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.CTGateway;
+                cfgReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.HuntDeviceConfiguration;
                 cfgReqObj.RequestItem.MaxRecords = 1000;
 
                 ReturnCode = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)cfgReqObj);
-                if (ReturnCode != BRADATOR.ReturnCodes.NoErr)
+                if (ReturnCode != BRADATOR.ReturnCodes.NoErrors)
                 {
                     return ReturnCode;
                 }
@@ -1038,22 +1038,22 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     HuntDvcsResEnu.Reset();
                     if (HuntDvcsResEnu.Count < 1)
                     {
-                        return BRADATOR.ReturnCodes.NoErr;
+                        return BRADATOR.ReturnCodes.NoErrors;
                     }
-                    while (HuntDvcsResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                    while (HuntDvcsResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         HuntDvcsObj = (BRADATOR.HuntDeviceDetailsClass)HuntDvcsResObj.ResponseItem;
-                        if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Gate)
+                        if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                         {
                             FromText = txtFromCTGateway.Text;
                             ToText = txtToCTGateway.Text;
                         }
-                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                         {
                             FromText = txtFromParkDevice.Text;
                             ToText = txtToParkDevice.Text;
                         }
-                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Service)
+                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                         {
                             FromText = txtFromServiceDevice.Text;
                             ToText = txtToServiceDevice.Text;
@@ -1063,15 +1063,15 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                         if (HuntDvcsObj.DeviceIdentifier.StartsWith("*") || HuntDvcsObj.DeviceIdentifier.StartsWith("#"))
                         {
-                            if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Gate)
+                            if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                             {
                                 strPrefixGateway = HuntDvcsObj.DeviceIdentifier[0].ToString();
                             }
-                            else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                            else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                             {
                                 strPrefixPark = HuntDvcsObj.DeviceIdentifier[0].ToString();
                             }
-                            else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Service)
+                            else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                             {
                                 strPrefixService = HuntDvcsObj.DeviceIdentifier[0].ToString();
                             }
@@ -1101,17 +1101,17 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                             }
                         }
 
-                        if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Gate)
+                        if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                         {
                             txtFromCTGateway.Text = FromText;
                             txtToCTGateway.Text = ToText;
                         }
-                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                         {
                             txtFromParkDevice.Text = FromText;
                             txtToParkDevice.Text = ToText;
                         }
-                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.Service)
+                        else if (HuntDvcsObj.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                         {
                             txtFromServiceDevice.Text = FromText;
                             txtToServiceDevice.Text = ToText;
@@ -1177,7 +1177,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, "WEB_UI", GetType().Name, "CTGatewayDeviceMgt.GetExistingDevices", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.FailPreCondition;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1201,7 +1201,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
             ref BRADATOR.ConfigurationRequestClass SystemDevsConfig,
             bool Lock)
     {
-        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.IMultiKeyInfoObject SystemDevsRequestItem;
         BRADATOR.ITwoKeyCollection TwoKeys;
@@ -1216,7 +1216,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         try
         {
             rc = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != BRADATOR.ReturnCodes.NoErr)
+            if (rc != BRADATOR.ReturnCodes.NoErrors)
             {
                 iMethodID = 120;
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.ValidateAgainstACDevs: Lock failure", "", "");
@@ -1237,11 +1237,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                 //GetLeafIndex only takes a SUB_KEY not a MAIN_KEY
                 iMethodID = 150;
-                rc = TwoKeys.GetLeafIndex(((int)BRADATOR.ICDDeviceType.ArcDevice).ToString(),
+                rc = TwoKeys.GetLeafIndex(((int)BRADATOR.ICDDeviceType.UnknownDevice).ToString(),
                     "", ref MKTypeSystemDevs);
-                if (rc != BRADATOR.ReturnCodes.NoErr)
+                if (rc != BRADATOR.ReturnCodes.NoErrors)
                 {
-                    return BRADATOR.ReturnCodes.NoErr;
+                    return BRADATOR.ReturnCodes.NoErrors;
                 }
 
                 //Now get all the keys from result
@@ -1250,7 +1250,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                 //Get all devices from new device request   
                 NewDevicesReq.Reset();
-                while (NewDevicesReq.Next() == BRADATOR.ReturnCodes.NoErr &&
+                while (NewDevicesReq.Next() == BRADATOR.ReturnCodes.NoErrors &&
                     (blDeviceGatewayOverLap == false ||
                     blDeviceServiceOverLap == false ||
                     blDeviceParkOverLap == false))
@@ -1263,21 +1263,21 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     if (EmptyObj != null)
                     {
                         iMethodID = 220;
-                        if (blDeviceGatewayOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.Gate)
+                        if (blDeviceGatewayOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                         {
                             iMethodID = 230;
                             blDeviceGatewayOverLap = true;
                             strErrorMessage = stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.VALIDATION_GATEWAY_ACDEVS;
                             AppendErrorText(strErrorMessage, true, true);
                         }
-                        else if (blDeviceServiceOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.Service)
+                        else if (blDeviceServiceOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                         {
                             iMethodID = 240;
                             blDeviceServiceOverLap = true;
                             strErrorMessage = stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " " + stringconstants.VALIDATION_SERVICE_ACDEVS;
                             AppendErrorText(strErrorMessage, true, true);
                         }
-                        else if (blDeviceParkOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                        else if (blDeviceParkOverLap == false && NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                         {
                             iMethodID = 250;
                             blDeviceParkOverLap = true;
@@ -1290,10 +1290,10 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 iMethodID = 260;
                 if (blDeviceGatewayOverLap || blDeviceServiceOverLap == true ||
                     blDeviceParkOverLap)
-                    return BRADATOR.ReturnCodes.DupeKey;
+                    return BRADATOR.ReturnCodes.ErrDuplicateKey;
 
                 iMethodID = 270;
-                return BRADATOR.ReturnCodes.NoErr;
+                return BRADATOR.ReturnCodes.NoErrors;
 
             }
             finally
@@ -1305,7 +1305,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         {
 
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.ValidateAgainstACDevs", ex.GetType().FullName, ex.ToString());
-            rc = BRADATOR.ReturnCodes.FailPreCondition;
+            rc = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -1322,7 +1322,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         ref BRADATOR.HuntDeviceDetailsRequestClass NewDevicesReq,
         bool Lock)
     {
-        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.ConfigurationRequestClass GatewayConfigReqObj = null;
         BRADATOR.ConfigurationRequestClass QueueConfigObj = null;
@@ -1346,7 +1346,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         try
         {
             rc = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != BRADATOR.ReturnCodes.NoErr)
+            if (rc != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.ValidateNewDevices: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -1359,26 +1359,26 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                 // Get the overflow and NS numbers from the environment properties.
                 GatewayConfigReqObj = new BRADATOR.ConfigurationRequestClass();
-                GatewayConfigReqObj.RequestSubType = BRADATOR.RequestSubTypes.Keys;
-                GatewayConfigReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ArcClones;
+                GatewayConfigReqObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
+                GatewayConfigReqObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EnvironmentPropConfiguration;
                 GatewayConfigReqObj.RequestItem.MaxRecords = 1000;
 
                 rc = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)GatewayConfigReqObj);
-                if (rc == BRADATOR.ReturnCodes.NoErr)
+                if (rc == BRADATOR.ReturnCodes.NoErrors)
                 {
                     //Get response from GatewayConfigReqObj, and store the numbers
                     EnvPropResObj = (BRADATOR.IEnvironmentPropertyResponse)GatewayConfigReqObj.Response;
                     EnvPropResEnu = (BRADATOR.IEnumerator)EnvPropResObj;
                     rc = EnvPropResEnu.Reset();
 
-                    while (EnvPropResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                    while (EnvPropResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         EnvPropObj = null;
                         if (string.Compare(EnvPropResObj.ResponseItem.PropertyName, "Overflow_Number", true) == 0)
                         {
                             EnvPropObj = (BRADATOR.EnvironmentPropertyClass)EnvPropResObj.ResponseItem;
                         }
-                        else if (m_ProductEdition == BRADATOR.ProductEditions.NS && string.Compare(EnvPropResObj.ResponseItem.PropertyName, "NS_Number", true) == 0)
+                        else if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal && string.Compare(EnvPropResObj.ResponseItem.PropertyName, "NS_Number", true) == 0)
                         {
                             EnvPropObj = (BRADATOR.EnvironmentPropertyClass)EnvPropResObj.ResponseItem;
                         }
@@ -1399,19 +1399,19 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                 // Get queues from queues configuration element
                 QueueConfigObj = new BRADATOR.ConfigurationRequestClass();
-                QueueConfigObj.RequestSubType = BRADATOR.RequestSubTypes.Keys;
-                QueueConfigObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.PreQueue;
+                QueueConfigObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
+                QueueConfigObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.QueueConfiguration;
                 ((BRADATOR.IConfiguration)QueueConfigObj.RequestItem).MaxRecords = 1000;
                 rc = m_BRADATORRequestMgr.ExecuteRequest((BRADATOR.IRequest)QueueConfigObj);
-                if (rc == BRADATOR.ReturnCodes.NoErr)
+                if (rc == BRADATOR.ReturnCodes.NoErrors)
                 {
                     //Get response from QueueConfigObj, and store the queues
                     QueueConfigResObj = (BRADATOR.IQueueConfigurationItemsResponse)QueueConfigObj.Response;
                     QueueConfigResEnu = (BRADATOR.IEnumerator)QueueConfigResObj;
                     rc = QueueConfigResEnu.Reset();
-                    while (QueueConfigResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                    while (QueueConfigResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
-                        if (QueueConfigResObj.ResponseItem.QueueDetailsItem.QueueType == BRADATOR.ICDQueueType.Whisper)
+                        if (QueueConfigResObj.ResponseItem.QueueDetailsItem.QueueType == BRADATOR.ICDQueueType.WhisperQueue)
                         {
                             if (!string.IsNullOrEmpty(QueueConfigResObj.ResponseItem.QueueDetailsItem.QueueLocation))
                             {
@@ -1422,14 +1422,14 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                             }
 
                             // Get overflow destinations
-                            if (m_ProductEdition == BRADATOR.ProductEditions.NS)
+                            if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                             {
                                 OverflowDetailsResObj = QueueConfigResObj.ResponseItem.QueueOverflowDetailsItems;
                                 OverflowDetailsResEnu = (BRADATOR.IEnumerator)OverflowDetailsResObj;
                                 rc = OverflowDetailsResEnu.Reset();
-                                while (OverflowDetailsResEnu.Next() == BRADATOR.ReturnCodes.NoErr)
+                                while (OverflowDetailsResEnu.Next() == BRADATOR.ReturnCodes.NoErrors)
                                 {
-                                    if (OverflowDetailsResObj.ResponseItem.OverflowType == BRADATOR.ICDOverflowType.Queue)
+                                    if (OverflowDetailsResObj.ResponseItem.OverflowType == BRADATOR.ICDOverflowType.EmergencyOverflow)
                                     {
                                         OverflowDetailsObj = (BRADATOR.QueueOverflowDetailsClass)OverflowDetailsResObj.ResponseItem;
                                         if (!string.IsNullOrEmpty(OverflowDetailsObj.OverflowDestination)
@@ -1455,44 +1455,44 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 {
                     // look through all New Hunt devices and check which device type is used, if yes. then look at queues
                     rc = NewDevicesReq.Reset();
-                    while (NewDevicesReq.Next() == BRADATOR.ReturnCodes.NoErr)
+                    while (NewDevicesReq.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         NewHuntDevicesObj = null;
                         strErrorMessage = stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " ";
-                        if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.Gate && blDeviceGatewayUsed == false)
+                        if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice && blDeviceGatewayUsed == false)
                         {
                             NewHuntDevicesObj = (BRADATOR.HuntDeviceDetailsClass)NewDevicesReq.RequestItem;
 
-                            if (m_ProductEdition == BRADATOR.ProductEditions.NS)
+                            if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_GATEWAY_QUEUE_NS;
                             }
-                            else if (m_ProductEdition == BRADATOR.ProductEditions.VM)
+                            else if (m_ProductEdition == BRADATOR.ProductEditions.PelStandardVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_GATEWAY_QUEUE;
                             }
                         }
-                        else if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.Service && blDeviceServiceUsed == false)
+                        else if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice && blDeviceServiceUsed == false)
                         {
                             NewHuntDevicesObj = (BRADATOR.HuntDeviceDetailsClass)NewDevicesReq.RequestItem;
 
-                            if (m_ProductEdition == BRADATOR.ProductEditions.NS)
+                            if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_SERVICE_QUEUE_NS;
                             }
-                            else if (m_ProductEdition == BRADATOR.ProductEditions.VM)
+                            else if (m_ProductEdition == BRADATOR.ProductEditions.PelStandardVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_SERVICE_QUEUE;
                             }
                         }
-                        else if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop && blDeviceParkUsed == false)
+                        else if (NewDevicesReq.RequestItem.DeviceType == BRADATOR.ICDDeviceType.ParkDevice && blDeviceParkUsed == false)
                         {
                             NewHuntDevicesObj = (BRADATOR.HuntDeviceDetailsClass)NewDevicesReq.RequestItem;
-                            if (m_ProductEdition == BRADATOR.ProductEditions.NS)
+                            if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_PARK_QUEUE_NS;
                             }
-                            else if (m_ProductEdition == BRADATOR.ProductEditions.VM)
+                            else if (m_ProductEdition == BRADATOR.ProductEditions.PelStandardVal)
                             {
                                 strErrorMessage += stringconstants.VALIDATION_PARK_QUEUE;
                             }
@@ -1503,15 +1503,15 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                             if (MyDeviceCollection.Contains(NewHuntDevicesObj.DeviceIdentifier))
                             {
                                 AppendErrorText(strErrorMessage, true, true);
-                                if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.Gate)
+                                if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                                 {
                                     blDeviceGatewayUsed = true;
                                 }
-                                else if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.Service)
+                                else if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                                 {
                                     blDeviceServiceUsed = true;
                                 }
-                                else if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                                else if (NewHuntDevicesObj.DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                                 {
                                     blDeviceParkUsed = true;
                                 }
@@ -1526,11 +1526,11 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
 
                 if ((blDeviceGatewayUsed || blDeviceServiceUsed) || blDeviceParkUsed)
                 {
-                    return BRADATOR.ReturnCodes.CMException;
+                    return BRADATOR.ReturnCodes.WinSystemError;
                 }
                 else
                 {
-                    return BRADATOR.ReturnCodes.NoErr;
+                    return BRADATOR.ReturnCodes.NoErrors;
                 }
             }
             finally
@@ -1541,7 +1541,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.ValidateNewDevices", ex.GetType().FullName, ex.ToString());
-            rc = BRADATOR.ReturnCodes.FailPreCondition;
+            rc = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1579,7 +1579,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         BRADATOR.ICDDeviceType Comp2 /*Device type against which common check is to be done for this device type.*/,
         bool Lock)
     {
-        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.CMException;
+        BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
         int iMethodID = 101;
         BRADATOR.IHuntDeviceDetails HudtDevDetailsObj, HuntDvcDetlsObj;
         object EmptyObj = null;
@@ -1598,7 +1598,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
         try
         {
             rc = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != BRADATOR.ReturnCodes.NoErr)
+            if (rc != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.OverlappingDevicesCheck: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -1609,48 +1609,48 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 // Set up error strings based on device type
                 strErrorMessage = stringconstants.VALIDATION_DEVICE_RANGE_ERROR + " ";
                 strOTHERErrorMessage = strErrorMessage;
-                if (DeviceType == BRADATOR.ICDDeviceType.Gate)
+                if (DeviceType == BRADATOR.ICDDeviceType.GatewayDevice)
                 {
-                    if (Comp1 == BRADATOR.ICDDeviceType.Service)
+                    if (Comp1 == BRADATOR.ICDDeviceType.ServiceDevice)
                     {
                         strErrorMessage += stringconstants.VALIDATION_GATEWAY_OVERLAP_SERVICE;
                     }
-                    if (Comp2 == BRADATOR.ICDDeviceType.ParkingLoop)
+                    if (Comp2 == BRADATOR.ICDDeviceType.ParkDevice)
                     {
                         strOTHERErrorMessage += stringconstants.VALIDATION_GATEWAY_OVERLAP_PARK;
                     }
                 }
-                else if (DeviceType == BRADATOR.ICDDeviceType.Service)
+                else if (DeviceType == BRADATOR.ICDDeviceType.ServiceDevice)
                 {
-                    if (Comp1 == BRADATOR.ICDDeviceType.Gate)
+                    if (Comp1 == BRADATOR.ICDDeviceType.GatewayDevice)
                     {
                         strErrorMessage += stringconstants.VALIDATION_GATEWAY_OVERLAP_SERVICE;
                     }
-                    if (Comp2 == BRADATOR.ICDDeviceType.ParkingLoop)
+                    if (Comp2 == BRADATOR.ICDDeviceType.ParkDevice)
                     {
                         strOTHERErrorMessage += stringconstants.VALIDATION_SERVICE_OVERLAP_PARK;
                     }
                 }
-                else if (DeviceType == BRADATOR.ICDDeviceType.ParkingLoop)
+                else if (DeviceType == BRADATOR.ICDDeviceType.ParkDevice)
                 {
-                    if (Comp1 == BRADATOR.ICDDeviceType.Gate)
+                    if (Comp1 == BRADATOR.ICDDeviceType.GatewayDevice)
                     {
                         strErrorMessage += stringconstants.VALIDATION_GATEWAY_OVERLAP_PARK;
                     }
-                    if (Comp2 == BRADATOR.ICDDeviceType.Service)
+                    if (Comp2 == BRADATOR.ICDDeviceType.ServiceDevice)
                     {
                         strOTHERErrorMessage += stringconstants.VALIDATION_SERVICE_OVERLAP_PARK;
                     }
                 }
 
                 // If index does not exist add it
-                if (HuntDevs.HasIndex("DeviceType") != BRADATOR.ReturnCodes.NoErr)
+                if (HuntDevs.HasIndex("DeviceType") != BRADATOR.ReturnCodes.NoErrors)
                 {
                     iMethodID = 172;
                     HuntDevs.AddIndex("DeviceType");
                     HuntDevs.RefreshIndex("DeviceType");
                 }
-                if (HuntDevs.HasIndex("DeviceIdentifier") != BRADATOR.ReturnCodes.NoErr)
+                if (HuntDevs.HasIndex("DeviceIdentifier") != BRADATOR.ReturnCodes.NoErrors)
                 {
                     iMethodID = 195;
                     HuntDevs.AddIndex("DeviceIdentifier");
@@ -1690,14 +1690,14 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                             HuntDvcDetlsObj = (BRADATOR.IHuntDeviceDetails)EmptyObj;
 
                             iMethodID = 250;
-                            if (Comp1 != BRADATOR.ICDDeviceType.ArcDevice
+                            if (Comp1 != BRADATOR.ICDDeviceType.UnknownDevice
                                 && blDeviceUsed != false
                                 && HuntDvcDetlsObj.DeviceType == Comp1)
                             {
                                 AppendErrorText(strErrorMessage, true, true);
                                 blDeviceUsed = false;
                             }
-                            else if (Comp2 != BRADATOR.ICDDeviceType.ArcDevice
+                            else if (Comp2 != BRADATOR.ICDDeviceType.UnknownDevice
                                 && blDevice2Used
                                 && HuntDvcDetlsObj.DeviceType == Comp2)
                             {
@@ -1717,14 +1717,14 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                 UnlockWriteNHeartbeat(Lock);
             }
             if (blDeviceUsed == false || blDevice2Used == false)
-                rc = BRADATOR.ReturnCodes.DupeKey;
+                rc = BRADATOR.ReturnCodes.ErrDuplicateKey;
             else
-                rc = BRADATOR.ReturnCodes.NoErr;
+                rc = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10200, iMethodID, m_ModuleID, GetType().Name, "CTGatewayDeviceMgt.OverlappingDevicesCheck", ex.GetType().FullName, ex.ToString());
-            rc = BRADATOR.ReturnCodes.FailPreCondition;
+            rc = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         return rc;

@@ -122,11 +122,11 @@ public class attendantserverstats : PageEx, System.Web.SessionState.IRequiresSes
 	    switch(Error)
 	    {
             
-		    case BRADATOR.ReturnCodes.e_LoginFailed:
+		    case BRADATOR.ReturnCodes.ErrServerLogin:
 				HideDetails = true;
                 return stringconstants.TEXT_SERVER_CONN_ERROR;
 
-		    case BRADATOR.ReturnCodes.e_ConnectFailed:
+		    case BRADATOR.ReturnCodes.ErrServerConnection:
 				HideDetails = true;
 			    return stringconstants.TEXT_SERVER_CONN_ERROR;
 			    
@@ -147,7 +147,7 @@ public class attendantserverstats : PageEx, System.Web.SessionState.IRequiresSes
 
     protected override BRADATOR.ReturnCodes IsStatsPage()
     {
-        return ReturnCodes.e_OK;
+        return ReturnCodes.NoErrors;
     }
 
     protected override string GetStatsPageWindowName()
@@ -170,7 +170,7 @@ public class attendantserverstats : PageEx, System.Web.SessionState.IRequiresSes
     {
         int				    locLineNumber = 101;
 
-        ReturnCodes				error = ReturnCodes.e_N0SyncError;
+        ReturnCodes				error = ReturnCodes.WinSystemError;
 
         ArcServerStatisticsRequestClass	    ReqArcSvrStats = null;
         ServiceMgt svcMgt = null;
@@ -178,7 +178,7 @@ public class attendantserverstats : PageEx, System.Web.SessionState.IRequiresSes
         try
         {
             error = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if(error != ReturnCodes.e_OK)
+            if(error != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, locLineNumber, m_ModuleID, this.GetType().Name, "AttendantServerStats.GetAttendantserverStats: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -190,19 +190,19 @@ public class attendantserverstats : PageEx, System.Web.SessionState.IRequiresSes
                 if (m_BRADATORRequestMgr.IsLoggedIn)
                 {
                     svcMgt = new ServiceMgt(this);
-                    error = svcMgt.UpdateStatus(ServerTypes.e_ServerTypeAttendant, true, false);
-                    if (error != ReturnCodes.e_OK)
+                    error = svcMgt.UpdateStatus(ServerTypes.ServerTypeAttendant, true, false);
+                    if (error != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return;
                     }
                     ReqArcSvrStats = new ArcServerStatisticsRequestClass();
-                    ReqArcSvrStats.ServerType = ServerTypes.e_ServerTypeAttendant;
-                    ReqArcSvrStats.RequestType = RequestTypes.e_RequestTypeServer;
-                    ReqArcSvrStats.RequestSubType = RequestSubTypes.e_Ser_GetServerStatistics;
+                    ReqArcSvrStats.ServerType = ServerTypes.ServerTypeAttendant;
+                    ReqArcSvrStats.RequestType = RequestTypes.ReqTypeServerStatistics;
+                    ReqArcSvrStats.RequestSubType = RequestSubTypes.ReqSTypeServerStatistics;
                     locLineNumber = 110;
                     error = m_BRADATORRequestMgr.ExecuteRequest(ReqArcSvrStats);
-                    if (error != ReturnCodes.e_OK)
+                    if (error != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return;

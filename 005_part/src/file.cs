@@ -12,7 +12,7 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 	protected override void InitializePage(object sender, System.EventArgs e)
 	{
 		int line = 101;
-		BRADATOR.ReturnCodes retcode = BRADATOR.ReturnCodes.RC_FAILURE;
+		BRADATOR.ReturnCodes retcode = BRADATOR.ReturnCodes.WinSystemError;
 		bool redirect = false;
 		string action = string.Empty;
 		string sessValue = string.Empty;
@@ -32,29 +32,29 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 			
 			line = 120;
 			
-			LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "act: " + action + ", sess: " + sessValue + ", referrer: " + referrer);
+			LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "act: " + action + ", sess: " + sessValue + ", referrer: " + referrer);
 
 			login = "login.aspx";
 			
 			if (null == m_BRADATORRequestMgr)
 			{
 				line = 130;
-				LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Null request mgr. Redirect to login page.");
+				LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Null request mgr. Redirect to login page.");
 				Response.Redirect(login);
 			}
 			else if (m_BRADATORRequestMgr.Finalizing == 1)
 			{
 				line = 140;
-				LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect to login page. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());	
+				LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect to login page. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());	
 				Response.Redirect(login);
 			}
 			
 			line = 150;
 			retcode = m_BRADATORRequestMgr.LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
 			
-			if (BRADATOR.ReturnCodes.RC_SUCCESS != retcode)
+			if (BRADATOR.ReturnCodes.NoErrors != retcode)
 			{
-				LogEvent(BRADATOR.LogLevels.LL_WARNING, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Lock failure");
+				LogEvent(BRADATOR.LogLevels.WarningsLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Lock failure");
 				return;
 			}
 			
@@ -86,7 +86,7 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 					{
 						line = 220;
 						m_BRADATORRequestMgr.RecordHeartbeat();
-						LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Heartbeat. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+						LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Heartbeat. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 						line = 223;
 						Response.ContentType = "text/xml";
 						line = 226;
@@ -107,21 +107,21 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 						if (string.Compare(sessValue, Session.SessionID, false) == 0)
 						{
 							line = 240;
-							LogEvent(BRADATOR.LogLevels.LL_INFO, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Finalizing session");
+							LogEvent(BRADATOR.LogLevels.GeneralLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Finalizing session");
 							m_BRADATORRequestMgr.Finalizing = 1;
 							line = 250;
 							Session.Abandon();
-							LogEvent(BRADATOR.LogLevels.LL_INFO, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString());
+							LogEvent(BRADATOR.LogLevels.GeneralLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString());
 						}
 						else
 						{
-							LogEvent(BRADATOR.LogLevels.LL_WARNING, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "SESSION IDs do not match. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", sess: " + sessValue + ", Session.SessionID: " + Session.SessionID);
+							LogEvent(BRADATOR.LogLevels.WarningsLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "SESSION IDs do not match. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", sess: " + sessValue + ", Session.SessionID: " + Session.SessionID);
 						}
 					}
 					else if (string.Compare("StatusChanged", action, false) == 0)
 					{
 						m_BRADATORRequestMgr.RecordHeartbeat();
-						LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "StatusChanged. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+						LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "StatusChanged. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 						
 						if (m_BRADATORRequestMgr.OnlineLogin)
 						{
@@ -136,19 +136,19 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 					{
 						line = 260;
 						m_BRADATORRequestMgr.RecordHeartbeat();
-						LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Unload. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+						LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Unload. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 					}
 					else 
 					{
 						line = 270;
-						LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+						LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 						redirect = true;
 					}
 				}
 				else
 				{
 					line = 280;
-					LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+					LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirect. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 					redirect = true;
 				}
 				
@@ -157,7 +157,7 @@ public class Heartbeat : PageEx, System.Web.SessionState.IRequiresSessionState
 				if (redirect)
 				{
 					line = 300;
-					LogEvent(BRADATOR.LogLevels.LL_DEBUG, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirecting to " + login + ". Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
+					LogEvent(BRADATOR.LogLevels.DebugLog, line, m_ModuleID, ObjName, "Heartbeat.InitializePage", "Redirecting to " + login + ". Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString());
 					m_BRADATORRequestMgr.LastHeartbeatUrl = login;
 					Response.Redirect(login);
 				}

@@ -70,7 +70,7 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 	protected override void ShowPageException(System.Exception ex, bool ShowDetailed)
 	{
 		string displayErrorText = stringconstants.TEXT_SERVER_ERROR;
-		BRADATOR.ReturnCodes resultCode = BRADATOR.ReturnCodes.RC_SUCCESS;
+		BRADATOR.ReturnCodes resultCode = BRADATOR.ReturnCodes.NoErrors;
 		int diagLvl = -1;
 		string logErrorText = stringconstants.LBL_ERROR_CLASS + " = " + ex.GetType().FullName + ", " + stringconstants.LBL_ERROR_DESCRIPTION + " = " + (ShowDetailed ? ex.ToString() : ex.Message);
 		SetErrorText(displayErrorText, resultCode, diagLvl, logErrorText, false);
@@ -141,12 +141,12 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 			
 			switch (rc)
 			{
-				case BRADATOR.ReturnCodes.RC_BUSY:
+				case BRADATOR.ReturnCodes.ErrAlreadyReported:
 					break;
-				case BRADATOR.ReturnCodes.RC_SUCCESS:
+				case BRADATOR.ReturnCodes.NoErrors:
 					rc = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
 
-					if (BRADATOR.ReturnCodes.RC_SUCCESS != rc)
+					if (BRADATOR.ReturnCodes.NoErrors != rc)
 					{
 						GlobalLogException(10200, line, m_ModuleID, this.GetType().Name, "LoginEx.btnsubmit_Click: Lock failure", "", "");
 						SetErrorText(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, stringconstants.TEXT_LOCK_FAILURE, false);
@@ -156,10 +156,10 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 
 					try
 					{
-						rc = m_BRADATORRequestMgr.LoginAgent(txtUserName.Text.ToUpper(), txtPassword.Text.ToUpper(), BRADATOR.ICDClientType.ICDCT_WEB);
+						rc = m_BRADATORRequestMgr.LoginAgent(txtUserName.Text.ToUpper(), txtPassword.Text.ToUpper(), BRADATOR.ICDClientType.Agent);
 						line = 110;
 	
-						if (BRADATOR.ReturnCodes.RC_INTERNAL_PASSWORD_EXPIRED == rc)
+						if (BRADATOR.ReturnCodes.ReturnValueSet == rc)
 						{
 							lblError.Visible = false;
 							
@@ -170,7 +170,7 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 							
 							Response.Redirect("about.aspx");
 						}
-						else if (BRADATOR.ReturnCodes.RC_INTERNAL_MUST_CHANGE_PASSWORD == rc)
+						else if (BRADATOR.ReturnCodes.NoErrorsOffline == rc)
 						{
 							lblError.Visible = false;
 							Response.Redirect("about.aspx");
@@ -225,7 +225,7 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 
 		BRADATORRequestManager objMgr = null;
 		System.Web.SessionState.HttpSessionState session = null;
-		BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.RC_FAILURE;
+		BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
 
 		try
 		{
@@ -236,12 +236,12 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 				line = 120;
 				rc = m_BRADATORInit.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
 				
-				if (BRADATOR.ReturnCodes.RC_SUCCESS != rc)
+				if (BRADATOR.ReturnCodes.NoErrors != rc)
 				{
 					line = 130;
 					GlobalLogException(10200, line, m_ModuleID, this.GetType().Name, "LoginEx.InitializeSession: Lock failure", "", "");
-					SetErrorText(stringconstants.TEXT_SERVER_ERROR, BRADATOR.ReturnCodes.RC_SUCCESS, -1, stringconstants.TEXT_LOCK_FAILURE, false);
-					return BRADATOR.ReturnCodes.RC_BUSY;					
+					SetErrorText(stringconstants.TEXT_SERVER_ERROR, BRADATOR.ReturnCodes.NoErrors, -1, stringconstants.TEXT_LOCK_FAILURE, false);
+					return BRADATOR.ReturnCodes.ErrAlreadyReported;					
 				}
 				
 				try
@@ -249,13 +249,13 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 					line = 140;
 					
 					line = 150;
-					rc = m_BRADATORInit.ValidateLoginAttempt(txtUserName.Text.ToUpper(), txtPassword.Text.ToUpper(), BRADATOR.ICDClientType.ICDCT_WEB, false);
+					rc = m_BRADATORInit.ValidateLoginAttempt(txtUserName.Text.ToUpper(), txtPassword.Text.ToUpper(), BRADATOR.ICDClientType.Agent, false);
 					
-					if (BRADATOR.ReturnCodes.RC_SUCCESS != rc)
+					if (BRADATOR.ReturnCodes.NoErrors != rc)
 					{
 						line = 160;
 						SetErrorText(m_BRADATORInit.ErrorString, false);
-						return BRADATOR.ReturnCodes.RC_BUSY;					
+						return BRADATOR.ReturnCodes.ErrAlreadyReported;					
 					}
 					
 					line = 170;
@@ -289,13 +289,13 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 						line = 240;
 						rc = objMgr.InitializeObject();
 						
-						if (BRADATOR.ReturnCodes.RC_SUCCESS == rc)
+						if (BRADATOR.ReturnCodes.NoErrors == rc)
 						{
 							line = 250;
 							Session.Add("BRADATORRequestMgr", objMgr);
 							m_BRADATORRequestMgr = objMgr;
 							m_BRADATORInit.BRADATORRequestMgr = objMgr;
-							LogEvent(BRADATOR.LogLevels.LL_INFO, line, m_ModuleID, ObjName, "LoginEx.InitializeSession", "Initialized: BRADATORInit ReferenceCount: " + m_BRADATORInit.ReferenceCount.ToString() + ", LocalSite: " + m_BRADATORRequestMgr.LocalSite);
+							LogEvent(BRADATOR.LogLevels.GeneralLog, line, m_ModuleID, ObjName, "LoginEx.InitializeSession", "Initialized: BRADATORInit ReferenceCount: " + m_BRADATORInit.ReferenceCount.ToString() + ", LocalSite: " + m_BRADATORRequestMgr.LocalSite);
 						}
 					}
 					else
@@ -304,7 +304,7 @@ public class LoginEx : PageEx, System.Web.SessionState.IRequiresSessionState
 						
 						if (0 == m_BRADATORRequestMgr.Finalizing)
 						{
-							rc = BRADATOR.ReturnCodes.RC_SUCCESS;
+							rc = BRADATOR.ReturnCodes.NoErrors;
 						}
 						
 						GlobalLogException(10220, line, m_ModuleID, this.GetType().Name, "LoginEx.InitializeSession: Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString(), "", "");

@@ -105,7 +105,7 @@ public class MasterPage : System.Web.UI.MasterPage
 		
 		try
 		{
-			m_ModuleID = Convert.ToChar(BRADATOR.ModuleIDs.MT_WEB_MASTER_UI).ToString();
+			m_ModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 			line = 110;
 			m_BRADATORInit = (BRADATORInitializer)Application["BRADATORInit"];
 			line = 120;
@@ -180,7 +180,7 @@ public class MasterPage : System.Web.UI.MasterPage
 	
 	protected void LoadLicenseInfo()
 	{
-		m_ProductEdition = BRADATOR.ProductEditions.UNSPECIFIED_EDITION;
+		m_ProductEdition = BRADATOR.ProductEditions.PelNoneVal;
 		m_ProductLicense = null;
 		
 		if (null != Session["ProductLicense"])
@@ -196,12 +196,12 @@ public class MasterPage : System.Web.UI.MasterPage
 	
 	protected BRADATOR.ReturnCodes SetCiscoVersion()
 	{
-		BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.RC_SUCCESS;
+		BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.NoErrors;
 		m_CiscoVersion = CommonDefs.DEFAULT_CISCO_VERSION;
 		
 		if (m_BRADATORInit != null)
 		{
-			rc = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, ref m_CiscoVersion);
+			rc = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, out m_CiscoVersion);
 		}
 		
 		return rc;
@@ -213,17 +213,17 @@ public class MasterPage : System.Web.UI.MasterPage
 
 		if (string.IsNullOrEmpty(m_CiscoVersion))
 		{
-			return BRADATOR.ReturnCodes.RC_FAILURE;
+			return BRADATOR.ReturnCodes.WinSystemError;
 		}
 		
 		if (string.Compare(m_CiscoVersion.Substring(0, 1), "4", true) == 0)
 		{
 			m_AllowedForCiscoVersion = true;
-			return BRADATOR.ReturnCodes.RC_SUCCESS;
+			return BRADATOR.ReturnCodes.NoErrors;
 		}
 		else
 		{
-			return BRADATOR.ReturnCodes.RC_FAILURE;
+			return BRADATOR.ReturnCodes.WinSystemError;
 		}
 	}
 }

@@ -151,6 +151,43 @@ namespace BRADATOR
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool SourceActive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool ActivateSource
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool StartLDAPPlugin
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern ServiceStateType LDAPPluginStatus
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [ComImport()]
@@ -280,5 +317,22 @@ namespace BRADATOR
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

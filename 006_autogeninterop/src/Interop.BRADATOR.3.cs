@@ -130,6 +130,23 @@ namespace BRADATOR
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([MarshalAs(UnmanagedType.IUnknown)][In] object Sender);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern int ErrorCode
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string ErrorString
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[ComImport]
 	[Guid("2D3DC00E-EC8C-43CA-8A4C-14A3C7A63430")]
@@ -277,5 +294,42 @@ namespace BRADATOR
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([MarshalAs(UnmanagedType.IUnknown)][In] object Sender);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern int ErrorCode
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string ErrorString
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern bool SourceActive
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern bool ActivateSource
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern bool StartLDAPPlugin
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern ServiceStateType LDAPPluginStatus
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

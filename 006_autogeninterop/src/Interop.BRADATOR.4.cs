@@ -40,6 +40,8 @@ namespace BRADATOR
     public virtual extern ReturnCodes Remove([In] int Index);
     extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     get; }
+    extern int ICollection.Count { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+    get; }
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern ReturnCodes Reset();
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -111,6 +113,47 @@ namespace BRADATOR
     public virtual extern int get_ItemsCount([In, MarshalAs(UnmanagedType.BStr)] string IndexKey);
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern ReturnCodes CustomSortIndex([In, MarshalAs(UnmanagedType.BStr)] string IndexKey, [In] int StartIndex, [In] int EndIndex, [In, MarshalAs(UnmanagedType.BStr)] string SortProperty, [In] bool CaseSensitive);
+    public virtual extern ReturnCodes LastError
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern int ErrorCode
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+    public virtual extern string ErrorString
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+    public virtual extern int CurrentIndex
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+    public virtual extern RequestTypes RequestType
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern RequestSubTypes RequestSubType
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern object RequestItem
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
   }
 
   [Guid("4B7B667E-175F-437B-89DE-FC263F8013EC")]
@@ -193,6 +236,8 @@ namespace BRADATOR
     public virtual extern string ToStr();
     extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     get; }
+    extern int ICollection.Count { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+    get; }
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern ReturnCodes Reset();
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -203,6 +248,18 @@ namespace BRADATOR
     public virtual extern ReturnCodes First();
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern ReturnCodes Last();
+    public virtual extern ReturnCodes LastError
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern int CurrentIndex
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
   }
 
 }

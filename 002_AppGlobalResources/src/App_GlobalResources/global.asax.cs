@@ -42,7 +42,7 @@ namespace ASP
 				sWindowsIdentity = WindowsIdentity.GetCurrent().Name;
 				sThreadIdentity = Thread.CurrentPrincipal.Identity.Name;
 
-				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ICUCMID).ToString();
+				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 				stringconstants.stringTranslate();
 
 				iRoutineErrorReportNumber = 110;
@@ -53,11 +53,11 @@ namespace ASP
 				
 				iRoutineErrorReportNumber = 130;
 				retCode = objBRADATORInitializer.InitializeObject();
-				if (retCode == BRADATOR.ReturnCodes.SUCCESS)
+				if (retCode == BRADATOR.ReturnCodes.NoErrors)
 				{
 					iRoutineErrorReportNumber = 140;
 					Application.Add("BRADATORInit", objBRADATORInitializer);
-					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS, 
+					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.NormalLog, 
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name, 
 						"global_asax.Application_Start", "Started. BRADATORInit ReferenceCount: " + 
 						objBRADATORInitializer.ReferenceCount.ToString() + ", Windows Identity: " + 
@@ -98,13 +98,13 @@ namespace ASP
 				sWindowsIdentity = WindowsIdentity.GetCurrent().Name;
 				sThreadIdentity = Thread.CurrentPrincipal.Identity.Name;
 
-				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ICUCMID).ToString();
+				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 
 				objBRADATORInitializer = (BRADATORInitializer)Application["BRADATORInit"];
 				if (objBRADATORInitializer != null)
 				{
 					iRoutineErrorReportNumber = 110;
-					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS,
+					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.NormalLog,
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name,
 						"global_asax.Application_End", "Ending. BRADATORInit ReferenceCount: " + 
 						objBRADATORInitializer.ReferenceCount.ToString() + ", Windows Identity: " + 
@@ -159,7 +159,7 @@ namespace ASP
 				sThreadIdentity = Thread.CurrentPrincipal.Identity.Name;
 
 				iRoutineErrorReportNumber = 110;
-				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ICUCMID).ToString();
+				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 
 				iRoutineErrorReportNumber = 120;
 				objBRADATORInitializer = (BRADATORInitializer)Application["BRADATORInit"];
@@ -168,7 +168,7 @@ namespace ASP
 				{
 					LoadLicenseInfo();
                     
-					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS,
+					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.NormalLog,
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name,
 						"global_asax.Session_Start", "Started:  BRADATORInit ReferenceCount: " + 
 						objBRADATORInitializer.ReferenceCount.ToString() + ", Windows Identity: " + 
@@ -199,7 +199,7 @@ namespace ASP
 			int iRoutineErrorReportNumber = 101;
 			BRADATORInitializer objBRADATORInitializer = null;
 			BRADATORRequestManager objBRADATORRequestMgr = null;
-			BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.UNKNOWN;
+			BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.WinSystemError;
 			string sModuleID = string.Empty;
 			string sWindowsIdentity=string.Empty;
 			string sThreadIdentity=string.Empty;
@@ -209,7 +209,7 @@ namespace ASP
 				sWindowsIdentity = WindowsIdentity.GetCurrent().Name;
 				sThreadIdentity = Thread.CurrentPrincipal.Identity.Name;
 
-				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ICUCMID).ToString();
+				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 
 				iRoutineErrorReportNumber = 110;
 				objBRADATORRequestMgr = (BRADATORRequestManager)Session["BRADATORRequestMgr"];
@@ -218,7 +218,7 @@ namespace ASP
 				if (objBRADATORRequestMgr != null)
 				{
 					iRoutineErrorReportNumber = 130;
-					objBRADATORRequestMgr.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS,
+					objBRADATORRequestMgr.LogEvent(BRADATOR.LogLevels.NormalLog,
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name, 
 						"global_asax.Session_End", "Ending: Finalizing: " + 
 						objBRADATORRequestMgr.Finalizing.ToString()  + ", Windows Identity: " + 
@@ -251,7 +251,7 @@ namespace ASP
 					}
 					if (objBRADATORInitializer != null)
 					{
-						objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS,
+						objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.NormalLog,
 							iRoutineErrorReportNumber, sModuleID, this.GetType().Name,
 							"global_asax.Session_End", "Finalized AutoUpgradeMgr object. RetCode: " + 
 							retCode.ToString() + ", Windows Identity: " + 
@@ -269,7 +269,7 @@ namespace ASP
 				iRoutineErrorReportNumber = 170;
 				if (objBRADATORInitializer != null)
 				{
-					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.LOGLEVEL_ALWAYS,
+					objBRADATORInitializer.LogEvent(BRADATOR.LogLevels.NormalLog,
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name,
 						"global_asax.Session_End", "Ended: BRADATORInit ReferenceCount: " + 
 						objBRADATORInitializer.ReferenceCount.ToString() + ", Windows Identity: " + 
@@ -295,7 +295,7 @@ namespace ASP
 		#region LoadLicenseInfo - Load License Settings
 		public BRADATOR.ReturnCodes LoadLicenseInfo()
 		{	 
-			BRADATOR.ReturnCodes	retCode = BRADATOR.ReturnCodes.UNKNOWN;
+			BRADATOR.ReturnCodes	retCode = BRADATOR.ReturnCodes.WinSystemError;
 			int					iRoutineErrorReportNumber = 101;
 			BRADATORInitializer		objBRADATORInitializer = null;
 			string				sModuleID = string.Empty;
@@ -303,7 +303,7 @@ namespace ASP
 
 			try
 			{	
-				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ICUCMID).ToString();
+				sModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
 
 				iRoutineErrorReportNumber = 110;
 				objBRADATORInitializer = (BRADATORInitializer)Application["BRADATORInit"];
@@ -311,16 +311,16 @@ namespace ASP
 				if (objBRADATORInitializer != null)
 				{						
 					iRoutineErrorReportNumber = 120;
-					retCode =objBRADATORInitializer.LoadLicenseInfo(ref objProductLicense, true);
+					retCode =objBRADATORInitializer.LoadLicenseInfo(out objProductLicense, true);
 
 					iRoutineErrorReportNumber = 130;
 					Session.Add("ProductLicense",objProductLicense);
-					retCode = BRADATOR.ReturnCodes.SUCCESS;
+					retCode = BRADATOR.ReturnCodes.NoErrors;
 				}				
 			}
 			catch (System.Exception excep)
 			{		
-				retCode = BRADATOR.ReturnCodes.ERROR;
+				retCode = BRADATOR.ReturnCodes.ErrExceptions;
 				if (objBRADATORInitializer != null)
 				{	objBRADATORInitializer.GlobalLogException(10220,
 						iRoutineErrorReportNumber, sModuleID, this.GetType().Name, 
@@ -339,17 +339,17 @@ namespace ASP
 
 		public BRADATOR.ReturnCodes WriteLanFile()
 		{
-			BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.UNKNOWN;
+			BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.WinSystemError;
 			System.Collections.ArrayList lanItems = null;
 
 			try
 			{
 				stringconstants.writeLanFile("E:\\Projects\\A1724 - Team Answer Point\\Ver 1.1.2\\Build107\\ARC ADMIN\\DELIVERY\\Language Files\\test.lan", lanItems);
-				retCode = BRADATOR.ReturnCodes.SUCCESS;
+				retCode = BRADATOR.ReturnCodes.NoErrors;
 			}
 			catch (System.Exception excep)
 			{
-				retCode = BRADATOR.ReturnCodes.ERROR;
+				retCode = BRADATOR.ReturnCodes.ErrExceptions;
 				throw excep;
 			}
 

@@ -48,7 +48,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
         MasterPage _MasterRef = (MasterPage)this.Master;
 
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.InternalError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int errLoc = 101;
 
         try
@@ -130,15 +130,15 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                     ServiceMgr = new ServiceMgt(this);
 
                     ret = ServiceMgr.UpdateStatuses(false, true);
-                    if (ret == BRADATOR.ReturnCodes.Locked)
+                    if (ret == BRADATOR.ReturnCodes.ErrLockFailed)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR,
                             stringconstants.TEXT_LOCK_FAILURE);
 
                     }
 
-                    if (ServiceMgr.ArcLDAPServerServiceStatus == ServiceStateType.Running ||
-                        ServiceMgr.ArcServerServiceStatus == ServiceStateType.Running)
+                    if (ServiceMgr.ArcLDAPServerServiceStatus == ServiceStateType.SubSystemRunning ||
+                        ServiceMgr.ArcServerServiceStatus == ServiceStateType.SubSystemRunning)
                     {
                         string jScript1 = stringconstants.TEXT_REPAIR_DB_ALERT
                          + " " + stringconstants.TEXT_CONTINUE_CONFIRMATION;
@@ -271,7 +271,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
     private void GetRegistrySettings(bool Lock)
     {
         int errLoc = 101;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.InternalError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
 
         BRADATOR.RegistryKeyRequestClass RegKeyRequest = null;
         BRADATOR.RegistryKeyClass RegKey = null;
@@ -279,7 +279,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
         try
         {
             ret = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.NoError)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200,
                     errLoc, m_ModuleID, this.GetType().Name,
@@ -294,12 +294,12 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                 if (m_BRADATORRequestMgr.IsLoggedIn)
                 {
                     RegKeyRequest = new RegistryKeyRequestClass();
-                    RegKeyRequest.RequestType = BRADATOR.RequestTypes.RegistryControl;
-                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.DatabaseSettings;
+                    RegKeyRequest.RequestType = BRADATOR.RequestTypes.ReqTypeRegistryControl;
+                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeDatabaseSettingsGet;
 
                     errLoc = 110;
                     ret = m_BRADATORRequestMgr.ExecuteRequest(RegKeyRequest);
-                    if (ret != BRADATOR.ReturnCodes.NoError)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -355,10 +355,10 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
             _Enum.Reset();
 
-            while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoError)
+            while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoErrors)
             {
                 _Item = (BRADATOR.IProperty)((_Enum.CurrentItem).Item);
-                if (_Item.PropertyType == BRADATOR.DataTypes.String)
+                if (_Item.PropertyType == BRADATOR.DataTypes.StringDataType)
                 {
                     _StringType = (BRADATOR.StringProperty)_Item;
                     if (_Item.PropertyName.Equals("Server"))
@@ -416,7 +416,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
     private void SaveRegistrySettings(bool Lock)
     {
         int errLoc = 101;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.InternalError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
 
         BRADATOR.RegistryKeyRequestClass RegKeyRequest = null;
         BRADATOR.RegistryKeyClass RegKey = null;
@@ -428,7 +428,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
         try
         {
             ret = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.NoError)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200,
                     errLoc, m_ModuleID, this.GetType().Name,
@@ -443,12 +443,12 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                 if (m_BRADATORRequestMgr.IsLoggedIn)
                 {
                     RegKeyRequest = new RegistryKeyRequestClass();
-                    RegKeyRequest.RequestType = BRADATOR.RequestTypes.RegistryControl;
-                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.DatabaseSettings;
+                    RegKeyRequest.RequestType = BRADATOR.RequestTypes.ReqTypeRegistryControl;
+                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeDatabaseSettingsGet;
 
                     errLoc = 110;
                     ret = m_BRADATORRequestMgr.ExecuteRequest(RegKeyRequest);
-                    if (ret != BRADATOR.ReturnCodes.NoError)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_DB_SETTINGS_UPDATE_ERR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -456,10 +456,10 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                         return;
                     }
 
-                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.SaveDatabaseSettings;
+                    RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeDatabaseSettingsSave;
 
                     RegKeyRequest.Reset();
-                    while ((RegKeyRequest.Next()) == BRADATOR.ReturnCodes.NoError)
+                    while ((RegKeyRequest.Next()) == BRADATOR.ReturnCodes.NoErrors)
                     {
                         RegKey = (RegistryKeyClass)RegKeyRequest.RequestItem;
                         _Collection = RegKey.Values;
@@ -467,10 +467,10 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
                         _Enum.Reset();
 
-                        while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoError)
+                        while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoErrors)
                         {
                             _Item = (BRADATOR.IProperty)((_Enum.CurrentItem).Item);
-                            if (_Item.PropertyType == BRADATOR.DataTypes.String)
+                            if (_Item.PropertyType == BRADATOR.DataTypes.StringDataType)
                             {
                                 _StringType = (BRADATOR.StringProperty)_Item;
 
@@ -523,7 +523,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
                     errLoc = 120;
                     ret = m_BRADATORRequestMgr.ExecuteRequest(RegKeyRequest);
-                    if (ret == BRADATOR.ReturnCodes.NoError)
+                    if (ret == BRADATOR.ReturnCodes.NoErrors)
                     {
                         if (!chkSQLAuthentication.Checked)
                         {
@@ -569,7 +569,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
     protected BRADATOR.ReturnCodes TestConnection(bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.InternalError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int errLoc = 101;
 
         BRADATOR.RegistryKeyRequestClass RegKeyRequest = null;
@@ -585,7 +585,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
         {
 
             ret = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.NoError)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 errLoc = 110;
                 GlobalLogException(10200,
@@ -601,12 +601,12 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
                 errLoc = 120;
                 RegKeyRequest = new RegistryKeyRequestClass();
-                RegKeyRequest.RequestType = BRADATOR.RequestTypes.RegistryControl;
-                RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.DatabaseSettings;
+                RegKeyRequest.RequestType = BRADATOR.RequestTypes.ReqTypeRegistryControl;
+                RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeDatabaseSettingsGet;
 
                 errLoc = 130;
                 ret = m_BRADATORRequestMgr.ExecuteRequest(RegKeyRequest);
-                if (ret != BRADATOR.ReturnCodes.NoError)
+                if (ret != BRADATOR.ReturnCodes.NoErrors)
                 {
                     errLoc = 140;
 
@@ -621,7 +621,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                 RegKeyRequest.Reset();
 
                 errLoc = 160;
-                while ((RegKeyRequest.Next()) == BRADATOR.ReturnCodes.NoError)
+                while ((RegKeyRequest.Next()) == BRADATOR.ReturnCodes.NoErrors)
                 {
                     errLoc = 170;
 
@@ -664,13 +664,13 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                     errLoc = 250;
                     _Enum.Reset();
 
-                    while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoError)
+                    while ((_Enum.Next()) == BRADATOR.ReturnCodes.NoErrors)
                     {
                         errLoc = 260;
                         _Item = (BRADATOR.IProperty)((_Enum.CurrentItem).Item);
 
                         errLoc = 270;
-                        if (_Item.PropertyType == BRADATOR.DataTypes.String)
+                        if (_Item.PropertyType == BRADATOR.DataTypes.StringDataType)
                         {
                             errLoc = 280;
                             _StringType = (BRADATOR.StringProperty)_Item;
@@ -696,7 +696,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                     }
                     catch (Exception ex)
                     {
-                        ret = BRADATOR.ReturnCodes.DataSourceDoesNotExist;
+                        ret = BRADATOR.ReturnCodes.ErrExceptions;
                         LogException(errLoc, m_ModuleID, ObjName, "DBMgt.TestConnection",
                             ex.GetType().FullName, ex.ToString());
 
@@ -715,7 +715,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                 }
 
                 errLoc = 340;
-                if (ret == BRADATOR.ReturnCodes.NoError)
+                if (ret == BRADATOR.ReturnCodes.NoErrors)
                 {
                     SetStatusTxt(stringconstants.TEXT_DB_CONNECTION_SUCCESS);
                 }
@@ -732,7 +732,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
             GlobalLogException(10210,
                 errLoc, m_ModuleID, this.GetType().Name,
                 "DBMgt.TestConnection", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.DataSourceDoesNotExist;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         } // end of catch
         finally
@@ -753,7 +753,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
 
     protected BRADATOR.ReturnCodes RepairDatabase(bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.InternalError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int errLoc = 101;
 
         BRADATOR.RegistryKeyRequestClass RegKeyRequest = null;
@@ -763,7 +763,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
         {
 
             ret = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.NoError)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200,
                     errLoc, m_ModuleID, this.GetType().Name,
@@ -778,22 +778,22 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                 SvcMgr = new ServiceMgt(this);
                 // update all statuses
                 SvcMgr.UpdateStatuses(false, false);
-                if (SvcMgr.ArcServerServiceStatus == ServiceStateType.Running)
+                if (SvcMgr.ArcServerServiceStatus == ServiceStateType.SubSystemRunning)
                 {
                     // stop Archive Server
-                    ret = SvcMgr.ServerServiceAction(ServerTypes.ArchiveServer, ServerControlActionType.Stop, false);
-                    if (ret != BRADATOR.ReturnCodes.NoError)
+                    ret = SvcMgr.ServerServiceAction(ServerTypes.ServerTypeAttendant, ServerControlActionType.Stop, false);
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_DB_REPAIR_FAILURE,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
                             m_BRADATORRequestMgr.ErrorString);
                     }
                 }
-                if (SvcMgr.ArcLDAPServerServiceStatus == ServiceStateType.Running)
+                if (SvcMgr.ArcLDAPServerServiceStatus == ServiceStateType.SubSystemRunning)
                 {
                     // stop Archive LDAP Server
-                    ret = SvcMgr.ServerServiceAction(ServerTypes.ArchiveLDAPServer, ServerControlActionType.Stop, false);
-                    if (ret != BRADATOR.ReturnCodes.NoError)
+                    ret = SvcMgr.ServerServiceAction(ServerTypes.ServerTypeLDAPPlugin, ServerControlActionType.Stop, false);
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_DB_REPAIR_FAILURE,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -801,11 +801,11 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                     }
                 }
                 RegKeyRequest = new RegistryKeyRequestClass();
-                RegKeyRequest.RequestType = BRADATOR.RequestTypes.RegistryControl;
-                RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.RepairDatabase;
+                RegKeyRequest.RequestType = BRADATOR.RequestTypes.ReqTypeRegistryControl;
+                RegKeyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeRepairDatabase;
 
                 ret = m_BRADATORRequestMgr.ExecuteRequest(RegKeyRequest);
-                if (ret == BRADATOR.ReturnCodes.NoError)
+                if (ret == BRADATOR.ReturnCodes.NoErrors)
                 {
                     errLoc = 300;
                     SetStatusTxt(stringconstants.TEXT_DB_REPAIR_INITIALIZED);
@@ -830,7 +830,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
             GlobalLogException(10210,
                 errLoc, m_ModuleID, this.GetType().Name,
                 "DBMgt.RepairDatabase", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.DataSourceDoesNotExist;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         } // end of catch
         finally

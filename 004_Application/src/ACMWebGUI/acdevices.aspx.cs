@@ -146,12 +146,12 @@ public class acdevices : PageEx, IRequiresSessionState
 
         switch (Error)
         {
-            case ReturnCodes.ERR_DEVICE_IN_USE:
+            case ReturnCodes.ErrDeviceInUse:
                 HideDetails = true;
 
                 return stringconstants.VALIDATION_DEVICE_IN_USE;
 
-            case ReturnCodes.ERR_DEVICES_IN_USE:
+            case ReturnCodes.ErrDevicesInUse:
                 HideDetails = true;
 
                 return stringconstants.VALIDATION_DEVICES_IN_USE;
@@ -166,7 +166,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected override ReturnCodes ResetUI()
     {
         int iStepNo = 101;
-        ReturnCodes iRetVal = ReturnCodes.E_FAIL;
+        ReturnCodes iRetVal = ReturnCodes.WinSystemError;
         PopulateEmptyGrid emptyGridSrc = null;
 
         try
@@ -214,7 +214,7 @@ public class acdevices : PageEx, IRequiresSessionState
             }
 
             iStepNo = 160;
-            LogEvent(LogLevels.logINFORMATION, iStepNo, m_ModuleID, ObjName, "acdevices.ResetUI",
+            LogEvent(LogLevels.GeneralLog, iStepNo, m_ModuleID, ObjName, "acdevices.ResetUI",
                 "Completed. RetCode: " + iRetVal.ToString());
         }
         catch (Exception ex)
@@ -238,7 +238,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes EnableDisableControls(Object sender)
     {
         int iStepNo = 101;
-        ReturnCodes iRetVal = ReturnCodes.E_FAIL;
+        ReturnCodes iRetVal = ReturnCodes.WinSystemError;
 
         try
         {
@@ -308,7 +308,7 @@ public class acdevices : PageEx, IRequiresSessionState
             iStepNo = 400;
             //now decide to show or hide button field. There are some empty <td>s that will be present in the page if the button field is visible
             EnableDisableBtnField();
-            iRetVal = ReturnCodes.S_OK;
+            iRetVal = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -634,13 +634,13 @@ public class acdevices : PageEx, IRequiresSessionState
     // and fills gridCurrentDevices.
     // 
     //Return: BRADATOR.ReturnCodes
-    //      ReturnCodes.S_OK - Success
+    //      ReturnCodes.NoErrors - Success
     //      Else - Error - see GetCommonErrorString for known errors
     //
     protected ReturnCodes LoadACDevsAndLines(bool addColumns, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         ConfigurationRequestClass ACDevicesConfig = null;
         AXLDeviceLinesPropsRequestClass ACDevicesLineProps = null;
@@ -649,10 +649,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -662,7 +662,7 @@ public class acdevices : PageEx, IRequiresSessionState
             {//***** BEGIN LOCK REGION *****
 
                 iStepNo = 120;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
                     "Loading. addColumns: " + addColumns + ", Lock: " + Lock);
 
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -675,11 +675,11 @@ public class acdevices : PageEx, IRequiresSessionState
                     ACDevicesLineProps = new BRADATOR.AXLDeviceLinesPropsRequestClass();
                     // ACDevicesConfig = direct parent Items collection
                     ACDevicesConfig = new ConfigurationRequestClass();
-                    ACDeviceGridSrc = new PopulateDeviceGrid(ref m_BRADATORRequestMgr, ICDDeviceType.DeviceLines, true);
+                    ACDeviceGridSrc = new PopulateDeviceGrid(ref m_BRADATORRequestMgr, ICDDeviceType.UnknownDevice, true);
 
                     iStepNo = 140;
                     Result = base.LoadSystemDevices(ref ACDevicesConfig, false);
-                    if (Result != BRADATOR.ReturnCodes.S_OK)
+                    if (Result != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return ERR_PAGE_FAILURE;
@@ -687,13 +687,13 @@ public class acdevices : PageEx, IRequiresSessionState
 
                     iStepNo = 150;
                     Result = LoadACDevicesLines(ref ACDevicesConfig, ref ACDevicesLineProps, false);
-                    if (Result == ReturnCodes.S_FALSE)
+                    if (Result == ReturnCodes.ErrNoData)
                     {
-                        Result = ReturnCodes.S_OK;
+                        Result = ReturnCodes.NoErrors;
                         // nothing was found, so just return to the calling module.
                         return Result;
                     }
-                    else if (Result != ReturnCodes.S_OK)
+                    else if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return ERR_PAGE_FAILURE;
@@ -701,7 +701,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                     iStepNo = 160;
                     Result = ACDeviceGridSrc.RefreshGrid(ref this.gridCurrentDevices, ACDevicesLineProps, addColumns);
-                    if (Result != ReturnCodes.S_OK)
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return ERR_PAGE_FAILURE;
@@ -713,11 +713,11 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {//not logged in
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
                         "Not logged in. RetCode: " + Result + ", addColumns: " + addColumns + ", Lock: " + Lock);
                 }
 
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevsAndLines",
                     "Completed. RetCode: " + Result + ", addColumns: " + addColumns + ", Lock: " + Lock);
             }//***** END LOCK REGION *****
             finally
@@ -744,7 +744,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
             // If there was a problem, cleanup device grid source in the session object
             // In case of error, populating the ACDeviceGrid is not a good idea.
-            if (Result != ReturnCodes.S_OK && ACDeviceGridSrc != null)
+            if (Result != ReturnCodes.NoErrors && ACDeviceGridSrc != null)
             {
                 ACDeviceGridSrc.Clear();
                 ACDeviceGridSrc = null;
@@ -758,13 +758,13 @@ public class acdevices : PageEx, IRequiresSessionState
     // and fills the gridDeviceLines.
     // 
     //Return: BRADATOR.ReturnCodes
-    //      ReturnCodes.S_OK - Success
+    //      ReturnCodes.NoErrors - Success
     //      Else - Error - see GetCommonErrorString for known errors
     //
     protected ReturnCodes LoadACDevLines(bool addColumns, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         AXLDeviceLinesPropsRequestClass ACDevsLinesReq = null;
         PopulateDeviceLinesGrid ACDevsLinesGridSrc = null;
@@ -775,10 +775,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 120;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -788,7 +788,7 @@ public class acdevices : PageEx, IRequiresSessionState
             {//***** BEGIN LOCK REGION *****
 
                 iStepNo = 140;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
                     "Loading. Lock: " + Lock);
 
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -805,12 +805,12 @@ public class acdevices : PageEx, IRequiresSessionState
                     Result = GetSelectedDev(out SelACDevObj, false);
                     switch (Result)
                     {
-                        case ReturnCodes.S_OK:
-                        case ReturnCodes.ERR_NO_DATA_FOUND:
+                        case ReturnCodes.NoErrors:
+                        case ReturnCodes.ErrNothingSelected:
                             {
                                 iStepNo = 200;
                                 Result = GetExistingDev(device_dn_txt.Text, out ACDevObj, false);
-                                if (Result == ReturnCodes.S_OK)
+                                if (Result == ReturnCodes.NoErrors)
                                 {
                                     if (SelACDevObj != null)
                                     {
@@ -832,7 +832,7 @@ public class acdevices : PageEx, IRequiresSessionState
                                 ACDevsLinesReq = new AXLDeviceLinesPropsRequestClass();
 
                                 iStepNo = 260;
-                                ACDevsLinesReq.RequestSubType = RequestSubTypes.gstrAXLDeviceLinesPropsDirNo;
+                                ACDevsLinesReq.RequestSubType = RequestSubTypes.ReqSTypeAXLDeviceLinesByDN;
                                 ACDevsLinesReq.Clear();
 
                                 iStepNo = 280;
@@ -844,9 +844,9 @@ public class acdevices : PageEx, IRequiresSessionState
 
                                 iStepNo = 320;
                                 Result = m_BRADATORRequestMgr.ExecuteRequest(ACDevsLinesReq);
-                                if (Result != ReturnCodes.S_OK)
+                                if (Result != ReturnCodes.NoErrors)
                                 {
-                                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
+                                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
                                         "Failed to load lines. RetCode: " + Result + ", LastError: " + ACDevsLinesReq.LastError
                                         + ", DN: " + device_dn_txt.Text);
                                     SetStatusTxtCommonMgrErrors();
@@ -859,7 +859,7 @@ public class acdevices : PageEx, IRequiresSessionState
                                 {//filter out the current selected row.
                                     iStepNo = 360;
                                     Result = ACDevsLinesReq.Reset();
-                                    while (ACDevsLinesReq.Next() == ReturnCodes.S_OK)
+                                    while (ACDevsLinesReq.Next() == ReturnCodes.NoErrors)
                                     {
                                         iStepNo = 380;
                                         if (string.Compare(((IAXLDeviceLinesProps)ACDevsLinesReq.RequestItem).DirectoryNumber, SelACDevObj.DirectoryNumber, true) == 0
@@ -875,7 +875,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                                 iStepNo = 420;
                                 Result = ACDevsLinesGridSrc.RefreshGrid(ref this.gridDeviceLines, ACDevsLinesReq, addColumns);
-                                if (Result != ReturnCodes.S_OK)
+                                if (Result != ReturnCodes.NoErrors)
                                 {
                                     SetStatusTxtCommonMgrErrors();
                                     return ERR_PAGE_FAILURE;
@@ -894,10 +894,10 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
                         "Not logged in. RetCode: " + Result + ", Lock: " + Lock);
                 }
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevLines",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
                 iStepNo = 480;
             }//***** END LOCK REGION *****
@@ -927,7 +927,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
             // If there was a problem, cleanup device lines grid source in the session object
             // In case of error, populating the ACDevsLineGrid is not a good idea.
-            if (Result != ReturnCodes.S_OK && ACDevsLinesGridSrc != null)
+            if (Result != ReturnCodes.NoErrors && ACDevsLinesGridSrc != null)
             {//In case of error, populateting the grid is not a good idea
                 ACDevsLinesGridSrc.Clear();
                 ACDevsLinesGridSrc = null;
@@ -940,7 +940,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected BRADATOR.ReturnCodes SaveACDev(bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         int iCount = 0;
 
@@ -966,10 +966,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -979,7 +979,7 @@ public class acdevices : PageEx, IRequiresSessionState
             {//***** BEGIN LOCK REGION *****
 
                 iStepNo = 120;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                     "Loading. Lock: " + Lock);
 
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -988,7 +988,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if ACDevLines_Grid is session
                     if (Session["DeviceLinesGridSrc"] == null)
                     {
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                             "Invalid page state. DeviceLinesGridSrc is null. gridDeviceLines.Rows.Count: " + gridDeviceLines.Rows.Count
                             + ", Device DN: " + device_dn_txt.Text + ", Lock: " + Lock);
                         Response.Redirect("acdevices.aspx");
@@ -1002,7 +1002,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if gridDeviceLines is synchronized with ACDevLinesGridSrc
                     if (ACDeviceLineGridSrc.GridDataCount != this.gridDeviceLines.Rows.Count)
                     {//Invalid state, throw ueser back to the main page.
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                             "Invalid page state. gridDeviceLines.Rows.Count: " + this.gridDeviceLines.Rows.Count
                             + ", ACDeviceGridSrc.GridDataCount: " + ACDeviceLineGridSrc.GridDataCount + ", Device DN: " + device_dn_txt.Text
                             + ", Lock: " + Lock);
@@ -1027,7 +1027,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     }
                     else
                     {//Inalid state, throw ueser back to the main page.
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                             "Invalid page state. gridDeviceLines.Rows.Count: " + gridDeviceLines.Rows.Count
                             + ", Device DN: " + device_dn_txt.Text + ", Lock: " + Lock);
                         Response.Redirect("acdevices.aspx");
@@ -1048,9 +1048,9 @@ public class acdevices : PageEx, IRequiresSessionState
                     // 2. Device is not on the same line as any System device
                     iStepNo = 200;
                     Result = ValidateACDev(ACDevsLinesItem, false);
-                    if (Result != ReturnCodes.S_OK)
+                    if (Result != ReturnCodes.NoErrors)
                     {//Failed to validate line hunt, we are not adding the line DN to ACSG.
-                        if (Result == ReturnCodes.ERR_INVALID_LINE_HUNT)
+                        if (Result == ReturnCodes.ErrInvalidLineHunt)
                         {
                             base.AppendErrorText(stringconstants.VALIDATION_INCORRECT_PROPERTY_VALUE
                                 + " " + stringconstants.LBL_DVCNAME + ". " + stringconstants.VALIDATION_SAME_AS_SYS_DEVICE, true, true);
@@ -1067,8 +1067,8 @@ public class acdevices : PageEx, IRequiresSessionState
                     Result = GetSelectedDev(out SelACDevObj, false);
                     switch (Result)
                     {
-                        case ReturnCodes.S_OK:
-                        case ReturnCodes.ERR_NO_DATA_FOUND:
+                        case ReturnCodes.NoErrors:
+                        case ReturnCodes.ErrNothingSelected:
                             iStepNo = 220;
                             if (SelACDevObj != null)
                             {
@@ -1079,11 +1079,11 @@ public class acdevices : PageEx, IRequiresSessionState
                                     if (string.IsNullOrEmpty(ACDevsLinesItem.DeviceUniqueRef))
                                     {
                                         iStepNo = 280;
-                                        DevAddReq.RequestSubType = RequestSubTypes.gstrHuntDeviceDetailsSync;
+                                        DevAddReq.RequestSubType = RequestSubTypes.ReqSTypeHuntDeviceSync;
                                         ((IHuntDeviceDetails)DevAddReq.RequestItem).DeviceUniqueRef = SelACDevObj.DeviceUniqueRef;
 
                                         Result = m_BRADATORRequestMgr.ExecuteRequest(DevAddReq);
-                                        if (Result != ReturnCodes.S_OK)
+                                        if (Result != ReturnCodes.NoErrors)
                                         {
                                             SetStatusTxtCommonMgrErrors(); // Set Device Name error, else fallback on the common manager error.
                                             return ERR_PAGE_FAILURE;
@@ -1108,14 +1108,14 @@ public class acdevices : PageEx, IRequiresSessionState
                             }
 
                             iStepNo = 340;
-                            DevAddReq.RequestSubType = RequestSubTypes.gstrHuntDeviceDetailsAdd;
+                            DevAddReq.RequestSubType = RequestSubTypes.ReqSTypeHuntDeviceAdd;
                             DevAddReq.Clear();
                             DevAddReq.Reset();
                             DevAddReq.UpdateCurrent = false;
 
                             iStepNo = 360;
-                            Result = DevAddReq.ProcessNewInfo(AutoActInfoObj.NativeObject, DataSourceTypes.IPC_INFO_SOURCE);
-                            if (Result != ReturnCodes.S_OK)
+                            Result = DevAddReq.ProcessNewInfo(AutoActInfoObj.NativeObject, DataSourceTypes.AXLDevLinesPropNativeDataItem);
+                            if (Result != ReturnCodes.NoErrors)
                             {
                                 SetStatusTxtCommonMgrErrors();
                                 return ERR_PAGE_FAILURE;
@@ -1123,13 +1123,13 @@ public class acdevices : PageEx, IRequiresSessionState
 
                             //Load the default details
                             iStepNo = 380;
-                            DefsConfig.RequestSubType = RequestSubTypes.gstrDetailsAll;
-                            ((IConfiguration)DefsConfig.RequestItem).CfgType = ICDConfigurationType.DefaultDetailsCfg;
+                            DefsConfig.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
+                            ((IConfiguration)DefsConfig.RequestItem).CfgType = ICDConfigurationType.DefaultDetailsConfiguration;
                             ((IConfiguration)DefsConfig.RequestItem).MaxRecords = 1;
 
                             iStepNo = 400;
                             Result = m_BRADATORRequestMgr.ExecuteRequest(DefsConfig);
-                            if (Result != ReturnCodes.S_OK)
+                            if (Result != ReturnCodes.NoErrors)
                             {//failed to fetch defaults
                                 SetStatusTxtCommonMgrErrors();
                                 return ERR_PAGE_FAILURE;
@@ -1143,7 +1143,7 @@ public class acdevices : PageEx, IRequiresSessionState
                             Defaults = (DefaultDetailsClass)((IDefaultDetailsResponse)DefaultsResp).ResponseItem;
                             DevAddReq.First();
                             ((IHuntDeviceDetails)DevAddReq.RequestItem).ResourceGroupUnique = Defaults.ResourceGroupUnique;
-                            ((IHuntDeviceDetails)DevAddReq.RequestItem).DeviceType = ICDDeviceType.DeviceLines;
+                            ((IHuntDeviceDetails)DevAddReq.RequestItem).DeviceType = ICDDeviceType.UnknownDevice;
 
                             iStepNo = 460;
                             if (string.IsNullOrEmpty(((IHuntDeviceDetails)DevAddReq.RequestItem).PartitionID))
@@ -1153,12 +1153,12 @@ public class acdevices : PageEx, IRequiresSessionState
 
                             iStepNo = 480;
                             Result = m_BRADATORRequestMgr.ExecuteRequest(DevAddReq);
-                            if (Result != ReturnCodes.S_OK)
+                            if (Result != ReturnCodes.NoErrors)
                             {
-                                if (Result == ReturnCodes.E_FAIL && m_BRADATORRequestMgr.ErrorCode == ERR_CODE_LINE_IN_USE)
+                                if (Result == ReturnCodes.WinSystemError && m_BRADATORRequestMgr.ErrorCode == ERR_CODE_LINE_IN_USE)
                                 {
-                                    m_BRADATORRequestMgr.LastError = ReturnCodes.ERR_DEVICE_IN_USE;
-                                    m_BRADATORRequestMgr.ErrorCode = (int)ReturnCodes.E_FAIL;
+                                    m_BRADATORRequestMgr.LastError = ReturnCodes.ErrDeviceInUse;
+                                    m_BRADATORRequestMgr.ErrorCode = (int)ReturnCodes.WinSystemError;
                                 }
                                 SetStatusTxtCommonMgrErrors(); // Set Device Name error, else fallback on the common manager error.
                                 return ERR_PAGE_FAILURE;
@@ -1166,7 +1166,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                             iStepNo = 500;
                             Result = LoadACDevsAndLines(false, false);
-                            if (Result != ReturnCodes.S_OK)
+                            if (Result != ReturnCodes.NoErrors)
                             {//if the saved fails to reload, all revert back to original state.
                                 SetStatusTxtCommonMgrErrors();
                                 return ERR_PAGE_FAILURE;
@@ -1179,7 +1179,7 @@ public class acdevices : PageEx, IRequiresSessionState
                             {//we are modifying
                                 iStepNo = 540;
                                 Result = AdjustSelectedIndex(((IHuntDeviceDetails)DevAddReq.RequestItem).DeviceIdentifier, false);
-                                if (Result != ReturnCodes.S_OK)
+                                if (Result != ReturnCodes.NoErrors)
                                 {
                                     SetStatusTxtCommonError(Result, -1, string.Empty);
                                     return ERR_PAGE_FAILURE;
@@ -1196,10 +1196,10 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {//not logged in
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                         "Not logged in. RetCode: " + Result + ", Lock: " + Lock);
                 }
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.SaveACDev",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
 
 
@@ -1234,7 +1234,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected BRADATOR.ReturnCodes SelectAllDevs(bool Select, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         int iCount = 0;
 
@@ -1244,10 +1244,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.SelectAllDevs",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.SelectAllDevs",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1267,7 +1267,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     CheckBoxDelete.Checked = Select;
                     iCount = iCount + 1;
                 }
-                Result = ReturnCodes.S_OK;
+                Result = ReturnCodes.NoErrors;
 
                 iStepNo = 150;
             }
@@ -1293,7 +1293,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected BRADATOR.ReturnCodes DeleteSelectedDevs(bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         int iCount = 0;
 
@@ -1311,10 +1311,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1323,7 +1323,7 @@ public class acdevices : PageEx, IRequiresSessionState
             try
             {
                 iStepNo = 120;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                     "Loading. Lock: " + Lock);
 
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -1332,7 +1332,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if ACDevicesGrid is session
                     if (Session["CurrentDevicesGridSrc"] == null)
                     {
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                             "Invalid page state. CurrentDevicesGridSrc is null. gridCurrentDevices.Rows.Count: " + gridCurrentDevices.Rows.Count
                             + ", Lock: " + Lock);
                         Response.Redirect("acdevices.aspx");
@@ -1348,7 +1348,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if gridDevices is synchronized with devInfoGridSrc
                     if (ACDeviceGridSrc.GridDataCount != this.gridCurrentDevices.Rows.Count)
                     {//Invalid state, throw ueser back to the main page.
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                             "Invalid page state. gridCurrentDevices.Rows.Count: " + this.gridCurrentDevices.Rows.Count
                             + ", ACDevicesGridSrc.GridDataCount: " + ACDeviceGridSrc.GridDataCount
                             + ", Lock: " + Lock);
@@ -1361,7 +1361,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     {
                         iStepNo = 170;
                         HuntDeviceReq = new HuntDeviceDetailsRequestClass();
-                        HuntDeviceReq.RequestSubType = RequestSubTypes.gstrHuntDeviceDetailsSync;
+                        HuntDeviceReq.RequestSubType = RequestSubTypes.ReqSTypeHuntDeviceSync;
 
                         //Clear the current request
                         iStepNo = 180;
@@ -1387,7 +1387,7 @@ public class acdevices : PageEx, IRequiresSessionState
                             {
                                 iStepNo = 230;
                                 Result = ACReq.GetItem(iCount, ref ACObj);
-                                if (Result != ReturnCodes.S_OK)
+                                if (Result != ReturnCodes.NoErrors)
                                 {
                                     SetStatusTxtCommonMgrErrors();
                                     return ERR_PAGE_FAILURE;
@@ -1398,8 +1398,8 @@ public class acdevices : PageEx, IRequiresSessionState
 
                                 //Process New Info
                                 iStepNo = 250;
-                                Result = HuntDeviceReq.ProcessNewInfo(SysDevInfoObj.NativeObject, DataSourceTypes.IPC_INFO_SOURCE);
-                                if (Result != ReturnCodes.S_OK)
+                                Result = HuntDeviceReq.ProcessNewInfo(SysDevInfoObj.NativeObject, DataSourceTypes.AXLDevLinesPropNativeDataItem);
+                                if (Result != ReturnCodes.NoErrors)
                                 {
                                     SetStatusTxtCommonMgrErrors();
                                     return ERR_PAGE_FAILURE;
@@ -1414,11 +1414,11 @@ public class acdevices : PageEx, IRequiresSessionState
                         {
                             iStepNo = 270;
                             HuntDeviceReq.ProcessNextOnErr = true;
-                            HuntDeviceReq.LastErrorAllowed = ReturnCodes.E_FAIL;
+                            HuntDeviceReq.LastErrorAllowed = ReturnCodes.WinSystemError;
                             HuntDeviceReq.ErrorCodeAllowed = ERR_CODE_LINE_IN_USE;
 
                             Result = m_BRADATORRequestMgr.ExecuteRequest(HuntDeviceReq);
-                            if (Result != ReturnCodes.S_OK)
+                            if (Result != ReturnCodes.NoErrors)
                             {
                                 // Don't exit. If one of many delete requests fail then process them instead of exiting
                                 SetStatusTxtCommonMgrErrors();
@@ -1430,19 +1430,19 @@ public class acdevices : PageEx, IRequiresSessionState
                             Result = LoadACDevsAndLines(false, false);// Load the device information
                             PopulateDeviceGrid.UpdateCustomControls(ref gridCurrentDevices);
 
-                            if (Result == ReturnCodes.S_OK)
+                            if (Result == ReturnCodes.NoErrors)
                             {
                                 iStepNo = 276;
                                 Result = MarkFailedDevices(HuntDeviceReq, false); // Mark the devices that could not be deleted
                             }                  
 
-                            LogEvent(LogLevels.logWARNING, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                            LogEvent(LogLevels.WarningsLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                                 "Selected devices deleted. Re-loading devices. Deleted Count: " +
                                 HuntDeviceReq.Count + ", gridCurrentDevices.Rows.Count: " + gridCurrentDevices.Rows.Count +
                                 ", Lock: " + Lock + ", RetCode: " + Result);
 
                             // Some devices could not be deleted; they are marked in the grid.
-                            if (Result == ReturnCodes.S_OK)
+                            if (Result == ReturnCodes.NoErrors)
                                 return ERR_PAGE_FAILURE;
                         }
                         else
@@ -1453,7 +1453,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     }
                     else
                     {
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                             "Invalid page state. gridCurrentDevices.Rows.Count: " + gridCurrentDevices.Rows.Count
                             + ", ACDevicesGridSrc.GridDataCount: " + ACDeviceGridSrc.GridDataCount
                             + ", Lock: " + Lock);
@@ -1465,10 +1465,10 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                         "Not logged in. RetCode: " + Result + ", Lock: " + Lock);
                 }
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.DeleteSelectedDevs",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
                 iStepNo = 280;
             }
@@ -1496,16 +1496,16 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes EditSelectedDev(bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         IAXLDeviceLinesProps SelACDevObj = null;
 
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.EditSelectedDev",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.EditSelectedDev",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1515,7 +1515,7 @@ public class acdevices : PageEx, IRequiresSessionState
             {
                 iStepNo = 120;
                 Result = GetSelectedDev(out SelACDevObj, false);
-                if (Result != ReturnCodes.S_OK)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);
                     return ERR_PAGE_FAILURE;
@@ -1528,7 +1528,7 @@ public class acdevices : PageEx, IRequiresSessionState
             finally
             {
                 UnlockWriteNHeartbeat(Lock);
-                if (Result == ReturnCodes.S_OK)
+                if (Result == ReturnCodes.NoErrors)
                 {
                     EnableDisableControls("EditSelectedDev");
                     LoadACDevLines(true, true);
@@ -1554,7 +1554,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes LoadACDevicesLines(ref ConfigurationRequestClass ACDevicesConfig, ref AXLDeviceLinesPropsRequestClass ACDevicesLineProps, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         IMultiKeyInfoObject ACDevicesObj = null;
         ITwoKeyCollection ACDevicesCollObj = null;
@@ -1571,10 +1571,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1584,7 +1584,7 @@ public class acdevices : PageEx, IRequiresSessionState
             {//***** BEGIN LOCK REGION *****
 
                 iStepNo = 120;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
                     "Loading. Lock: " + Lock);
 
 
@@ -1599,7 +1599,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //the corresponding MultiKey base object
                     ACDevicesCollObj = (ITwoKeyCollection)ACDevicesArrayObj;
                     Result = ACDevicesCollObj.GetLeafIndex("3", "", ref ACDevicesLevelObj);
-                    if (Result == ReturnCodes.S_OK)
+                    if (Result == ReturnCodes.NoErrors)
                     {
                         //Get the collection
                         iStepNo = 150;
@@ -1607,7 +1607,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                         // For each subitem, get its DeviceLines info.
                         iStepNo = 160;
-                        ACDevicesLineProps.RequestSubType = RequestSubTypes.gstrAXLDeviceLinesPropsAxlID;
+                        ACDevicesLineProps.RequestSubType = RequestSubTypes.ReqSTypeAXLDeviceLinesByDevice;
                         ACDevicesLineProps.Clear();
                         ACDevicesLineProps.Reset();
                         Result = ACDevicesLineProps.AddIndex("DirectoryNumber");
@@ -1622,20 +1622,20 @@ public class acdevices : PageEx, IRequiresSessionState
                             DataItem = (IDataItem)LineDataItem;
 
                             iStepNo = 200;
-                            Result = ACDevicesLineProps.ProcessNewInfo(DataItem.APIObject, DataSourceTypes.AXLAPI_INFO_SOURCE);
+                            Result = ACDevicesLineProps.ProcessNewInfo(DataItem.APIObject, DataSourceTypes.HuntDeviceDetailsData);
                         }
 
                         iStepNo = 210;
                         Result = m_BRADATORRequestMgr.ExecuteRequest(ACDevicesLineProps);
-                        if (Result != ReturnCodes.S_OK)
+                        if (Result != ReturnCodes.NoErrors)
                         {
-                            if (Result == ReturnCodes.S_FALSE)
+                            if (Result == ReturnCodes.ErrNoData)
                             {
                                 // No lines were found.
-                                return ReturnCodes.S_OK;
+                                return ReturnCodes.NoErrors;
                             }
 
-                            LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
+                            LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
                                 "Failed to load lines. RetCode: " + Result + ", LastError: " + ACDevicesLineProps.LastError);
 
                             SetStatusTxtCommonMgrErrors();
@@ -1646,10 +1646,10 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {//not logged in
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
                         "Not logged in. RetCode: " + Result + ", Lock: " + Lock);
                 }
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.LoadACDevicesLines",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
                 iStepNo = 230;
             }//***** END LOCK REGION *****
@@ -1687,7 +1687,7 @@ public class acdevices : PageEx, IRequiresSessionState
         //and trace the path taken before the failure.
         int iStepNo = 101;
 
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         ConfigurationRequestClass ConfigReq = null;
         IMultiKeyInfoObject SysDevConfigObj = null;
         ITwoKeyCollection SysDevCollObj = null;
@@ -1699,10 +1699,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1711,7 +1711,7 @@ public class acdevices : PageEx, IRequiresSessionState
             try
             {
                 iStepNo = 120;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                     "Loading. Lock: " + Lock);
 
                 iStepNo = 130;
@@ -1720,7 +1720,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 ConfigReq = new ConfigurationRequestClass();
 
                 Result = base.LoadSystemDevices(ref ConfigReq, false);
-                if (Result != BRADATOR.ReturnCodes.S_OK)
+                if (Result != BRADATOR.ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonMgrErrors();
                     return ERR_PAGE_FAILURE;
@@ -1739,13 +1739,13 @@ public class acdevices : PageEx, IRequiresSessionState
                 // Skip error checking since Keys are manually specified.
                 if (LineDataItem != null)
                 {//Device found in system devices, return invalid line hunt error
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                         "Matches a system dev. AC dev: " + ACDeviceLineObj.DirectoryNumber + ", AC dev ID: " + ACDeviceLineObj.DeviceID
                         + ", System dev: " + ((IHuntDeviceDetails)LineDataItem).DeviceIdentifier
                         + ", System dev type: " + ((IHuntDeviceDetails)LineDataItem).DeviceType
                         + ", System dev ID: " + ((IHuntDeviceDetails)LineDataItem).SyncID
                         + ", RetCode: " + Result);
-                    return ReturnCodes.ERR_INVALID_LINE_HUNT;
+                    return ReturnCodes.ErrInvalidLineHunt;
                 }
 
                 iStepNo = 170;
@@ -1755,13 +1755,13 @@ public class acdevices : PageEx, IRequiresSessionState
                 // Skip error checking since Keys are manually specified.
                 if (LineDataItem != null)
                 {//Device found in system devices, return invalid line hunt error
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                            "Matches a system dev. AC dev: " + ACDeviceLineObj.DirectoryNumber + ", AC dev ID: " + ACDeviceLineObj.DeviceID
                         + ", System dev: " + ((IHuntDeviceDetails)LineDataItem).DeviceIdentifier
                         + ", System dev type: " + ((IHuntDeviceDetails)LineDataItem).DeviceType
                         + ", System dev ID: " + ((IHuntDeviceDetails)LineDataItem).SyncID
                         + ", RetCode: " + Result);
-                    return ReturnCodes.ERR_INVALID_LINE_HUNT;
+                    return ReturnCodes.ErrInvalidLineHunt;
                 }
 
                 iStepNo = 180;
@@ -1771,13 +1771,13 @@ public class acdevices : PageEx, IRequiresSessionState
                 // Skip error checking since Keys are manually specified.
                 if (LineDataItem != null)
                 {//Device found in system devices, return invalid line hunt error
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                         "Matches a system dev. AC dev: " + ACDeviceLineObj.DirectoryNumber + ", AC dev ID: " + ACDeviceLineObj.DeviceID
                         + ", System dev: " + ((IHuntDeviceDetails)LineDataItem).DeviceIdentifier
                         + ", System dev type: " + ((IHuntDeviceDetails)LineDataItem).DeviceType
                         + ", System dev ID: " + ((IHuntDeviceDetails)LineDataItem).SyncID
                         + ", RetCode: " + Result);
-                    return ReturnCodes.ERR_INVALID_LINE_HUNT;
+                    return ReturnCodes.ErrInvalidLineHunt;
                 }
 
                 iStepNo = 190;
@@ -1787,13 +1787,13 @@ public class acdevices : PageEx, IRequiresSessionState
                 // Skip error checking since Keys are manually specified.
                 if (LineDataItem != null)
                 {//Device found in system devices, return invalid line hunt error
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                         "Matches a system dev. AC dev: " + ACDeviceLineObj.DirectoryNumber + ", AC dev ID: " + ACDeviceLineObj.DeviceID
                         + ", System dev: " + ((IHuntDeviceDetails)LineDataItem).DeviceIdentifier
                         + ", System dev type: " + ((IHuntDeviceDetails)LineDataItem).DeviceType
                         + ", System dev ID: " + ((IHuntDeviceDetails)LineDataItem).SyncID
                         + ", RetCode: " + Result);
-                    return ReturnCodes.ERR_INVALID_LINE_HUNT;
+                    return ReturnCodes.ErrInvalidLineHunt;
                 }
 
                 iStepNo = 200;
@@ -1804,7 +1804,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 if (LineDataItem != null)
                 {//Device found in saved devices, get HuntDevice obj for future operations on this device
                     SysDevInfoItem = (IHuntDeviceDetails)LineDataItem;
-                    LogEvent(LogLevels.logWARNING, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                    LogEvent(LogLevels.WarningsLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                          "Matches a saved AC Dev. AC dev: " + ACDeviceLineObj.DirectoryNumber + ", AC dev ID: " + ACDeviceLineObj.DeviceID
                         + ", AC dev unique: " + ACDeviceLineObj.DeviceUniqueRef
                         + ", System dev: " + SysDevInfoItem.DeviceIdentifier
@@ -1815,9 +1815,9 @@ public class acdevices : PageEx, IRequiresSessionState
                     ACDeviceLineObj.DeviceUniqueRef = SysDevInfoItem.DeviceUniqueRef;
                 }
 
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.ValidateACDev",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
-                Result = ReturnCodes.S_OK;
+                Result = ReturnCodes.NoErrors;
                 iStepNo = 200;
             }
             finally
@@ -1842,7 +1842,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes GetSelectedDev(out BRADATOR.IAXLDeviceLinesProps DevObj, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         PopulateDeviceGrid ACDevicesGridSrcDevObj = null;
         object objItem = null;
@@ -1852,10 +1852,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1866,18 +1866,18 @@ public class acdevices : PageEx, IRequiresSessionState
                 iStepNo = 120;
                 if (int.Parse(this.selectedIndex.Value) == -1)
                 {//a new selection
-                    return ReturnCodes.ERR_NO_DATA_FOUND;
+                    return ReturnCodes.ErrNothingSelected;
                 }
                 else if (int.Parse(this.selectedIndex.Value) < -1 || int.Parse(this.selectedIndex.Value) >= gridCurrentDevices.Rows.Count)
                 {//check if the selectedIndex is out of range
-                    return ReturnCodes.ERR_INVALID_LINE_HUNT;
+                    return ReturnCodes.ErrInvalidLineHunt;
                 }
 
                 iStepNo = 130;
                 //Check if ACDevsGridSrc is session
                 if (Session["CurrentDevicesGridSrc"] == null)
                 {
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
                         "Invalid page state. CurrentDevicesGridSrc is null. selectedIndex: " + selectedIndex.Value
                         + ", gridCurrentDevices.Rows.Count: " + gridCurrentDevices.Rows.Count + ", Device DN: " + device_dn_txt.Text + ", Lock: " + Lock);
                     Response.Redirect("acdevices.aspx");
@@ -1890,7 +1890,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 if (ACDevicesGridSrcDevObj.GridDataCount != this.gridCurrentDevices.Rows.Count
                     || int.Parse(this.selectedIndex.Value) >= ACDevicesGridSrcDevObj.GridDataCount)
                 {//Invalid state, throw ueser back to the main page.
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.GetSelectedDev",
                         "Invalid page state. gridCurrentDevices.Rows.Count: " + this.gridCurrentDevices.Rows.Count
                         + ", ACDevicesGridSrc.GridDataCount: " + ACDevicesGridSrcDevObj.GridDataCount
                         + ", selectedIndex: " + selectedIndex.Value + ", Lock: " + Lock);
@@ -1900,7 +1900,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                 iStepNo = 140;
                 Result = ACDevicesGridSrcDevObj.GetGridDataItem(int.Parse(selectedIndex.Value), ref objItem);
-                if (Result != ReturnCodes.S_OK)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);
                     return ERR_PAGE_FAILURE;
@@ -1909,7 +1909,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 iStepNo = 150;
                 DevObj = (IAXLDeviceLinesProps)objItem;
 
-                Result = ReturnCodes.S_OK;
+                Result = ReturnCodes.NoErrors;
                 iStepNo = 160;
             }
             finally
@@ -1936,7 +1936,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes GetExistingDev(String DirectoryNumber, out BRADATOR.IAXLDeviceLinesProps DevObj, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         PopulateDeviceGrid SysDevicesGridSrcDevObj = null;
         IMultiIndexInfoObject tmpRefreshedData = null;
         IDataItem objItem = null;
@@ -1945,10 +1945,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.GetExistingDev",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.GetExistingDev",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -1969,7 +1969,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                 //use index to find the device
                 tmpRefreshedData = (IMultiIndexInfoObject)SysDevicesGridSrcDevObj.GridData;
-                if (tmpRefreshedData.HasIndex("DirectoryNumber") != ReturnCodes.S_OK)
+                if (tmpRefreshedData.HasIndex("DirectoryNumber") != ReturnCodes.NoErrors)
                 {
                     iStepNo = 150;
                     Result = tmpRefreshedData.AddIndex("DirectoryNumber");
@@ -1982,7 +1982,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 {
                     iStepNo = 180;
                     DevObj = (IAXLDeviceLinesProps)objItem;
-                    Result = ReturnCodes.S_OK;
+                    Result = ReturnCodes.NoErrors;
                 }
                 iStepNo = 190;
             }
@@ -2008,7 +2008,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes AdjustSelectedIndex(string DirectoryNumber, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
 
         PopulateDeviceGrid SysDevicesGridSrcDevObj = null;
         int selIndex = -1;//invalid selected index.
@@ -2016,10 +2016,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 110;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -2031,7 +2031,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 //check if the selectedIndex is out of range
                 if (int.Parse(this.selectedIndex.Value) < 0 || int.Parse(this.selectedIndex.Value) >= gridCurrentDevices.Rows.Count)
                 {
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
                         "Invalid page state. selectedIndex is invalid. selectedIndex: " + selectedIndex.Value + ", gridCurrentDevices.Rows.Count: "
                         + gridCurrentDevices.Rows.Count + ", Device DN: " + device_dn_txt.Text + ", Lock: " + Lock);
                     //Invalid state, throw ueser back to the main page.
@@ -2043,7 +2043,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 iStepNo = 130;
                 if (Session["CurrentDevicesGridSrc"] == null)
                 {
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
                         "Invalid page state. CurrentDevicesGridSrc is null. selectedIndex: " + selectedIndex.Value + ", gridCurrentDevices.Rows.Count: "
                         + gridCurrentDevices.Rows.Count + ", Device DN: " + device_dn_txt.Text + ", Lock: " + Lock);
                     Response.Redirect("acdevices.aspx");
@@ -2057,7 +2057,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 if (SysDevicesGridSrcDevObj.GridDataCount != this.gridCurrentDevices.Rows.Count
                     || int.Parse(this.selectedIndex.Value) >= SysDevicesGridSrcDevObj.GridDataCount)
                 {//Invalid state, throw ueser back to the main page.
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.AdjustSelectedIndex",
                         "Invalid page state. gridCurrentDevices.Rows.Count: " + this.gridCurrentDevices.Rows.Count
                         + ", ACDevicesGridSrc.GridDataCount: " + SysDevicesGridSrcDevObj.GridDataCount
                         + ", selectedIndex: " + selectedIndex.Value + ", Lock: " + Lock);
@@ -2068,7 +2068,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 //we are editing a SysDev
                 iStepNo = 150;
                 Result = SysDevicesGridSrcDevObj.GetItemIndexByDN(DirectoryNumber, ref selIndex);
-                if (Result != ReturnCodes.S_OK)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);
                     return ERR_PAGE_FAILURE;
@@ -2076,7 +2076,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 iStepNo = 160;
                 this.selectedIndex.Value = selIndex.ToString();
 
-                Result = ReturnCodes.S_OK;
+                Result = ReturnCodes.NoErrors;
                 iStepNo = 170;
             }
             finally
@@ -2102,7 +2102,7 @@ public class acdevices : PageEx, IRequiresSessionState
     protected ReturnCodes MarkFailedDevices(HuntDeviceDetailsRequestClass DevDelReq, bool Lock)
     {
         int iStepNo = 101;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         GridViewRow Row = null;
         CheckBox CheckBoxDelete = null;
         PopulateDeviceGrid ACDeviceGridSrc = null;
@@ -2111,10 +2111,10 @@ public class acdevices : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATOR.ReturnCodes.S_OK)
+            if (Result != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStepNo = 150;
-                LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
+                LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
                     "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return ERR_PAGE_FAILURE;
@@ -2123,7 +2123,7 @@ public class acdevices : PageEx, IRequiresSessionState
             try
             {
                 iStepNo = 200;
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
                     "Loading. Lock: " + Lock);
 
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -2132,7 +2132,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if ACDevicesGrid is session
                     if (Session["CurrentDevicesGridSrc"] == null)
                     {
-                        return ReturnCodes.E_FAIL;
+                        return ReturnCodes.WinSystemError;
                     }
 
                     iStepNo = 300;
@@ -2144,7 +2144,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     //Check if gridDevices is synchronized with devInfoGridSrc
                     if (ACDeviceGridSrc.GridDataCount != this.gridCurrentDevices.Rows.Count)
                     {//Invalid state, throw ueser back to the main page.
-                        LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
+                        LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
                             "Invalid page state. gridCurrentDevices.Rows.Count: " + this.gridCurrentDevices.Rows.Count
                             + ", ACDevicesGridSrc.GridDataCount: " + ACDeviceGridSrc.GridDataCount
                             + ", Lock: " + Lock);
@@ -2153,7 +2153,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     }
 
                     iStepNo = 400;
-                    Result = ReturnCodes.E_FAIL;
+                    Result = ReturnCodes.WinSystemError;
                     if (this.gridCurrentDevices.Rows.Count > 0)
                     {
 
@@ -2161,9 +2161,9 @@ public class acdevices : PageEx, IRequiresSessionState
                         iStepNo = 450;
                         DevDelReq.Reset();
                         ACReq.Reset();
-                        while (DevDelReq.Next() == ReturnCodes.S_OK)
+                        while (DevDelReq.Next() == ReturnCodes.NoErrors)
                         {
-                            while (ACReq.Next() == ReturnCodes.S_OK)
+                            while (ACReq.Next() == ReturnCodes.NoErrors)
                             {
                                 iStepNo = 500;
                                 if (((IAXLDeviceLinesProps)ACReq.RequestItem).DirectoryNumber == ((IHuntDeviceDetails)DevDelReq.RequestItem).DeviceIdentifier)
@@ -2174,7 +2174,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                                     iStepNo = 600;
                                     CheckBoxDelete.Checked = true;
-                                    Result = ReturnCodes.S_OK;
+                                    Result = ReturnCodes.NoErrors;
                                     break;
                                 }
                             }
@@ -2183,10 +2183,10 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
                 else
                 {//not logged in
-                    LogEvent(LogLevels.logERROR, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
+                    LogEvent(LogLevels.FailuresLog, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
                         "Not logged in. RetCode: " + Result + ", Lock: " + Lock);
                 }
-                LogEvent(LogLevels.logVERBOSE, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
+                LogEvent(LogLevels.ExtraLog, iStepNo, m_ModuleID, ObjName, "acdevices.MarkFailedDevices",
                     "Completed. RetCode: " + Result + ", Lock: " + Lock);
                 iStepNo = 650;
             }

@@ -91,11 +91,11 @@ public partial class serverloggingmgt : PageEx
 
 		switch (Error)
 		{
-			case BRADATOR.ReturnCodes.R_SERVER_INACTIVE:
+			case BRADATOR.ReturnCodes.ErrServerInactive:
 				HideDetails = true;
 				return stringconstants.TEXT_SERVER_CONN_ERROR;
 
-			case BRADATOR.ReturnCodes.R_SERVER_DOWN:
+			case BRADATOR.ReturnCodes.ErrServerDown:
 				HideDetails = true;
 				return stringconstants.TEXT_SERVER_CONN_ERROR;
 
@@ -136,7 +136,7 @@ public partial class serverloggingmgt : PageEx
 	private void GetSettings(bool Lock)
 	{
 		int Me = 101;
-		BRADATOR.ReturnCodes err = BRADATOR.ReturnCodes.R_UNDEFINED;
+		BRADATOR.ReturnCodes err = BRADATOR.ReturnCodes.WinSystemError;
 		BRADATOR.ArcServerRegSettingsRequestClass objArcServerRegSettingsRequest = null;
 		BRADATOR.ServerPropertyRequestClass objServerPropertyRequest = null;
 		BRADATOR.ServerPropertyClass objServerProperty = null;
@@ -156,7 +156,7 @@ public partial class serverloggingmgt : PageEx
 		try
 		{
 			err = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if(err != BRADATOR.ReturnCodes.R_OK)
+			if(err != BRADATOR.ReturnCodes.NoErrors)
 			{
 				GlobalLogException(10200, Me, m_ModuleID,
 					GetType().Name, "ServerLoggingMgt.GetSettings: Lock failure", "", "");
@@ -168,11 +168,11 @@ public partial class serverloggingmgt : PageEx
     			if (m_BRADATORRequestMgr.IsLoggedIn)
     			{
     				objArcServerRegSettingsRequest = new BRADATOR.ArcServerRegSettingsRequestClass();
-    				objArcServerRegSettingsRequest.RequestSubType = BRADATOR.RequestSubTypes.RQST_SUB_TYPE_ARC_SERVER_SETTINGS_GET;
-    				objArcServerRegSettingsRequest.ServerType = BRADATOR.ServerTypes.SERVER_TYPE_ARC;
+    				objArcServerRegSettingsRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeArcServerSettingsGet;
+    				objArcServerRegSettingsRequest.ServerType = BRADATOR.ServerTypes.ServerTypeAttendant;
     
     				err = m_BRADATORRequestMgr.ExecuteRequest(objArcServerRegSettingsRequest);
-    				if(err != BRADATOR.ReturnCodes.R_OK)
+    				if(err != BRADATOR.ReturnCodes.NoErrors)
     				{
 						SetStatusTxtCommonMgrErrors();
 						return;
@@ -261,61 +261,61 @@ public partial class serverloggingmgt : PageEx
     				
                     //Gets details from the LDAP Component
                     objServerPropertyRequest = new BRADATOR.ServerPropertyRequestClass();
-                    objServerPropertyRequest.RequestSubType = BRADATOR.RequestSubTypes.RQST_SUB_TYPE_SERVER_PROPERTY_GET;
-                    objServerPropertyRequest.ServerType = BRADATOR.ServerTypes.SERVER_TYPE_LDAP;
+                    objServerPropertyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeServerPropertyGet;
+                    objServerPropertyRequest.ServerType = BRADATOR.ServerTypes.ServerTypeLDAPPlugin;
     				objServerPropertyRequest.AddInfoItems(7);
 
     				objServerPropertyRequest.Reset();
     				objServerPropertyRequest.Next();
     
     				Main = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Main.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Main.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_LINES_PER_FILE;
+    				Main.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Main.PropertyName = BRADATOR.ServerPropertyName.LinesPerFile;
     
                     objServerPropertyRequest.Next();
     
     				Comm = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Comm.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Comm.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_RUN_TRACE_FILENAME;
+    				Comm.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Comm.PropertyName = BRADATOR.ServerPropertyName.RunTraceFileName;
     
                     objServerPropertyRequest.Next();
     
     				RecordProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				RecordProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				RecordProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_NO_OF_LINES;
+    				RecordProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				RecordProcess.PropertyName = BRADATOR.ServerPropertyName.NoOfLines;
     
                     objServerPropertyRequest.Next();
     
     				PsProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				PsProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				PsProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_DEBUG_MASK;
+    				PsProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				PsProcess.PropertyName = BRADATOR.ServerPropertyName.DebugMask;
     				
                     objServerPropertyRequest.Next();
     
     				CTiFeed = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				CTiFeed.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				CTiFeed.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_NO_OF_FILES;
+    				CTiFeed.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				CTiFeed.PropertyName = BRADATOR.ServerPropertyName.NoOfFiles;
     
                     objServerPropertyRequest.Next();
     
     				Router = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Router.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Router.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_DATA_PER_FILE;
+    				Router.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Router.PropertyName = BRADATOR.ServerPropertyName.DataPerFile;
     
                     objServerPropertyRequest.Next();
     
     				Database = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Database.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Database.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_EVENT_MASK;
+    				Database.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Database.PropertyName = BRADATOR.ServerPropertyName.EventMask;
     
                     objServerPropertyRequest.Next();
     
     				XmlProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				XmlProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				XmlProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_TRACE_MASK;
+    				XmlProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				XmlProcess.PropertyName = BRADATOR.ServerPropertyName.TraceMask;
 
     				err = m_BRADATORRequestMgr.ExecuteRequest(objServerPropertyRequest);
-    				if(err != BRADATOR.ReturnCodes.R_OK)
+    				if(err != BRADATOR.ReturnCodes.NoErrors)
     				{
 						SetStatusTxtCommonMgrErrors();
 						return;
@@ -323,38 +323,38 @@ public partial class serverloggingmgt : PageEx
     
     				objServerPropertyRequest.Reset();
         			
-    				while(objServerPropertyRequest.Next() == BRADATOR.ReturnCodes.R_OK)
+    				while(objServerPropertyRequest.Next() == BRADATOR.ReturnCodes.NoErrors)
     				{    				
         			    objServerProperty = (BRADATOR.ServerPropertyClass)objServerPropertyRequest.RequestItem; 
-    					if (objServerProperty.PropertyName == BRADATOR.ServerPropertyName.SP_NAME_LINES_PER_FILE)
+    					if (objServerProperty.PropertyName == BRADATOR.ServerPropertyName.LinesPerFile)
         			    {
         					strDatabase = objServerProperty.PropertyValue;
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_RUN_TRACE_FILENAME)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.RunTraceFileName)
         			    {
         					strCTIFeed = objServerProperty.PropertyValue; 
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_NO_OF_FILES)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.NoOfFiles)
         			    {
         					strMain = objServerProperty.PropertyValue;    				
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_DATA_PER_FILE)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.DataPerFile)
         			    {
         					strRouter = objServerProperty.PropertyValue;    				
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_EVENT_MASK)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.EventMask)
         			    {
         					strComm = objServerProperty.PropertyValue;    				
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_DEBUG_MASK)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.DebugMask)
         			    {
         					txtLoggingPathandFileNameLDAP.Text = objServerProperty.PropertyValue;    				
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_TRACE_MASK)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.TraceMask)
         			    {
         					txtNumberofFilesLDAP.Text = objServerProperty.PropertyValue;    				
         				}
-    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.SP_NAME_NO_OF_LINES)
+    					else if (objServerProperty.PropertyName  == BRADATOR.ServerPropertyName.NoOfLines)
         			    {
         					txtLinesPerFileLDAP.Text = objServerProperty.PropertyValue;    				
         				}
@@ -391,7 +391,7 @@ public partial class serverloggingmgt : PageEx
     					drplogginglevel.SelectedIndex = 4;
     				}
             
-    				if(err != BRADATOR.ReturnCodes.R_OK)
+    				if(err != BRADATOR.ReturnCodes.NoErrors)
     				{
 						SetStatusTxtCommonMgrErrors();
 						return;
@@ -428,7 +428,7 @@ public partial class serverloggingmgt : PageEx
 	private void SetSettings(bool Lock)
 	{
 	   	int Me = 101;
-	   	BRADATOR.ReturnCodes err = BRADATOR.ReturnCodes.R_UNDEFINED;
+	   	BRADATOR.ReturnCodes err = BRADATOR.ReturnCodes.WinSystemError;
 		BRADATOR.ArcServerRegSettingsRequestClass objArcServerRegSettingsRequest = null;
       	BRADATOR.ServerPropertyRequestClass objServerPropertyRequest = null;
       	BRADATOR.ServerPropertyClass Main = null;
@@ -443,7 +443,7 @@ public partial class serverloggingmgt : PageEx
 		try
 		{
 			err = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if(err != BRADATOR.ReturnCodes.R_OK)
+			if(err != BRADATOR.ReturnCodes.NoErrors)
 			{
 				GlobalLogException(10200, Me, m_ModuleID,
 					GetType().Name, "ServerLoggingMgt.SetSettings: Lock failure", "", "");
@@ -455,8 +455,8 @@ public partial class serverloggingmgt : PageEx
     			if (m_BRADATORRequestMgr.IsLoggedIn)
     			{
     				objArcServerRegSettingsRequest = new BRADATOR.ArcServerRegSettingsRequestClass();
-    				objArcServerRegSettingsRequest.RequestSubType = BRADATOR.RequestSubTypes.RQST_SUB_TYPE_ARC_SERVER_SETTINGS_UPDATE;
-    				objArcServerRegSettingsRequest.ServerType = BRADATOR.ServerTypes.SERVER_TYPE_ARC;
+    				objArcServerRegSettingsRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeArcServerSettingsUpdate;
+    				objArcServerRegSettingsRequest.ServerType = BRADATOR.ServerTypes.ServerTypeAttendant;
     
     				if(chkMainProcess.Checked)
     				{
@@ -533,7 +533,7 @@ public partial class serverloggingmgt : PageEx
     				
     				err = m_BRADATORRequestMgr.ExecuteRequest(objArcServerRegSettingsRequest);
     				
-    				if(err != BRADATOR.ReturnCodes.R_OK)
+    				if(err != BRADATOR.ReturnCodes.NoErrors)
     				{
     					SetStatusTxtAndMgrErrors(CommonDefs.GetCommonErrorString(m_BRADATORRequestMgr.LastError));
     					return;
@@ -543,8 +543,8 @@ public partial class serverloggingmgt : PageEx
     				objArcServerRegSettingsRequest.Next();
     
                     objServerPropertyRequest = new BRADATOR.ServerPropertyRequestClass();
-                    objServerPropertyRequest.RequestSubType = BRADATOR.RequestSubTypes.RQST_SUB_TYPE_SERVER_PROPERTY_SET;
-                    objServerPropertyRequest.ServerType = BRADATOR.ServerTypes.SERVER_TYPE_LDAP;
+                    objServerPropertyRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeServerPropertySet;
+                    objServerPropertyRequest.ServerType = BRADATOR.ServerTypes.ServerTypeLDAPPlugin;
     				objServerPropertyRequest.AddInfoItems(7);
 
     				objServerPropertyRequest.Reset();
@@ -552,52 +552,52 @@ public partial class serverloggingmgt : PageEx
                     objServerPropertyRequest.Next();
     
     				Main = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Main.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Main.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_LINES_PER_FILE;
+    				Main.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Main.PropertyName = BRADATOR.ServerPropertyName.LinesPerFile;
     
                     objServerPropertyRequest.Next();
 
     				Comm = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Comm.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Comm.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_RUN_TRACE_FILENAME;
+    				Comm.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Comm.PropertyName = BRADATOR.ServerPropertyName.RunTraceFileName;
 
                     objServerPropertyRequest.Next();
     
     				RecordProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				RecordProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				RecordProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_NO_OF_LINES;
+    				RecordProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				RecordProcess.PropertyName = BRADATOR.ServerPropertyName.NoOfLines;
     				RecordProcess.PropertyValue = txtLinesPerFileLDAP.Text;
 
                     objServerPropertyRequest.Next();
     
     				PsProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				PsProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				PsProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_DEBUG_MASK;
+    				PsProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				PsProcess.PropertyName = BRADATOR.ServerPropertyName.DebugMask;
     				PsProcess.PropertyValue = txtLoggingPathandFileNameLDAP.Text;
 
                     objServerPropertyRequest.Next();
     
     				CTiFeed = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				CTiFeed.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				CTiFeed.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_NO_OF_FILES;
+    				CTiFeed.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				CTiFeed.PropertyName = BRADATOR.ServerPropertyName.NoOfFiles;
 
                     objServerPropertyRequest.Next();
     
     				Router = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Router.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Router.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_DATA_PER_FILE;
+    				Router.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Router.PropertyName = BRADATOR.ServerPropertyName.DataPerFile;
 
                     objServerPropertyRequest.Next();
     
     				Database = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				Database.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				Database.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_EVENT_MASK;
+    				Database.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				Database.PropertyName = BRADATOR.ServerPropertyName.EventMask;
 
                     objServerPropertyRequest.Next();
     
     				XmlProcess = (BRADATOR.ServerPropertyClass) objServerPropertyRequest.RequestItem;
-    				XmlProcess.PropertyType = BRADATOR.ServerPropertyType.SERVER_PROPERTY_TYPE_REG_SETTINGS;
-    				XmlProcess.PropertyName = BRADATOR.ServerPropertyName.SP_NAME_TRACE_MASK;
+    				XmlProcess.PropertyType = BRADATOR.ServerPropertyType.RegSettings;
+    				XmlProcess.PropertyName = BRADATOR.ServerPropertyName.TraceMask;
     				XmlProcess.PropertyValue = txtNumberofFilesLDAP.Text;
 
     				if(drplogginglevel.Text.Equals(stringconstants.TEXT_LOGGINGLEVEL_DETAILED))
@@ -634,7 +634,7 @@ public partial class serverloggingmgt : PageEx
     				} 
 
     				err = m_BRADATORRequestMgr.ExecuteRequest(objServerPropertyRequest);
-    				if(err != BRADATOR.ReturnCodes.R_OK)
+    				if(err != BRADATOR.ReturnCodes.NoErrors)
     				{
     					SetStatusTxtAndMgrErrors(CommonDefs.GetCommonErrorString(m_BRADATORRequestMgr.LastError));
     				}

@@ -64,7 +64,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch (Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.InitializePage", E.GetType().FullName, E.ToString());
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.InitializePage", E.GetType().FullName, E.ToString());
             HandlePageException(E, false);
         }
     }// end InitializePage.
@@ -95,16 +95,16 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
 
         switch (Error)
         {
-            case ReturnCodes.ARC_AXL_DATA_MISSING:
+            case ReturnCodes.ErrAXLDataMissing:
                 HideDetails = true;
                 return stringconstants.TEXT_CM_CONN_DATA_MISSING;
-            case ReturnCodes.ARC_DEVICE_NOT_FOUND:
+            case ReturnCodes.ErrNoData:
                 HideDetails = true;
                 return stringconstants.TEXT_NO_CCMCONNECTION_DETAILS;
-            case ReturnCodes.ARC_AXL_LDAP_SYNC_IN_PROGRESS:
+            case ReturnCodes.ErrLDAPSyncsActive:
                 HideDetails = true;
                 return stringconstants.TEXT_LDAP_SYNC_IN_PROGRESS;
-            case ReturnCodes.ARC_TEXT_SYNC_IN_PROGRESS:
+            case ReturnCodes.ErrTextSyncInProgress:
                 HideDetails = true;
                 return stringconstants.TEXT_SYNC_IN_PROGRESS;
         }
@@ -134,7 +134,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch(Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, 0, "WEB_UI", GetType().Name, "SynchronizeCCM.btnSynchronizeWithccm", E.GetType().FullName, E.ToString());
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, 0, "WEB_UI", GetType().Name, "SynchronizeCCM.btnSynchronizeWithccm", E.GetType().FullName, E.ToString());
             HandlePageException(E, false);
         }
     }// end btnsynchronizeWithccm_Click.
@@ -162,10 +162,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != ReturnCodes.NoError)
+            if (RetCode != ReturnCodes.NoErrors)
             {
                 loc = 110;
-                LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.LoadDevices", "Lock Failure");
+                LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.LoadDevices", "Lock Failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return RetCode;
             }
@@ -178,10 +178,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     AllDevIndex = new TwoKeyCollectionClass(); 
                     loc = 140;
                     workrequest = new ConfigurationRequestClass();
-                    workrequest.RequestSubType = RequestSubTypes.ARC_RQSUBTYPE_CFG_SINGLE;
+                    workrequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     loc = 150;
                     ((IConfiguration)workrequest.RequestItem).CfgPReference = "";
-                    ((IConfiguration)workrequest.RequestItem).CfgType = (ICDConfigurationType)ICDDeviceType.ICD_DEV_TYPE_ALL;
+                    ((IConfiguration)workrequest.RequestItem).CfgType = ICDConfigurationType.HuntDeviceConfiguration;
                     ((IConfiguration)workrequest.RequestItem).MaxRecords = 5000;
                     loc = 160;
                     RetCode = workrequest.ResetObject();
@@ -198,27 +198,27 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     loc = 200;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)workrequest);
 
-                    if (RetCode == ReturnCodes.NoError)
+                    if (RetCode == ReturnCodes.NoErrors)
                     {
                         loc = 210;
-                        report_client = new PopulateDeviceGrid(ref m_BRADATORRequestMgr, ICDDeviceType.ICD_DEV_LOC, true);
+                        report_client = new PopulateDeviceGrid(ref m_BRADATORRequestMgr, ICDDeviceType.PrequeueDevice, true);
                         loc = 220;
                         RetCode = ((PopulateGridControl)report_client).RefreshGrid(ref grdQueuelocations, workrequest.Response, true);
 
                         loc = 230;
-                        report_client.DeviceType = ICDDeviceType.ICD_DEV_CT_GATEWAY;
+                        report_client.DeviceType = ICDDeviceType.GatewayDevice;
                         RetCode = ((PopulateGridControl)report_client).RefreshGrid(ref grdCtgateway, workrequest.Response, true);
                         
                         loc = 240;
-                        report_client.DeviceType = ICDDeviceType.ICD_DEV_SERVICE;
+                        report_client.DeviceType = ICDDeviceType.ServiceDevice;
                         RetCode = ((PopulateGridControl)report_client).RefreshGrid(ref grdServicedevices, workrequest.Response, true);
                         
                         loc = 250;
-                        report_client.DeviceType = ICDDeviceType.ICD_DEV_PARK;
+                        report_client.DeviceType = ICDDeviceType.ParkDevice;
                         RetCode = ((PopulateGridControl)report_client).RefreshGrid(ref grdParkdevices, workrequest.Response, true);
 
                         loc = 260;
-                        report_client.DeviceType = ICDDeviceType.ICD_DEV_AGENT;
+                        report_client.DeviceType = ICDDeviceType.UserDevice;
                         RetCode = ((PopulateGridControl)report_client).RefreshGrid(ref grdOperatorDevices, workrequest.Response, true);
                         
                         loc = 280;
@@ -240,8 +240,8 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch (Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_INTERNAL_ERROR, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.LoadDevices", E.GetType().FullName, E.ToString());
-            RetCode = ReturnCodes.ARC_INTERNAL_PROGRAM_ERROR; ;
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtInternalError, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.LoadDevices", E.GetType().FullName, E.ToString());
+            RetCode = ReturnCodes.ErrExceptions; ;
             HandlePageException(E, false);
         }
         finally
@@ -275,9 +275,9 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         try
         {
             RetCode =LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != ReturnCodes.NoError)
+            if (RetCode != ReturnCodes.NoErrors)
             {
-                GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.SynchronizeDevices: Lock failure", "", "");
+                GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.SynchronizeDevices: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return;
             }
@@ -288,7 +288,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     //disable the user or Source
                     loc = 150;
                     RetCode = DisableCUCMSource(true, ref BeActive, false);
-                    if (RetCode != ReturnCodes.NoError)
+                    if (RetCode != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return;
@@ -299,9 +299,9 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
 
                     //get the devices
                     workrequest = new ConfigurationRequestClass();
-                    workrequest.RequestSubType = RequestSubTypes.ARC_RQSUBTYPE_CFG_SINGLE;
+                    workrequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     ((IConfiguration)workrequest.RequestItem).CfgPReference = "";
-                    ((IConfiguration)workrequest.RequestItem).CfgType = (ICDConfigurationType)ICDDeviceType.ICD_DEV_TYPE_ALL;
+                    ((IConfiguration)workrequest.RequestItem).CfgType = ICDConfigurationType.HuntDeviceConfiguration;
                     ((IConfiguration)workrequest.RequestItem).MaxRecords = 1000;
                     loc = 255;
                     RetCode = workrequest.ResetObject();
@@ -317,7 +317,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     ((IMultiKeyInfoObject)workrequest.Response).MultiKeyObj = (IMultiKeyCollection)AllDevIndex;
                     loc = 300;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)workrequest);
-                    if (RetCode != ReturnCodes.NoError)
+                    if (RetCode != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
                         return;
@@ -325,7 +325,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
 
                     loc = 305;
                     RetCode = MarkInvalidOperatorDevices(AllDevIndex, false);
-                    if (RetCode != ReturnCodes.NoError)
+                    if (RetCode != ReturnCodes.NoErrors)
                     {
                         return;
                     }
@@ -337,13 +337,13 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
 
                     loc = 400;
                     String TemplateDevice = GetTemplateDevice(false);
-                    if (m_BRADATORRequestMgr.LastError == ReturnCodes.ARC_UNREGISTERED_CLIENT)
+                    if (m_BRADATORRequestMgr.LastError == ReturnCodes.ErrAlreadyReported)
                         return;
 
                     loc = 450;
                     AXLCUCMreq = new AXLDeviceSyncRequestClass();
-                    AXLCUCMreq.RequestType = RequestTypes.ARC_RQTYPE_AXL_DEVICE_SYNC;
-                    AXLCUCMreq.RequestSubType = RequestSubTypes.ARC_RQSUBTYP_AXL_DEV_DO_SYNC;
+                    AXLCUCMreq.RequestType = RequestTypes.ReqTypeAXLDeviceSync;
+                    AXLCUCMreq.RequestSubType = RequestSubTypes.ReqSTypeAXLDeviceSync;
                     ((IAXLConnectionData)((IAXLDeviceSyncData)AXLCUCMreq.RequestItem).AXLConnectionData).AXLTemplateDevice = TemplateDevice;
                     ((IAXLDeviceSyncData)AXLCUCMreq.RequestItem).ReActivateSource = BeActive;
 
@@ -357,20 +357,20 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     NewDetRespEnum = (IEnumerator)NewDevInfo;
                     NewDetRespEnum.Reset();
 
-                    while (DevDetRespEnum.Next() == ReturnCodes.NoError) //loop through devices from DB
+                    while (DevDetRespEnum.Next() == ReturnCodes.NoErrors) //loop through devices from DB
                     {
                         loc = 600;
                         DevInfo = ((IHuntDeviceDetailsResponse)DevDetResp).ResponseItem;
-                        if (DevInfo.DeviceType != ICDDeviceType.ICD_DEV_AGENT)
+                        if (DevInfo.DeviceType != ICDDeviceType.UserDevice)
                             DevInfo.SyncID = "";
 
                         loc = 650;
-                        AXLCUCMreq.ProcessNewInfo(((IBaseAutoObject)DevInfo).NativeObject, DataSourceTypes.ARC_DATA_SOURCE_DATABASE); //sync is caused by save, ARC_DATA_SOURCE_DATABASE signifies sync request
+                        AXLCUCMreq.ProcessNewInfo(((IBaseAutoObject)DevInfo).NativeObject, DataSourceTypes.HuntDeviceDetailsNativeDataItem); //sync is caused by save, ARC_DATA_SOURCE_DATABASE signifies sync request
                     }// end while
                     
                     loc = 700;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)AXLCUCMreq);
-                    if (RetCode == ReturnCodes.NoError)
+                    if (RetCode == ReturnCodes.NoErrors)
                         SetStatusTxt(stringconstants.TEXT_CUCM_SYNC_INITIALIZED);
                     else
                     {
@@ -387,7 +387,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch (Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, "WEB_UI", GetType().Name, "SynchronizeCCM.SynchronizeDevices", E.GetType().FullName, E.ToString());
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, "WEB_UI", GetType().Name, "SynchronizeCCM.SynchronizeDevices", E.GetType().FullName, E.ToString());
             HandlePageException(E, false);
         }
         finally
@@ -422,9 +422,9 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != ReturnCodes.NoError)
+            if (RetCode != ReturnCodes.NoErrors)
             {
-                GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.GetTemplateDevice: Lock failure", "", "");
+                GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.GetTemplateDevice: Lock failure", "", "");
                 return String.Empty;
             }
             try
@@ -435,19 +435,19 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     TemplateDev = String.Empty;
 
                     workrequest = new ConfigurationRequestClass();
-                    workrequest.RequestSubType = RequestSubTypes.ARC_RQSUBTYPE_CFG_SINGLE;
+                    workrequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     ((IConfiguration)workrequest.RequestItem).CfgPReference = "";
-                    ((IConfiguration)workrequest.RequestItem).CfgType = (ICDConfigurationType)ICDStuffTypes.ICD_CFG_ENVIRONMENT_PROP;
+                    ((IConfiguration)workrequest.RequestItem).CfgType = ICDConfigurationType.EnvironmentPropConfiguration;
                     ((IConfiguration)workrequest.RequestItem).MaxRecords = 100;
 
                     loc = 110;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)workrequest);
-                    if (RetCode == ReturnCodes.NoError)
+                    if (RetCode == ReturnCodes.NoErrors)
                     {
                         EnvPropResponse = (EnvironmentPropertyResponse)workrequest.Response;
                         envpropresponseenum = (IEnumerator)EnvPropResponse;
                         envpropresponseenum.Reset();
-                        while (envpropresponseenum.Next() == ReturnCodes.NoError)
+                        while (envpropresponseenum.Next() == ReturnCodes.NoErrors)
                         {
                             WebEnvProp = (EnvironmentPropertyClass)((IEnvironmentPropertyResponse)
                                                 EnvPropResponse).ResponseItem;
@@ -467,14 +467,14 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                         {
                             loc = 150;
                             AXLTDreq = new AXLTemplateDeviceRequestClass();
-                            AXLTDreq.RequestSubType = RequestSubTypes.ARC_RQSUBTYP_AXL_SINGLE_TEMPLATE_DEVICE;
+                            AXLTDreq.RequestSubType = RequestSubTypes.ReqSTypeAXLTemplateDeviceList;
 
                             loc = 200;
                             RetCode = AXLTDreq.Clear();
                             AXLTDreq.AddIndex("PKID");
                             loc = 250;
                             RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)AXLTDreq);
-                            if (RetCode == ReturnCodes.NoError)
+                            if (RetCode == ReturnCodes.NoErrors)
                             {
                                 loc = 300;
                                 AXLTDreq.GetItemFromIndex("PKID", TemplateDev, ref Item);
@@ -516,7 +516,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch (Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, "WEB_UI", GetType().Name, "SynchronizeCCM.GetTemplateDevice", E.GetType().FullName, E.ToString());
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, "WEB_UI", GetType().Name, "SynchronizeCCM.GetTemplateDevice", E.GetType().FullName, E.ToString());
             HandlePageException(E, false);
         }
         finally
@@ -544,9 +544,9 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != ReturnCodes.NoError)
+            if (RetCode != ReturnCodes.NoErrors)
             {
-                LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Lock failure");
+                LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return RetCode;
             }
@@ -556,15 +556,15 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                 AXLDevLinesProps = new AXLDeviceLinesPropsRequestClass();
 
                 loc = 200;
-                AXLDevLinesProps.RequestSubType = RequestSubTypes.ARC_RQSUBTYP_AXL_ALL_DEVICE_LINES_PROPS;
+                AXLDevLinesProps.RequestSubType = RequestSubTypes.ReqSTypeAXLDeviceLinesByDevice;
                 AXLDevLinesProps.Clear();
                 AXLDevLinesProps.Reset();
                 loc = 250;
                 RetCode = AXLDevLinesProps.AddIndex("DirectoryNumber");
 
                 loc = 300;
-                RetCode = DevsIndex.GetLeafIndex(((int)ICDDeviceType.ICD_DEV_AGENT).ToString(), "", ref AgentDevs);
-                if (RetCode == ReturnCodes.NoError)
+                RetCode = DevsIndex.GetLeafIndex(((int)ICDDeviceType.UserDevice).ToString(), "", ref AgentDevs);
+                if (RetCode == ReturnCodes.NoErrors)
                 {
                     AgentDevs2 = (ICollection)AgentDevs;
                     loc = 350;
@@ -573,23 +573,23 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                         loc = 400;
                         RetCode = AgentDevs2.GetItem(j, ref Item);
                         loc = 450;
-                        RetCode = AXLDevLinesProps.ProcessNewInfo(((IDataItem)Item).APIObject, DataSourceTypes.ARC_DATA_SOURCE_USER);
+                        RetCode = AXLDevLinesProps.ProcessNewInfo(((IDataItem)Item).APIObject, DataSourceTypes.HuntDeviceDetailsData);
                     }
                     loc = 500;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)AXLDevLinesProps);
-                    if (RetCode != ReturnCodes.NoError)
+                    if (RetCode != ReturnCodes.NoErrors)
                     {
-                        if (RetCode == ReturnCodes.ARC_DEVICE_NOT_FOUND)
+                        if (RetCode == ReturnCodes.ErrNoData)
                         {
                             loc = 550;
-                            LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "No devices found. All invalid. Count: " + AgentDevs2.Count.ToString() + ", RetCode: " + RetCode.ToString() + ", LastError: " + AXLDevLinesProps.LastError.ToString());
+                            LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "No devices found. All invalid. Count: " + AgentDevs2.Count.ToString() + ", RetCode: " + RetCode.ToString() + ", LastError: " + AXLDevLinesProps.LastError.ToString());
                         }
                         else
                         {
                             loc = 600;
-                            LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Failed to load lines. RetCode: " + RetCode.ToString() + ", LastError: " + AXLDevLinesProps.LastError.ToString());
+                            LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Failed to load lines. RetCode: " + RetCode.ToString() + ", LastError: " + AXLDevLinesProps.LastError.ToString());
                             SetStatusTxtCommonMgrErrors();
-                            return ReturnCodes.ARC_UNREGISTERED_CLIENT;
+                            return ReturnCodes.ErrAlreadyReported;
                         }
                     }
 
@@ -606,28 +606,28 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                         if (DLProp == null)
                         {
                             loc = 800;
-                            LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Device not found in dev lines request. RetCode: " + RetCode.ToString() + ", DeviceIdentifier: " + AgentDev.DeviceIdentifier);
-                            SetStatusTxtCommonError(ReturnCodes.ARC_REQUEST_NOT_EXECUTED, -1, string.Empty);
-                            return ReturnCodes.ARC_UNREGISTERED_CLIENT;
+                            LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Device not found in dev lines request. RetCode: " + RetCode.ToString() + ", DeviceIdentifier: " + AgentDev.DeviceIdentifier);
+                            SetStatusTxtCommonError(ReturnCodes.ErrRequestNotExecuted, -1, string.Empty);
+                            return ReturnCodes.ErrAlreadyReported;
                         }
 
                         loc = 900;
-                        if (((IBaseAutoObject)DLProp).LastError == ReturnCodes.ARC_DEVICE_NOT_FOUND)
+                        if (((IBaseAutoObject)DLProp).LastError == ReturnCodes.ErrNoData)
                         {
                             AgentDev.ValidDevice = false;
-                            LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "No line for dev. ValidDevice: " + AgentDev.ValidDevice.ToString() + ", DeviceIdentifier: " + AgentDev.DeviceIdentifier + ", PartitionID: " + AgentDev.PartitionID + ", SyncID: " + AgentDev.SyncID + ", DeviceType: " + AgentDev.DeviceType.ToString() + ", Count: " + AgentDevs2.Count.ToString() + ", Counter: " + j.ToString() + ", RetCode: " + RetCode.ToString());
+                            LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "No line for dev. ValidDevice: " + AgentDev.ValidDevice.ToString() + ", DeviceIdentifier: " + AgentDev.DeviceIdentifier + ", PartitionID: " + AgentDev.PartitionID + ", SyncID: " + AgentDev.SyncID + ", DeviceType: " + AgentDev.DeviceType.ToString() + ", Count: " + AgentDevs2.Count.ToString() + ", Counter: " + j.ToString() + ", RetCode: " + RetCode.ToString());
                         }
                     }
                 }
-                else if (RetCode != ReturnCodes.ARC_DEVICE_NOT_FOUND)
+                else if (RetCode != ReturnCodes.ErrNoData)
                 {
                     loc = 900;
-                    LogEvent(LogLevels.logERROR, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Failed to get operator devices index. RetCode: " + RetCode.ToString());
+                    LogEvent(LogLevels.FailuresLog, loc, m_ModuleID, ObjName, "SynchronizeCCM.MarkInvalidOperatorDevices", "Failed to get operator devices index. RetCode: " + RetCode.ToString());
                     SetStatusTxtCommonError(RetCode, -1, string.Empty);
-                    return ReturnCodes.ARC_UNREGISTERED_CLIENT;
+                    return ReturnCodes.ErrAlreadyReported;
                 }
 
-                RetCode = ReturnCodes.NoError;
+                RetCode = ReturnCodes.NoErrors;
             }
             finally
             {
@@ -636,7 +636,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         }
         catch (Exception E)
         {
-            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EVT_DATA_EXCEPTION, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.MarkInvalidOperatorDevices", E.GetType().FullName, E.ToString());
+            GlobalLogException((int)BRADATORLogMgr.Log.LogEvents.EvtDataException, loc, m_ModuleID, GetType().Name, "SynchronizeCCM.MarkInvalidOperatorDevices", E.GetType().FullName, E.ToString());
             HandlePageException(E, false);
         }
         return RetCode;

@@ -95,7 +95,7 @@ public partial class queuemgt :  PageEx
                 this.fldNightService.Visible = true;
                 this.fldEmergency.Visible = true;
                 this.ShowRequiredFldFooter(true);
-                if (this.m_ProductEdition == ProductEditions.Basic)
+                if (this.m_ProductEdition == ProductEditions.PelStandardVal)
                 {
                     this.fldEmergency.Visible = false;
                     this.fldNightService.Visible = false;
@@ -176,7 +176,7 @@ public partial class queuemgt :  PageEx
                 this.fldGeneral.Visible = true;
                 this.fldOverflow.Visible = true;
                 this.fldButtons.Visible = true;
-                if (this.m_ProductEdition == ProductEditions.Enterprise)
+                if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
                 {
                     this.fldNightService.Visible = true;
                     this.fldEmergency.Visible = true;
@@ -219,7 +219,7 @@ public partial class queuemgt :  PageEx
             this.fldGeneral.Visible = true;
             this.fldOverflow.Visible = true;
             this.fldButtons.Visible = true;
-            if (this.m_ProductEdition == ProductEditions.Basic)
+            if (this.m_ProductEdition == ProductEditions.PelStandardVal)
             {
                 this.fldNightService.Visible = false;
                 this.fldEmergency.Visible = false;
@@ -227,7 +227,7 @@ public partial class queuemgt :  PageEx
                 this.txtName.ForeColor = System.Drawing.Color.Gray;
                 this.priority.Visible = false;
             }
-            else if (this.m_ProductEdition == ProductEditions.Enterprise)
+            else if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
             {
                 this.txtName.ReadOnly = false;
                 this.txtNightServicenumber.Text =  Queue.NightService;
@@ -296,7 +296,7 @@ public partial class queuemgt :  PageEx
         }
         // To Check the validation that Emergency,Overflow and NightService numbers
         // don't match with Queue DDI
-        if (m_ProductEdition == ProductEditions.Enterprise &&(!this.txtEmergencyNumber.Text.Equals(String.Empty)) 
+        if (m_ProductEdition == ProductEditions.PelEnterpriseVal &&(!this.txtEmergencyNumber.Text.Equals(String.Empty)) 
             && this.txtEmergencyNumber.Text == this.txtLocation.Text)
         {
             boolValidEntries = false;
@@ -311,7 +311,7 @@ public partial class queuemgt :  PageEx
                         ". " + stringconstants.VALIDATION_SAME_AS_DDI;
             this.AppendErrorText(sErrorStr, true, true);
         }
-        if (m_ProductEdition == ProductEditions.Enterprise &&(!this.txtNightServicenumber.Text.Equals(String.Empty) && this.txtNightServicenumber.Text == this.txtLocation.Text))
+        if (m_ProductEdition == ProductEditions.PelEnterpriseVal &&(!this.txtNightServicenumber.Text.Equals(String.Empty) && this.txtNightServicenumber.Text == this.txtLocation.Text))
         {
             boolValidEntries = false;
             sErrorStr = stringconstants.TEXT_INVALID_DESTINATION + " " + stringconstants.LBL_NIGHTSERVICENUBMER_2 +
@@ -339,12 +339,12 @@ public partial class queuemgt :  PageEx
 	protected ReturnCodes LoadQueues(Boolean addColumns, Boolean Lock)
 	{
 		const int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 		
 		try
 		{
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.LoadQueues: Lock failure", "", "");
@@ -380,7 +380,7 @@ public partial class queuemgt :  PageEx
 		{
 			GlobalLogException(10210 /*ModuleID*/, MAX_FUNC_ID /*Usecase ID*/, m_ModuleID,
 				GetType().Name, "QueueMgt.LoadQueues", ex.GetType().FullName, ex.ToString());
-			retCode = ReturnCodes.BRADATOR_EXCEPTION_ERROR;
+			retCode = ReturnCodes.ErrExceptions;
 				HandlePageException(ex, false);
 		}
 		return retCode;
@@ -392,7 +392,7 @@ public partial class queuemgt :  PageEx
 	private ReturnCodes GetQueues(Boolean Lock)
 	{
 		int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 		//Request Classes
 		ConfigurationRequest queueConfigRequest = null;
 		ConfigurationRequest overflowConfigRequest = null;
@@ -411,7 +411,7 @@ public partial class queuemgt :  PageEx
 		{
 
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.GetQueues: Lock failure", "", "");
@@ -425,37 +425,37 @@ public partial class queuemgt :  PageEx
 				{
 					//allocate request
 					queueConfigRequest = new ConfigurationRequest();
-					queueConfigRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+					queueConfigRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 					queueConfigRequest.RequestItem.CfgPReference = "";
-					queueConfigRequest.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_CCMQUEUE;		//Should be intercepted and overridden by the CMA
+					queueConfigRequest.RequestItem.CfgType = ICDConfigurationType.QueueConfiguration;		//Should be intercepted and overridden by the CMA
 					//Max Number of records
 					queueConfigRequest.RequestItem.MaxRecords = 100;
 					
 					//Execute Queue Config Request
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(queueConfigRequest);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 						SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, this.m_BRADATORRequestMgr.LastError,
 							this.m_BRADATORRequestMgr.ErrorCode,
 							this.m_BRADATORRequestMgr.ErrorString, true, true, true);
 					MAX_FUNC_ID = 110;
-					if (retCode == ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode == ReturnCodes.NoErrors)
 					{
 						//add data to view
 						this.PopulateQueueObj.AddData(queueConfigRequest.Response);
 
 						MAX_FUNC_ID = 120;
-						if (this.m_ProductEdition == ProductEditions.Enterprise)
+						if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
 						{
 							overflowConfigRequest = new ConfigurationRequest();
-							overflowConfigRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+							overflowConfigRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 							overflowConfigRequest.RequestItem.CfgPReference = "";
-							overflowConfigRequest.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_FILTERITEM_DETAIL;		//Yeah sure, all filters be of a QUEUE type, just don't let the user make this a Fax queue!
+							overflowConfigRequest.RequestItem.CfgType = ICDConfigurationType.FilterItemConfiguration;		//Yeah sure, all filters be of a QUEUE type, just don't let the user make this a Fax queue!
 							//Max Number of records
 							overflowConfigRequest.RequestItem.MaxRecords = 100;
 					
 							//Execute Queue Config Request
 							retCode = this.m_BRADATORRequestMgr.ExecuteRequest(overflowConfigRequest);
-							if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+							if (retCode != ReturnCodes.NoErrors)
 								SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, this.m_BRADATORRequestMgr.LastError,
 									this.m_BRADATORRequestMgr.ErrorCode,
 									this.m_BRADATORRequestMgr.ErrorString, true, true, true);
@@ -467,7 +467,7 @@ public partial class queuemgt :  PageEx
 								filterItems = (FilterItemDetailsResponse)overflowConfigRequest.Response;
 								queueConfigEnumerator = (BRADATOR.IEnumerator)filterItems;
 								queueConfigEnumerator.Reset();
-								while (queueConfigEnumerator.Next() == ReturnCodes.ADVAPI_SUCCESS)
+								while (queueConfigEnumerator.Next() == ReturnCodes.NoErrors)
 								{
 									filterItem = (FilterItemDetailsClass)filterItems.ResponseItem;
 									if (filterItem.QueueUniqueRef == tempQueue.UniqueRef)
@@ -481,15 +481,15 @@ public partial class queuemgt :  PageEx
                         overflowConfigRequest = null;
                         MAX_FUNC_ID = 121;
                         overflowConfigRequest = new ConfigurationRequest();
-                        overflowConfigRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+                        overflowConfigRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                         overflowConfigRequest.RequestItem.CfgPReference = "";
-                        overflowConfigRequest.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_QUEUE_OPTNPROP;		//Should be intercepted and overridden by the CMA
+                        overflowConfigRequest.RequestItem.CfgType = ICDConfigurationType.EnvironmentPropConfiguration;		//Should be intercepted and overridden by the CMA
                         //Max Number of records
                         overflowConfigRequest.RequestItem.MaxRecords = 100;
 
                         //Execute Queue Config Request
                         retCode = this.m_BRADATORRequestMgr.ExecuteRequest(overflowConfigRequest);
-                        if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+                        if (retCode != ReturnCodes.NoErrors)
                             SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, this.m_BRADATORRequestMgr.LastError,
                                 this.m_BRADATORRequestMgr.ErrorCode,
                                 this.m_BRADATORRequestMgr.ErrorString, true, true, true);
@@ -501,7 +501,7 @@ public partial class queuemgt :  PageEx
                             environmentPropertyResponse = (EnvironmentPropertyResponse)overflowConfigRequest.Response;
                             queueConfigEnumerator = (BRADATOR.IEnumerator)environmentPropertyResponse;
                             queueConfigEnumerator.Reset();
-                            while (queueConfigEnumerator.Next() == ReturnCodes.ADVAPI_SUCCESS)
+                            while (queueConfigEnumerator.Next() == ReturnCodes.NoErrors)
                             {
                                 environmentPropertyClass = (EnvironmentPropertyClass)environmentPropertyResponse.ResponseItem;
                                 if (environmentPropertyClass.PropertyUnique == queueTemp.UniqueRef)
@@ -511,7 +511,7 @@ public partial class queuemgt :  PageEx
                                     {
                                         queueTemp.OverflowNumber = environmentPropertyClass.PropertyData;
                                     }
-                                    else if (this.m_ProductEdition == ProductEditions.Enterprise && environmentPropertyClass.PropertyName.Equals("NS_Number"))
+                                    else if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal && environmentPropertyClass.PropertyName.Equals("NS_Number"))
                                     {
                                         queueTemp.NightService = environmentPropertyClass.PropertyData;
                                     }
@@ -532,7 +532,7 @@ public partial class queuemgt :  PageEx
 		{
 			GlobalLogException(10210 /*ModuleID*/, MAX_FUNC_ID /*Usecase ID*/, "WEB_UI",
 				GetType().Name, "QueueMgt.GetQueues", ex.GetType().FullName, ex.ToString());
-			retCode = ReturnCodes.BRADATOR_EXCEPTION_ERROR;
+			retCode = ReturnCodes.ErrExceptions;
 			HandlePageException(ex, false);
 		}
 		finally
@@ -589,7 +589,7 @@ public partial class queuemgt :  PageEx
 	private void SetQueueDetails(bool Lock)
 	{
 		int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 		//General Classes
 		BRADATOR.IEnumerator queueConfigEnumerator = null;
 		ConfigurationRequest queueConfigRequest = null;
@@ -621,7 +621,7 @@ public partial class queuemgt :  PageEx
 		try
 		{
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.SetQueueDetails: Lock failure", "", "");
@@ -637,15 +637,15 @@ public partial class queuemgt :  PageEx
 					MAX_FUNC_ID = 120;
 					//Allocate request
 					queueConfigRequest = new ConfigurationRequest();
-					queueConfigRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+					queueConfigRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 					queueConfigRequest.RequestItem.CfgPReference = Convert.ToString(Session["QueueUnique"]);
-					queueConfigRequest.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_CCMQUEUE;		//Should be overridden by CMA anyway
+					queueConfigRequest.RequestItem.CfgType = ICDConfigurationType.QueueConfiguration;		//Should be overridden by CMA anyway
                     //Max records
 					queueConfigRequest.RequestItem.MaxRecords = 1;
 					
 					//Execute Request
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(queueConfigRequest);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
@@ -662,9 +662,9 @@ public partial class queuemgt :  PageEx
 					//QDR
 					queueDetailsReq = new QueueDetailsRequest();
 					//copy native object into the QDR object
-					queueDetailsReq.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_QUEUE_UPDATE;
+					queueDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeQueueDetailsUpdate;
 					queueDetailsV = (QueueDetailsClass)queueDetailsReq.RequestItem;
-					retCode = queueDetailsV.CopyFrom(queueDetailsE.NativeObject, DataSourceTypes.CDAPI_SRC_DATABASE);
+					retCode = queueDetailsV.CopyFrom(queueDetailsE.NativeObject, DataSourceTypes.NativeDataItem);
 						
 					//Fill in fields
 					queueDetailsV.QueueUniqueRef = Convert.ToString(Session["QueueUnique"]);
@@ -673,14 +673,14 @@ public partial class queuemgt :  PageEx
 
 					//Execute
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(queueDetailsReq);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
 						return;
 					}
 					//N-NFOR
-					if (this.m_ProductEdition == ProductEditions.Enterprise)
+					if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
 					{
 						nightServiceConfigMgr = new NightServiceConfigMgr(ref this.m_BRADATORRequestMgr);
 						
@@ -690,15 +690,15 @@ public partial class queuemgt :  PageEx
 					//Update Filter Items
 					MAX_FUNC_ID = 140;
 					deviceDetailsConfigRequest = new ConfigurationRequest();
-					deviceDetailsConfigRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+					deviceDetailsConfigRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 					deviceDetailsConfigRequest.RequestItem.CfgPReference = "";
-					deviceDetailsConfigRequest.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_FILTERITEM_DETAIL;		//Should be intercepted and overridden by the CMA
+					deviceDetailsConfigRequest.RequestItem.CfgType = ICDConfigurationType.FilterItemConfiguration;		//Should be intercepted and overridden by the CMA
 					//Max Number of records
 					deviceDetailsConfigRequest.RequestItem.MaxRecords = 100;
 					
 					//Execute
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(deviceDetailsConfigRequest);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
@@ -711,10 +711,10 @@ public partial class queuemgt :  PageEx
 
 					MAX_FUNC_ID = 150;
 					filterItemsRequest = new FilterItemDetailsRequest();
-					filterItemsRequest.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_FILTERITEM_UPDATE;
+					filterItemsRequest.RequestSubType = RequestSubTypes.ReqSTypeFilterItemUpdate;
 					MAX_FUNC_ID = 160;
                     while (queueConfigEnumerator.Next() ==
-                           ReturnCodes.ADVAPI_SUCCESS)
+                           ReturnCodes.NoErrors)
 
                     {
                         MAX_FUNC_ID = 170;
@@ -725,7 +725,7 @@ public partial class queuemgt :  PageEx
 							MAX_FUNC_ID = 190;
 							filterItemV = (FilterItemDetailsClass)filterItemsRequest.RequestItem;
 							MAX_FUNC_ID = 200;
-							retCode = filterItemV.CopyFrom(filterItemE.NativeObject, DataSourceTypes.CDAPI_SRC_DATABASE);
+							retCode = filterItemV.CopyFrom(filterItemE.NativeObject, DataSourceTypes.NativeDataItem);
 						}
 						else if (string.Compare(filterItemE.FilterItemData, this.txtLocation.Text, true) == 0)
 						{
@@ -741,13 +741,13 @@ public partial class queuemgt :  PageEx
 					MAX_FUNC_ID = 220;
 					//Allocate list device request
 					ConfigurationRequestClass listDevConfig = new ConfigurationRequestClass();
-					listDevConfig.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
+					listDevConfig.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 					MAX_FUNC_ID = 230;
-					listDevConfig.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_HUNTDEVICE;
+					listDevConfig.RequestItem.CfgType = ICDConfigurationType.HuntDeviceConfiguration;
 					listDevConfig.RequestItem.MaxRecords = 1000;
 					MAX_FUNC_ID = 240;
 					retCode = m_BRADATORRequestMgr.ExecuteRequest(listDevConfig);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						MAX_FUNC_ID = 250;
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
@@ -756,7 +756,7 @@ public partial class queuemgt :  PageEx
 					
 					MAX_FUNC_ID = 260;
 					retCode = listDevConfig.AddIndex("DeviceIdentifier");	// We need this for Syncing with the Dev Groups
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						MAX_FUNC_ID = 270;
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
@@ -769,7 +769,7 @@ public partial class queuemgt :  PageEx
 					//Sync with the Dev Group
 					MAX_FUNC_ID = 290;
 					retCode = this.SyncWithMainDeviceGroupList(ref listDevConfig, ref filterItemV, this.txtLocation.Text, false);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						MAX_FUNC_ID = 300;
 						if (this.m_BRADATORRequestMgr.ErrorCode == 55)		//COM_E_DEVICE_LOCATION_ALREADY_EXISTS
@@ -789,7 +789,7 @@ public partial class queuemgt :  PageEx
 					filterItemV.QueueUniqueRef = Convert.ToString(Session["QueueUnique"]);
 					filterItemV.FilterItemData = this.txtLocation.Text;
 					MAX_FUNC_ID = 340;
-					if (m_ProductEdition == ProductEditions.Enterprise)
+					if (m_ProductEdition == ProductEditions.PelEnterpriseVal)
 					{
 						MAX_FUNC_ID = 350;
 						filterItemV.FilterPriority = Convert.ToInt32(this.txtPriority.Text);
@@ -800,7 +800,7 @@ public partial class queuemgt :  PageEx
 					//Execute
 					MAX_FUNC_ID = 370;
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(filterItemsRequest);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						MAX_FUNC_ID = 380;
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
@@ -812,75 +812,75 @@ public partial class queuemgt :  PageEx
 					MAX_FUNC_ID = 390;
 					//Validate the Overflows, and NightService Entries
 					retCode = this.ValidateOverflowsAndNightService(ref listDevConfig, false);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 						//Since we Have set the error text Inside this function, we can return from here itself
 						return;
 					MAX_FUNC_ID = 400;
 					queueConfigEnumerator = (BRADATOR.IEnumerator)queueMXCallOverflowRes;
 					queueOverflowReq = new QueueOverflowDetailsRequest();
-					queueOverflowReq.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_QUEUEOVERFLOW_UPDATE;
+					queueOverflowReq.RequestSubType = RequestSubTypes.ReqSTypeQueueOverflowUpdate;
 					queueOverflowReq.Clear();
 					queueOverflowReq.Reset();
 					queueConfigEnumerator.Reset();
 
-					while (queueConfigEnumerator.Next() == ReturnCodes.ADVAPI_SUCCESS)
+					while (queueConfigEnumerator.Next() == ReturnCodes.NoErrors)
 					{
 						queueOverflowE = (QueueOverflowDetailsClass)queueMXCallOverflowRes.ResponseItem;
-						if (this.m_ProductEdition == ProductEditions.Enterprise && queueOverflowE.OverflowType == ICDOverflowType.CDAPI_OVERFLOWTYPE_NIGHTSERVICE)
+						if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal && queueOverflowE.OverflowType == ICDOverflowType.EmergencyOverflow)
 						{
 							queueOverflowReq.AddInfoItems(1);
 							queueOverflowReq.Next();
 							queueOverflowV = (QueueOverflowDetailsClass)queueOverflowReq.RequestItem;
-							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.CDAPI_SRC_DATABASE);
+							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.NativeDataItem);
 							if (!(this.txtEmergencyNumber.Text.Equals(String.Empty)))
 							{
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DN;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.DeviceRedirection;
 								queueOverflowV.OverflowDestination = this.txtEmergencyNumber.Text;
 							}
 							else
 							{
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DIRECT;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.NoRedirection;
 								queueOverflowV.OverflowDestination = "None";
 							}
 						}
 						//MaxCalls
-						if (queueOverflowE.OverflowType == ICDOverflowType.CDAPI_OVERFLOWTYPE_MAXQUEUECALLS)
+						if (queueOverflowE.OverflowType == ICDOverflowType.QueuedLimitOverflow)
 						{
 							queueOverflowReq.AddInfoItems(1);
 							queueOverflowReq.Next();
 							queueOverflowV = (QueueOverflowDetailsClass)queueOverflowReq.RequestItem;
-							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.CDAPI_SRC_DATABASE);
+							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.NativeDataItem);
 							
 							if (!(this.txtMaximumNumber.Text.Equals(String.Empty)) && !(this.txtMaximumNumber.Text.Equals("0")))
 							{
 								queueOverflowV.OverflowData = Convert.ToInt32(this.txtMaximumNumber.Text);
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DN;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.DeviceRedirection;
 								queueOverflowV.OverflowDestination = this.txtOverFlowNumber.Text;
 							}
 							else
 							{
 								queueOverflowV.OverflowData = 1;
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DIRECT;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.NoRedirection;
 								queueOverflowV.OverflowDestination = "None";
 							}
 						}
 						//No Operator Overflow
-						if (queueOverflowE.OverflowType == ICDOverflowType.CDAPI_OVERFLOWTYPE_NOOPERATOR)
+						if (queueOverflowE.OverflowType == ICDOverflowType.NoAgentsOverflow)
 						{
 							queueOverflowReq.AddInfoItems(1);
 							queueOverflowReq.Next();
 							queueOverflowV = (QueueOverflowDetailsClass)queueOverflowReq.RequestItem;
-							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.CDAPI_SRC_DATABASE);
+							retCode = queueOverflowV.CopyFrom(queueOverflowE.NativeObject, DataSourceTypes.NativeDataItem);
 							if (!(this.chkNoOperatorOverFlow.Checked))
 							{
 								queueOverflowV.OverflowData = 0;
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DIRECT;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.NoRedirection;
 								queueOverflowV.OverflowDestination = "None";
 							}
 							else
 							{
 								queueOverflowV.OverflowData = 0;
-								queueOverflowV.OverflowDestinationType = ICDRedirectionType.CDAPI_REDIRECTTYPE_DN;
+								queueOverflowV.OverflowDestinationType = ICDRedirectionType.DeviceRedirection;
 								queueOverflowV.OverflowDestination = this.txtOverFlowNumber.Text;
 							}
 						}
@@ -888,7 +888,7 @@ public partial class queuemgt :  PageEx
 					
 					//Execute
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(queueOverflowReq);
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
@@ -898,11 +898,11 @@ public partial class queuemgt :  PageEx
 					//Set Queue Property
                     #region Updated For DNS -1795- Nighservice
                     environmentPropertyReq = new EnvironmentPropertyRequest();
-					environmentPropertyReq.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_UPDATE;
+					environmentPropertyReq.RequestSubType = RequestSubTypes.ReqSTypeEnvPropUpdate;
 					environmentPropertyReq.Clear();
 					environmentPropertyReq.Reset();
                     environmentPropertyReqNS = new EnvironmentPropertyRequest();
-                    environmentPropertyReqNS.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_PROPERTY_DELETE;
+                    environmentPropertyReqNS.RequestSubType = RequestSubTypes.ReqSTypeEnvPropDelete;
                     environmentPropertyReqNS.Clear();
                     environmentPropertyReqNS.Reset();
 					//Overflow Number
@@ -935,7 +935,7 @@ public partial class queuemgt :  PageEx
                     }
                     #region Updated For DNS -1795- Nighservice
                     //NighService Number
-                    if (this.m_ProductEdition == ProductEditions.Enterprise)
+                    if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
                     {
                         if (!string.IsNullOrEmpty(this.txtNightServicenumber.Text))
                         {
@@ -968,7 +968,7 @@ public partial class queuemgt :  PageEx
 					if (environmentPropertyReq.Count > 0)
                     {
                         retCode = this.m_BRADATORRequestMgr.ExecuteRequest(environmentPropertyReq);
-                        if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+                        if (retCode != ReturnCodes.NoErrors)
                         {
                             this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
@@ -978,7 +978,7 @@ public partial class queuemgt :  PageEx
                     if (environmentPropertyReqNS.Count > 0)
                     {
                         retCode = this.m_BRADATORRequestMgr.ExecuteRequest(environmentPropertyReqNS);
-                        if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+                        if (retCode != ReturnCodes.NoErrors)
                         {
                             this.SetStatusTxtAndMgrErrors(stringconstants.TEXT_SERVER_ERROR);
 
@@ -987,7 +987,7 @@ public partial class queuemgt :  PageEx
                     }
                     #endregion
 
-                    if (this.m_ProductEdition == ProductEditions.Enterprise)
+                    if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
 					{
 						
 						retCode = nightServiceConfigMgr.LoadQueueProperties(true);
@@ -1002,9 +1002,9 @@ public partial class queuemgt :  PageEx
                         nightServiceConfigMgr.NightServiceNumRule = true;
 
                         retCode = nightServiceConfigMgr.UpdateNightServiceConfig();
-						if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+						if (retCode != ReturnCodes.NoErrors)
 						{
-							if (this.m_BRADATORRequestMgr.LastError == ReturnCodes.ADVAPI_SUCCESS)
+							if (this.m_BRADATORRequestMgr.LastError == ReturnCodes.NoErrors)
 							{
 								this.m_BRADATORRequestMgr.LastError = retCode;
 							}
@@ -1015,11 +1015,11 @@ public partial class queuemgt :  PageEx
 					}
 					else
 					{
-						retCode = ReturnCodes.ADVAPI_SUCCESS;
+						retCode = ReturnCodes.NoErrors;
 					}
 
 					//copyback
-					if (retCode == ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode == ReturnCodes.NoErrors)
 					{
 						this.SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
 						//reread data from the server
@@ -1086,14 +1086,14 @@ public partial class queuemgt :  PageEx
 	protected ReturnCodes SyncWithMainDeviceGroupList(ref FilterItemDetailsClass QueueFilterItem, String NewQueueLocation, Boolean Lock)
 	{
 		const int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 
 		ConfigurationRequestClass listDevConfig = null;
 
 		try
 		{
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.SyncWithMainDeviceGroupList: Lock failure", "", "");
@@ -1103,17 +1103,17 @@ public partial class queuemgt :  PageEx
 			try
 			{
 				listDevConfig = new ConfigurationRequestClass();
-				listDevConfig.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_READ;
-				listDevConfig.RequestItem.CfgType = ICDConfigurationType.CDAPI_CONFIGTYPE_HUNTDEVICE;
+				listDevConfig.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
+				listDevConfig.RequestItem.CfgType = ICDConfigurationType.HuntDeviceConfiguration;
 				listDevConfig.RequestItem.MaxRecords = 1000;
 				//Execute
 				retCode = m_BRADATORRequestMgr.ExecuteRequest(listDevConfig);
-				if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+				if (retCode != ReturnCodes.NoErrors)
 				{
 					return retCode;
 				}
 				retCode = listDevConfig.AddIndex("DeviceIdentifier");	// We need this for Syncing with the Dev Groups
-				if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+				if (retCode != ReturnCodes.NoErrors)
 				{
 					return retCode;
 				}
@@ -1130,7 +1130,7 @@ public partial class queuemgt :  PageEx
 		{
 			GlobalLogException(10210 /*ModuleID*/, MAX_FUNC_ID /*Usecase ID*/, m_ModuleID,
 				GetType().Name, "QueueMgt.SyncWithMainDeviceGroupList", ex.GetType().FullName, ex.ToString());
-			retCode = ReturnCodes.BRADATOR_EXCEPTION_ERROR;
+			retCode = ReturnCodes.ErrExceptions;
 				HandlePageException(ex, false);
 		}
 		finally
@@ -1151,14 +1151,14 @@ public partial class queuemgt :  PageEx
 	protected ReturnCodes SyncWithMainDeviceGroupList(ref ConfigurationRequestClass HuntDevConfig,ref FilterItemDetailsClass QueueFilterItem, String NewQueueLocation, Boolean Lock)
 	{
 		const int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 		IHuntDeviceDetails HuntDeviceItem = null;
 		IDataItem HuntDevConfigItem = null;
 		HuntDeviceDetailsRequest HuntDeviceDetailsReq = null;
 		try
 		{
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.SyncWithMainDeviceGroupList: Lock failure", "", "");
@@ -1169,17 +1169,17 @@ public partial class queuemgt :  PageEx
 			{
 				if (String.IsNullOrEmpty(NewQueueLocation))
 				{
-					m_BRADATORRequestMgr.LastError = ReturnCodes.ADVAPI_SUCCESS;
+					m_BRADATORRequestMgr.LastError = ReturnCodes.NoErrors;
 					m_BRADATORRequestMgr.ErrorString = stringconstants.VALIDATION_QUEUELOCATION;
-					return ReturnCodes.BRADATOR_GENERIC_ERROR;
+					return ReturnCodes.WinSystemError;
 				}
 				if (QueueFilterItem != null)
 				{
 					retCode = HuntDevConfig.HasIndex("DeviceIdentifier");
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						retCode = HuntDevConfig.AddIndex("DeviceIdentifier");
-						if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+						if (retCode != ReturnCodes.NoErrors)
 						{
 							return retCode;
 						}
@@ -1196,7 +1196,7 @@ public partial class queuemgt :  PageEx
 						if (HuntDevConfigItem != null)
 						{
 							HuntDeviceItem = (IHuntDeviceDetails)HuntDevConfigItem;
-							if ((HuntDeviceItem.DeviceType == ICDDeviceType.CDAPI_DEV_ICD_QUEUE) &&
+							if ((HuntDeviceItem.DeviceType == ICDDeviceType.PrequeueDevice) &&
 								(String.Compare(HuntDeviceItem.ResourceGroupUnique, QueueFilterItem.ResourceGroupUnique,true) == 0))
 							{
 								if (string.Compare(HuntDeviceItem.DeviceIdentifier, NewQueueLocation, true) == 0)
@@ -1205,7 +1205,7 @@ public partial class queuemgt :  PageEx
 									We can only get here if the device name came from the device group,
 									since there shouldn't be two names one the same name in a RG
 									So we don't need to check for Queue Group names for a match*/
-									return ReturnCodes.ADVAPI_SUCCESS;
+									return ReturnCodes.NoErrors;
 								}
 							}
 							else
@@ -1247,9 +1247,9 @@ public partial class queuemgt :  PageEx
 							// We have a conflict - a device group with that name exists already
 							HuntDeviceItem = (IHuntDeviceDetails)HuntDevConfigItem;
 							m_BRADATORRequestMgr.ErrorCode = 55;		// COM_E_DEVICE_LOCATION_ALREADY_EXISTS;
-							m_BRADATORRequestMgr.LastError = ReturnCodes.BRADATOR_GENERIC_ERROR;
+							m_BRADATORRequestMgr.LastError = ReturnCodes.WinSystemError;
 
-							return ReturnCodes.BRADATOR_GENERIC_ERROR;
+							return ReturnCodes.WinSystemError;
 						}
 					}
 					else
@@ -1260,22 +1260,22 @@ public partial class queuemgt :  PageEx
                     if (HuntDeviceItem != null)
 					{
 						//Remove the HuntDevice
-						HuntDeviceDetailsReq.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_HUNTDEVICE_DELETE;
+						HuntDeviceDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeHuntDeviceDelete;
 						HuntDeviceDetailsReq.RequestItem.DeviceUniqueRef = HuntDeviceItem.DeviceUniqueRef;
 						retCode = this.m_BRADATORRequestMgr.ExecuteRequest(HuntDeviceDetailsReq);
-						if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+						if (retCode != ReturnCodes.NoErrors)
 						{
 							return retCode;
 						}
 					}
 					
 					//We need to create a new Hunt Dev with PR+HG RHS
-					HuntDeviceDetailsReq.RequestSubType = RequestSubTypes.ADVSUBTYPE_CONFIG_CREATE;
+					HuntDeviceDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeHuntDeviceAdd;
 					retCode = HuntDeviceDetailsReq.Reset();
 					retCode = HuntDeviceDetailsReq.Next();		// Need to go fwd to the added item!
 
 					HuntDeviceDetailsReq.RequestItem.DeviceUniqueRef = String.Empty;
-					HuntDeviceDetailsReq.RequestItem.DeviceType = ICDDeviceType.CDAPI_DEV_ICD_QUEUE;
+					HuntDeviceDetailsReq.RequestItem.DeviceType = ICDDeviceType.PrequeueDevice;
 					HuntDeviceDetailsReq.RequestItem.ResourceGroupUnique = QueueFilterItem.ResourceGroupUnique;
 					HuntDeviceDetailsReq.RequestItem.DeviceIdentifier = NewQueueLocation;
 					retCode = this.m_BRADATORRequestMgr.ExecuteRequest(HuntDeviceDetailsReq);
@@ -1290,7 +1290,7 @@ public partial class queuemgt :  PageEx
 		{
 			GlobalLogException(10210 /*ModuleID*/, MAX_FUNC_ID /*Usecase ID*/, m_ModuleID,
 				GetType().Name, "QueueMgt.SyncWithMainDeviceGroupList", ex.GetType().FullName, ex.ToString());
-			retCode = ReturnCodes.BRADATOR_EXCEPTION_ERROR;
+			retCode = ReturnCodes.ErrExceptions;
 					HandlePageException(ex, false);
 		}
 		finally
@@ -1310,7 +1310,7 @@ public partial class queuemgt :  PageEx
 	protected ReturnCodes ValidateOverflowsAndNightService(ref ConfigurationRequestClass HuntDevConfig,Boolean Lock)
 	{
 		const int MAX_FUNC_ID = 101;
-		ReturnCodes retCode = ReturnCodes.BRADATOR_GENERIC_ERROR;
+		ReturnCodes retCode = ReturnCodes.WinSystemError;
 		IHuntDeviceDetails HuntDeviceItem = null;
 		IDataItem HuntDevConfigItem = null;
         #region Updated For DNS -1796- Overflow Validation
@@ -1322,7 +1322,7 @@ public partial class queuemgt :  PageEx
         try
 		{
 			retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-			if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+			if (retCode != ReturnCodes.NoErrors)
 			{
 				this.GlobalLogException(10200, MAX_FUNC_ID, m_ModuleID,
 					GetType().Name, "QueueMgt.ValidateOverflowsAndNightService: Lock failure", "", "");
@@ -1331,10 +1331,10 @@ public partial class queuemgt :  PageEx
 			try
 			{
 				retCode = HuntDevConfig.HasIndex("DeviceIdentifier");
-				if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+				if (retCode != ReturnCodes.NoErrors)
 				{
 					retCode = HuntDevConfig.AddIndex("DeviceIdentifier");
-					if (retCode != ReturnCodes.ADVAPI_SUCCESS)
+					if (retCode != ReturnCodes.NoErrors)
 					{
 						return retCode;
 					}
@@ -1342,14 +1342,14 @@ public partial class queuemgt :  PageEx
 				}
                 #region Updated For DNS -1796- Overflow Validation
                 DvcValidationList = new ArrayList();
-                if (m_ProductEdition == ProductEditions.Enterprise)
+                if (m_ProductEdition == ProductEditions.PelEnterpriseVal)
                 {
                     StrErrTemp = stringconstants.TEXT_INVALID_DESTINATION + " " + stringconstants.LBL_EMERGENCYNUMBER_2 + ". " +  stringconstants.VALIDATION_SAME_AS_SYS_DEVICE;
                     DvcValidationList.Add(new DeviceValidationData(txtEmergencyNumber.Text, StrErrTemp));
                 }                
                 StrErrTemp = stringconstants.TEXT_INVALID_DESTINATION + " " +stringconstants.LBL_OVERFLOWNUMBER_2 + ". " + stringconstants.VALIDATION_SAME_AS_SYS_DEVICE;
                 DvcValidationList.Add(new DeviceValidationData(txtOverFlowNumber.Text, StrErrTemp));
-                if (m_ProductEdition == ProductEditions.Enterprise)
+                if (m_ProductEdition == ProductEditions.PelEnterpriseVal)
                 {
                     StrErrTemp = stringconstants.TEXT_INVALID_DESTINATION + " " + stringconstants.LBL_NIGHTSERVICENUBMER_2 + ". " + stringconstants.VALIDATION_SAME_AS_SYS_DEVICE;
                     DvcValidationList.Add(new DeviceValidationData(txtNightServicenumber.Text, StrErrTemp));
@@ -1363,7 +1363,7 @@ public partial class queuemgt :  PageEx
                         if (HuntDevConfigItem != null)
                         {
                             HuntDeviceItem = (IHuntDeviceDetails)HuntDevConfigItem;
-                            if (HuntDeviceItem.DeviceType == ICDDeviceType.CDAPI_DEV_ICD_STATION || HuntDeviceItem.DeviceType == ICDDeviceType.CDAPI_DEV_ICD_OPERATOR || HuntDeviceItem.DeviceType == ICDDeviceType.CDAPI_DEV_ICD_APPLD)
+                            if (HuntDeviceItem.DeviceType == ICDDeviceType.StationDevice || HuntDeviceItem.DeviceType == ICDDeviceType.UserDevice || HuntDeviceItem.DeviceType == ICDDeviceType.ApplicationDevice)
                             {
                                 NoValidationRetCode = false;
                                 this.AppendErrorText(DvcValidationItem.m_ErrorStr, true, true);
@@ -1374,7 +1374,7 @@ public partial class queuemgt :  PageEx
                 }
                 if(NoValidationRetCode)
                 {
-                    retCode = ReturnCodes.ADVAPI_SUCCESS;
+                    retCode = ReturnCodes.NoErrors;
                 }
                 #endregion
             }
@@ -1387,7 +1387,7 @@ public partial class queuemgt :  PageEx
 		{
 			GlobalLogException(10210 /*ModuleID*/, MAX_FUNC_ID /*Usecase ID*/, m_ModuleID,
 				GetType().Name, "QueueMgt.ValidateOverflowsAndNightService", ex.GetType().FullName, ex.ToString());
-			retCode = ReturnCodes.BRADATOR_EXCEPTION_ERROR;
+			retCode = ReturnCodes.ErrExceptions;
 				HandlePageException(ex, false);
 		}
         #region Updated For DNS -1796- Overflow Validation

@@ -159,7 +159,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
 
             rc = ChangeOperator(false, true);
             errorLoc = 110;
-            if (rc == ReturnCodes.NO_ERROR)
+            if (rc == ReturnCodes.NoErrors)
             {
                 fldGeneral.Visible = true;
                 fldButtons.Visible = true;
@@ -206,7 +206,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
             ArrOperators = (ArrayList)Session["Operators"];
             Operator OperatorObj = (Operator)ArrOperators[grvOperator.SelectedIndex];
             txtLoginName.Text = OperatorObj.LoginName;
-            if (m_ProductEdition == ProductEditions.CC_PRO)
+            if (m_ProductEdition == ProductEditions.PelEnterpriseVal)
                 txtTeam.Text = OperatorObj.Team;
             Session["OprPassword"] = OperatorObj.Password;
             Session["OperatorUnique"] = OperatorObj.OperatorUniqueRef;
@@ -254,13 +254,13 @@ public partial class operatormgt : PageEx, IRequiresSessionState
     {
         int errorLoc = 101;
 
-        ReturnCodes rc = ReturnCodes.FAILURE;
+        ReturnCodes rc = ReturnCodes.WinSystemError;
         AgentTeamConfigurationRequestClass rspAgentConfiguration = null;
 
         try
         {
             rc = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != ReturnCodes.NO_ERROR)
+            if (rc != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, errorLoc, m_ModuleID, GetType().Name, "OperatorMgt.GetOperators: Lock failure", "", "");
                 return (rc);
@@ -273,15 +273,15 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                 {
                     // Get the list of operators.
                     rspAgentConfiguration = new AgentTeamConfigurationRequestClass();
-                    rspAgentConfiguration.RequestType = RequestTypes.GET;
-                    if (this.m_ProductEdition == ProductEditions.CC_ENTERPRISE)
-                        rspAgentConfiguration.RequestSubType = RequestSubTypes.CCE_AGENTTEAM_CONFIG_GET_DETAILS;
-                    else if (this.m_ProductEdition == ProductEditions.CC_PRO)
-                        rspAgentConfiguration.RequestSubType = RequestSubTypes.CCP_AGENTTEAM_CONFIG_GET_DETAILS;
+                    rspAgentConfiguration.RequestType = RequestTypes.ReqTypeGet;
+                    if (this.m_ProductEdition == ProductEditions.PelStandardVal)
+                        rspAgentConfiguration.RequestSubType = RequestSubTypes.ReqSTypeAgentTeamDetailsCCE;
+                    else if (this.m_ProductEdition == ProductEditions.PelEnterpriseVal)
+                        rspAgentConfiguration.RequestSubType = RequestSubTypes.ReqSTypeAgentTeamDetailsCCP;
                     rc = this.m_BRADATORRequestMgr.ExecuteRequest(rspAgentConfiguration);
                     errorLoc = 110;
 
-                    if (rc == ReturnCodes.NO_ERROR)
+                    if (rc == ReturnCodes.NoErrors)
                     {
                         ((PopulateGridControl)PopulateOperatorObj).AddData(rspAgentConfiguration);
                     }
@@ -295,7 +295,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         catch (Exception excep)
         {
             GlobalLogException(10210, errorLoc, "WEB_UI", this.GetType().Name, "OperatorMgt.GetOperators", excep.GetType().FullName, excep.ToString());
-            rc = ReturnCodes.RERR_CONSOLE_EXCEPTION;
+            rc = ReturnCodes.ErrExceptions;
             HandlePageException(excep, false);
         }
         finally
@@ -315,7 +315,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
     public ReturnCodes ChangeOperator(bool Reset, bool Lock)
     {
         int  errorLoc = 101;
-        ReturnCodes rc = ReturnCodes.FAILURE;
+        ReturnCodes rc = ReturnCodes.WinSystemError;
         ConfigurationRequestClass configRequest = null;
         AgentDetailsResponse rspAgentDetails = null;
         BRADATOR.IEnumerator enumAgent = null;
@@ -325,7 +325,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         try
         {
             rc = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != ReturnCodes.NO_ERROR)
+            if (rc != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, errorLoc, m_ModuleID, GetType().Name, "OperatorMgt.ChangeOperator: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -346,26 +346,26 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                     errorLoc = 130;
 
                     //  Configure the request
-                    configRequest.RequestType = RequestTypes.GET;
-                    configRequest.RequestSubType = RequestSubTypes.CC_CFG_AGENTS;
+                    configRequest.RequestType = RequestTypes.ReqTypeGet;
+                    configRequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     errorLoc = 140;
 
                     //  Configure the request configuration item.
-                    configRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ICD_CFGTYPE_AGENT;
+                    configRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.AgentConfiguration;
                     configRequest.RequestItem.CfgPReference = Convert.ToString(Session["OperatorUnique"]);
                     configRequest.RequestItem.MaxRecords = 1;
                     errorLoc = 150;
 
                     // Send the request to retrieve the agent details.
                     rc = this.m_BRADATORRequestMgr.ExecuteRequest(configRequest);
-                    if (rc != ReturnCodes.NO_ERROR)
+                    if (rc != ReturnCodes.NoErrors)
                     {
                         SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString, false, true, true);
                         return (rc);
                     }
                     errorLoc = 160;
 
-                    if (rc == ReturnCodes.NO_ERROR)
+                    if (rc == ReturnCodes.NoErrors)
                     {
                         errorLoc = 170;
 
@@ -379,7 +379,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                         enumAgent.Reset();
                         errorLoc = 190;
 
-                        while (enumAgent.Next() == ReturnCodes.NO_ERROR)
+                        while (enumAgent.Next() == ReturnCodes.NoErrors)
                         {
                             errorLoc = 200;
 
@@ -387,16 +387,16 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                         }
                         errorLoc = 210;
 
-                        agentReq.RequestSubType = RequestSubTypes.CC_CFGUPD_AGENT;
+                        agentReq.RequestSubType = RequestSubTypes.ReqSTypeAgentUpdate;
                         errorLoc = 220;
 
                         // Instantiate an agent details object which will be used to
                         //  store any updates to the agent.
                         newAgentDetails = (BRADATOR.AgentDetailsClass)(agentReq.RequestItem);
-                        LogEvent(BRADATOR.LogLevels.TRACE, errorLoc, m_ModuleID, this.ObjName, "OperatorMgt.ChangeOperator", "Agent src. " + origAgentDetails.ToStr());
+                        LogEvent(BRADATOR.LogLevels.DebugLog, errorLoc, m_ModuleID, this.ObjName, "OperatorMgt.ChangeOperator", "Agent src. " + origAgentDetails.ToStr());
 
                         errorLoc = 230;
-                        rc = newAgentDetails.CopyFrom(origAgentDetails.NativeObject, BRADATOR.DataSourceTypes.DATA_SOURCE_DATABASE);
+                        rc = newAgentDetails.CopyFrom(origAgentDetails.NativeObject, BRADATOR.DataSourceTypes.NativeDataItem);
                         errorLoc = 240;
 
                         // Copy all the details.
@@ -426,7 +426,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
 
                         // Now try to update the agent details.
                         rc = this.m_BRADATORRequestMgr.ExecuteRequest(agentReq);
-                        if (rc == ReturnCodes.NO_ERROR)
+                        if (rc == ReturnCodes.NoErrors)
                         {
                             errorLoc = 280;
                             //Changing the password of the operator who is logged in.
@@ -452,7 +452,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         catch (System.Exception excep)
         {
             GlobalLogException(10210, errorLoc, "WEB_UI", this.GetType().Name, "OperatorMgt.ChangeOperator", excep.GetType().FullName, excep.ToString());
-            rc = ReturnCodes.RERR_CONSOLE_EXCEPTION;
+            rc = ReturnCodes.ErrExceptions;
             HandlePageException(excep, false);
         }
         finally
@@ -503,12 +503,12 @@ public partial class operatormgt : PageEx, IRequiresSessionState
 
     protected ReturnCodes LoadOperators(bool Lock)
     {
-        ReturnCodes rc = ReturnCodes.FAILURE;
+        ReturnCodes rc = ReturnCodes.WinSystemError;
         int errLoc = 101;
         try
         {
             rc = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (rc != ReturnCodes.NO_ERROR)
+            if (rc != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, errLoc, m_ModuleID, GetType().Name, "OperatorMgt.LoadOperators: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -524,7 +524,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                 PopulateOperatorObj = new PopulateOperator(ref m_BRADATORRequestMgr, ref m_ProductEdition);
                 Session["Operators"] = null;
                 rc = GetOperators(PopulateOperatorObj, false);
-                if (rc != ReturnCodes.NO_ERROR)
+                if (rc != ReturnCodes.NoErrors)
                 {
                     SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString, false, true, true);
                 }
@@ -539,7 +539,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         catch (Exception excep)
         {
             GlobalLogException(10200, errLoc, m_ModuleID, GetType().Name, "OperatorMgt.LoadOperators", excep.GetType().FullName, excep.ToString());
-            rc = ReturnCodes.RERR_CONSOLE_EXCEPTION;
+            rc = ReturnCodes.ErrExceptions;
             HandlePageException(excep, false);
         }
         return rc;
@@ -551,7 +551,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
     /// <returns>Return code from SendBRADATORRequest().</returns>
     public ReturnCodes TestFunc()
         {
-        ReturnCodes rcode = ReturnCodes.FAILURE;
+        ReturnCodes rcode = ReturnCodes.WinSystemError;
 
         int errLoc = 101;
         AgentTeamConfigurationRequestClass reqGetAgentTeams = null;
@@ -561,23 +561,23 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         DirectoryGroupDetailsResponseClass dirGroupDetailsReponse = null;
         IDataItem dataItem = null;
         string agentUniqueRef = string.Empty;
-        RequestSubTypes reqSubType = RequestSubTypes.NONE;
+        RequestSubTypes reqSubType = RequestSubTypes.ReqSTypeNone;
         try
         {
-            reqSubType = BRADATOR.RequestSubTypes.CCP_AGENTTEAM_CONFIG_GET_DETAILS;
+            reqSubType = BRADATOR.RequestSubTypes.ReqSTypeAgentTeamDetailsCCP;
 
             reqGetAgentTeams = new AgentTeamConfigurationRequestClass();
             errLoc = 110;
             reqGetAgentTeams.RequestSubType = reqSubType;
             errLoc = 120;
             rcode = m_BRADATORRequestMgr.ExecuteRequest(reqGetAgentTeams);
-            if (rcode == ReturnCodes.NO_ERROR)
+            if (rcode == ReturnCodes.NoErrors)
             {
                 errLoc = 130;
                 //Iterate the agent teams response.
                 reqGetAgentTeams.Reset();
                 errLoc = 140;
-                while ((reqGetAgentTeams.Next() == ReturnCodes.NO_ERROR))
+                while ((reqGetAgentTeams.Next() == ReturnCodes.NoErrors))
                 {
                     errLoc = 150;
                     //Get the agentteam configuration details item.
@@ -591,14 +591,14 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                     //Get the directory group allocation and iterate it
                     dirGroupAllResponse = (DirectoryGroupAllocationResponseClass)(agentTConfigReqItem.DirectoryGroupAllocation);
                     rcode = dirGroupAllResponse.Reset();
-                    while (dirGroupAllResponse.Next() == ReturnCodes.NO_ERROR)
+                    while (dirGroupAllResponse.Next() == ReturnCodes.NoErrors)
                     {
                         BRADATOR.DirectoryGroupAllocationClass dgAlloc = (BRADATOR.DirectoryGroupAllocationClass)(dirGroupAllResponse.ResponseItem);
                     }
                     //Get the dir group details and iterate it
                     dirGroupDetailsReponse = (DirectoryGroupDetailsResponseClass)(agentTConfigReqItem.DirectoryGroupDetails);
                     rcode = dirGroupDetailsReponse.Reset();
-                    while (dirGroupDetailsReponse.Next() == ReturnCodes.NO_ERROR)
+                    while (dirGroupDetailsReponse.Next() == ReturnCodes.NoErrors)
                     {
                         BRADATOR.DirectoryGroupDetailsClass dgDetails = (BRADATOR.DirectoryGroupDetailsClass)(dirGroupDetailsReponse.ResponseItem);
                     }
@@ -608,7 +608,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
         catch (System.Exception excep)
         {
             GlobalLogException(10200, errLoc, m_ModuleID, GetType().Name, "OperatorMgt.TestFunc", excep.GetType().FullName, excep.ToString());
-            rcode = ReturnCodes.RERR_CONSOLE_EXCEPTION;
+            rcode = ReturnCodes.ErrExceptions;
             HandlePageException(excep, false);
         }
         finally

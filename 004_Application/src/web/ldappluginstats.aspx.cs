@@ -144,7 +144,7 @@ public class ldappluginstats : PageEx,IRequiresSessionState
 
 	protected override ReturnCodes IsStatsPage()
 	{
-		return ReturnCodes.S_OK;
+		return ReturnCodes.NoErrors;
 	}
 
 	protected override string GetStatsPageWindowName()
@@ -185,8 +185,8 @@ public class ldappluginstats : PageEx,IRequiresSessionState
 					req_LDAPServerStats = new ArcLDAPServerStatisticsRequestClass();
 
 					req_LDAPServerStats.ServerType = ServerTypes.ServerTypeLDAPPlugin;
-					req_LDAPServerStats.RequestType = RequestTypes.ArcLDAPServerDetails;
-					req_LDAPServerStats.RequestSubType =   RequestSubTypes.ArcLDAPServerDetails_Statistics;
+					req_LDAPServerStats.RequestType = RequestTypes.ReqTypeLDAPServerStatistics;
+					req_LDAPServerStats.RequestSubType =   RequestSubTypes.ReqSTypeLDAPServerStatistics;
 					moduleLocation = 110;
 
 					result = m_BRADATORRequestMgr.ExecuteRequest(req_LDAPServerStats);
@@ -199,23 +199,23 @@ public class ldappluginstats : PageEx,IRequiresSessionState
 					req_LDAPServerStats.Reset();
 					req_LDAPServerStats.Next();
 
-					if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.CT_STATE_CONNECTED)
+					if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.ActiveCTState)
 					{
 						lblPrimaryServer.Text = stringconstants.LBL_CONNECTED;
 					}
-					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.CT_STATE_CURRENTSTATUS)
+					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.NotAvailableCTState)
 					{
 						lblPrimaryServer.Text = stringconstants.LBL_NOTAVAILABLE;
 					}
-					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.CT_STATE_NOT_CONNECTED)
+					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.NotConfiguredCTState)
 					{
 						lblPrimaryServer.Text = stringconstants.LBL_NOTCONNECTED;
 					}
-					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.CT_STATE_INITIALIZING)
+					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.InitializingCTState)
 					{
 						lblPrimaryServer.Text = stringconstants.LBL_INITIALIZING;
 					}
-					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.CT_STATE_READY)
+					else if(((IArcLDAPServerStatistics)req_LDAPServerStats.RequestItem).PrimaryMSIState == CTStateType.StandByCTState)
 					{
 						lblPrimaryServer.Text = stringconstants.LBL_STANDBY;
 					}

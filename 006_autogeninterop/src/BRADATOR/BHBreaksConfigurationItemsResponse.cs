@@ -44,6 +44,7 @@ namespace BRADATOR
         public virtual extern ReturnCodes Remove([In] int Index);
 
         extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int ICollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Reset();
@@ -83,5 +84,27 @@ namespace BRADATOR
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In][MarshalAs(UnmanagedType.BStr)] string ErrorString);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

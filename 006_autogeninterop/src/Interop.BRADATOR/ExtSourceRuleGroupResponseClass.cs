@@ -51,6 +51,10 @@ namespace BRADATOR {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        extern int ICollection.Count {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Reset();
@@ -157,5 +161,27 @@ namespace BRADATOR {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes CustomSortIndex([In()] [MarshalAs(UnmanagedType.BStr)] string IndexKey, [In()] int StartIndex, [In()] int EndIndex, [In()] [MarshalAs(UnmanagedType.BStr)] string SortProperty, [In()] bool CaseSensitive);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

@@ -35,6 +35,7 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Remove([In] int Index);
         extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int ICollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -107,5 +108,53 @@ namespace BRADATOR
         public virtual extern ReturnCodes CustomSortIndex([MarshalAs(UnmanagedType.BStr), In] string IndexKey, [In] int StartIndex, [In] int EndIndex, [MarshalAs(UnmanagedType.BStr), In] string SortProperty, [In] bool CaseSensitive);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes GetKeyManager([MarshalAs(UnmanagedType.Interface)] out IKeyManager ManagerObj);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern RequestTypes RequestType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern RequestSubTypes RequestSubType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern IAXLDeviceLinesProps RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern IMultiKeyCollection MultiKeyObj
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 }

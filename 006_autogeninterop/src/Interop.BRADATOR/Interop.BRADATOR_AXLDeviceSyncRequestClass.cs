@@ -35,6 +35,7 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Remove([In] int Index);
         extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int ICollection.Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes Reset();
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -61,5 +62,41 @@ namespace BRADATOR
         public virtual extern ReturnCodes CopyTo([In] uint Destination, [In] DataSourceTypes DestinationType);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [MarshalAs(UnmanagedType.BStr), In] string ErrorString);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern RequestTypes RequestType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern RequestSubTypes RequestSubType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 }

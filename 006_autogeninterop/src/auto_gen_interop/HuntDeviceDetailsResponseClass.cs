@@ -38,6 +38,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
+        extern int ICollection.Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -110,6 +115,35 @@ namespace BRADATOR
         public virtual extern ReturnCodes CustomSortIndex([In, MarshalAs(UnmanagedType.BStr)] string IndexKey, [In] int StartIndex, [In] int EndIndex, [In, MarshalAs(UnmanagedType.BStr)] string SortProperty, [In] bool CaseSensitive);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes GetKeyManager([MarshalAs(UnmanagedType.Interface)] out IKeyManager ManagerObj);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern IMultiKeyCollection MultiKeyObj
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 
 

@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IAPIError
     {
-
+        int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

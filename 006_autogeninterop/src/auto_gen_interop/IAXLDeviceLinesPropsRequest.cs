@@ -9,7 +9,15 @@ namespace BRADATOR
     [ComImport]
     public interface IAXLDeviceLinesPropsRequest
     {
-
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes Reset();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes Next();
+        IAXLDeviceLinesProps RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

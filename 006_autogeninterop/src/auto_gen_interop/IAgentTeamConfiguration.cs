@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IAgentTeamConfiguration
     {
-
+        object AgentDetails
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        DirectoryGroupDetailsResponse DirectoryGroupDetails
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

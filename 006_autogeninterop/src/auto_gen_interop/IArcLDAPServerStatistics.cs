@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IArcLDAPServerStatistics
     {
-
+        uint ActiveSynchSources
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

@@ -15,7 +15,12 @@ namespace BRADATOR
         ServiceDevice = 5,
         ParkDevice = 6,
         VoicemailDevice = 7,
-        UserDevice = 8
+        UserDevice = 8,
+        RouteDevice = 9,
+        CTIPortDevice = 10,
+        RemoteDestinationDevice = 11,
+        StationDevice = 12,
+        ApplicationDevice = 13
     }
 
 

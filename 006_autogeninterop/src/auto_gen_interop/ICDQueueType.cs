@@ -20,7 +20,9 @@ namespace BRADATOR
         CampaignQueue = 9,
         EmailQueue = 10,
         CONDQQueue = 11,
-        PICKQQueue = 12
+        PICKQQueue = 12,
+        OutboundQueue = 13,
+        WhisperQueue = 14
     }
 
 

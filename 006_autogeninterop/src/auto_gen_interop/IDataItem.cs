@@ -9,7 +9,13 @@ namespace BRADATOR
     [ComImport]
     public interface IDataItem
     {
-
+        uint APIObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes CopyFrom([In] uint Source, [In] DataSourceTypes SourceType);
     }
 
 }

@@ -9,7 +9,13 @@ namespace BRADATOR
     [ComImport]
     public interface IExtSourceRuleGroup
     {
-
+        int MaxRecords
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
     }
 
 }

@@ -9,7 +9,8 @@ namespace BRADATOR
     [ComImport]
     public interface IKeyManagerProvider
     {
-
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes GetKeyManager([MarshalAs(UnmanagedType.Interface)] out IKeyManager KeyManager);
     }
 
 }

@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IQueueOverflowDetailsResponse : IEnumerator
     {
-
+        QueueOverflowDetails ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

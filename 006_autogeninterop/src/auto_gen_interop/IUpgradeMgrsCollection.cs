@@ -23,5 +23,10 @@ namespace BRADATOR
         ReturnCodes RemoveUpgradeMgr([In] int Index);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12f)]
         ReturnCodes GetUpgradeMgr([In] int Index, [MarshalAs(UnmanagedType.Interface)] out UpgradeMgr UpgradeMgr);
+        UpgradeMgr CurrentUpgradeMgr
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 }

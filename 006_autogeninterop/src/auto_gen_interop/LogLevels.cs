@@ -15,6 +15,7 @@ namespace BRADATOR
     GeneralLog = 5,
     ExtraLog = 6,
     DebugLog = 7,
+    WarningsLog = 8,
     ObjectLifetimeLog = 256,
     AxlActivityLog = 512,
     HeartbeatsLog = 1024

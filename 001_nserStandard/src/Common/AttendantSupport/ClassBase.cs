@@ -13,7 +13,7 @@ public class ClassBase : BRADATOR.IClientEventLogger
 
     public ClassBase(PageEx OwnerPage)
     {
-        m_ModuleID = (Convert.ToChar(BRADATOR.ModuleIDs.aaModIDAttendantWSub)).ToString();
+        m_ModuleID = (Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule)).ToString();
 
         m_OwnerPage = OwnerPage;
 
@@ -84,13 +84,13 @@ public class ClassBase : BRADATOR.IClientEventLogger
     {
         //Page based implementation so do nothing here
         //Will be inintilized when we login
-        return BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        return BRADATOR.ReturnCodes.WinSystemError;
     }
 
     public BRADATOR.ReturnCodes FinalizeLogger()
     {
         //Page based implementation so do nothing here
-        return BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        return BRADATOR.ReturnCodes.WinSystemError;
     }
 
     public void LogEvent(BRADATOR.LogLevels LogLevel, int DebugCode, string ModuleID, string ClassName, string FunctionName, string LogString)

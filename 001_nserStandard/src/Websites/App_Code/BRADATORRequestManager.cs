@@ -7,6 +7,46 @@ using BRADATOR;
 
 public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
 {
+    #region Enums
+    public enum DebugCodes
+    {
+        DebugBase = 100
+    }
+
+    public enum ErrorCodes
+    {
+        ErrInitialization = 10060,
+        ErrFinalization = 10070,
+        ErrLockRead = 11010,
+        ErrUnlockRead = 11020,
+        ErrUnlockReadNHeartbeat = 11030,
+        ErrLockWrite = 11040,
+        ErrUnlockWrite = 11050,
+        ErrUnlockWriteNHeartbeat = 11060,
+        ErrAssignErrors = 11070,
+        ErrAssignLoginErrorString = 11080,
+        ErrExceptions = 11090,
+        ErrLoginAgent = 11100,
+        ErrUserAlreadyLoggedIn = 11110,
+        ErrLogOffAgent = 11120,
+        ErrHeartbeatTimerFunc = 11130,
+        ErrRecordHeartbeat = 11140,
+        ErrAbandonSession = 11150
+    }
+
+    public enum LogTypes
+    {
+        LogAction = 4,
+        LogMethod = 5,
+        LogDetail2 = 1024
+    }
+
+    public enum ActionErrorCodes
+    {
+        NoActionError = -1
+    }
+    #endregion
+
     #region Fields
     protected string m_ModuleID;
     
@@ -43,7 +83,7 @@ public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
     #region Constructors
     public BRADATORRequestManager(ref BRADATORInitializer BRADATORInit, ref System.Web.SessionState.HttpSessionState SessionState)
     {
-	    m_ModuleID = Convert.ToChar(ModuleIDs.MOD_CLIENTREQMGR).ToString();
+	    m_ModuleID = Convert.ToChar(ModuleIDs.ManagementModule).ToString();
 
 	    m_BRADATORInit = BRADATORInit;
 	    m_SessionState = SessionState;
@@ -577,17 +617,17 @@ public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
             errval = (ICDErrorCode)(m_ErrorCode);
             switch (errval)
             {
-                case ICDErrorCode.IRErrorInvalidPassword:
+                case ICDErrorCode.InvalidPasswordError:
                     m_ErrorString = stringconstants.TEXT_INVALID_PASSWORD;
                     break;
-                case ICDErrorCode.IRErrorAlreadyExists:
-                case ICDErrorCode.IRErrorInvalidUserName:
+                case ICDErrorCode.AlreadyError:
+                case ICDErrorCode.InvalidLoginError:
                     m_ErrorString = stringconstants.TEXT_INVALID_USER_NAME;
                     break;
-                case ICDErrorCode.IRErrorNotAdmin:
+                case ICDErrorCode.AdministratorError:
                     m_ErrorString = stringconstants.TEXT_NOT_ADMIN;
                     break;
-                case ICDErrorCode.IRErrorAgentLoggedIn:
+                case ICDErrorCode.AlreadyLoggedOnError:
                     m_ErrorString = stringconstants.TEXT_ALREADY_LOGGED_IN;
                     break;
                 default:
@@ -664,7 +704,7 @@ public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
                 if ((objRequest.LastError == ReturnCodes.NoErrorsOffline || objRequest.LastError == ReturnCodes.ReturnValueSet) && !string.IsNullOrEmpty(objAD.AgentUniqueRef))
                 {
                     m_LoggedInAgent = new AgentDetailsClass();
-                    ret = m_LoggedInAgent.CopyFrom(objAD.NativeObject, DataSourceTypes.DataSrcString);
+                    ret = m_LoggedInAgent.CopyFrom(objAD.NativeObject, DataSourceTypes.NativeDataItem);
                     
                     ret = objRequest.LastError;
                 }
@@ -739,7 +779,7 @@ public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
                 
                 DbgCode = (int)DebugCodes.DebugBase + 20;
                 objAD.LoginName = LoggedInAgent.LoginName;
-                objAD.LoginType = ICDClientType.ICDClientTypeAgent;
+                objAD.LoginType = ICDClientType.Agent;
                 objAD.AgentUniqueRef = LoggedInAgent.AgentUniqueRef;
 
                 DbgCode = (int)DebugCodes.DebugBase + 30;

@@ -51,7 +51,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
             
             Records = Report.DocumentElement.SelectNodes(ElementName);
 
-            Ret = ReturnCodes.S_OK;                        
+            Ret = ReturnCodes.NoErrors;                        
         }
         catch (Exception ex)
         {
@@ -60,7 +60,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 m_BRADATORRequestMgr.GlobalLogException(10200, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.GetRecords", ex.GetType().FullName, ex.ToString());
             }
                         
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
         finally
         {
@@ -116,7 +116,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
     protected ReturnCodes AddAttribute(ref XmlAttribute AttribNode, ref DataRow drow)
     {
         int nTrace = 101;
-        ReturnCodes Ret = ReturnCodes.E_AAXL_INVALID_AXL_RESPONSE;
+        ReturnCodes Ret = ReturnCodes.ErrInvalidAXLResponse;
         string WhichCol = string.Empty;
 
         try
@@ -134,7 +134,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                     drow[WhichCol] = stringconstants.GetAXLConstantVal(AttribNode.Value);
                 }
 
-                Ret = ReturnCodes.S_OK;
+                Ret = ReturnCodes.NoErrors;
             }
         }
         catch (Exception ex)
@@ -144,7 +144,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 m_BRADATORRequestMgr.GlobalLogException(10200, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddAttribute", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -189,7 +189,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                     if (m_BRADATORRequestMgr != null)
                     {
-                        m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelWarning, nTrace, m_ModuleID, this.GetType().Name,
+                        m_BRADATORRequestMgr.LogEvent(LogLevels.WarningsLog, nTrace, m_ModuleID, this.GetType().Name,
                             "PopulateSyncReportGrid.AddAttributes", "Attributes not assigned. Record.Name: " + Record.Name);
                     }
 
@@ -202,7 +202,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                 if (m_BRADATORRequestMgr != null)
                 {
-                    m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelWarning, nTrace, m_ModuleID,
+                    m_BRADATORRequestMgr.LogEvent(LogLevels.WarningsLog, nTrace, m_ModuleID,
                         this.GetType().Name, "PopulateSyncReportGrid.AddAttributes", 
                         "Object(s) not assigned. Record" + (Record != null ? " Assigned. Name: " + Record.Name : ": Not assigned")
                         + ", drow: " + (drow != null ? "Assigned" : "Not assigned"));
@@ -211,7 +211,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 return Ret;
             }
             
-            Ret = ReturnCodes.S_OK;
+            Ret = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -220,7 +220,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 m_BRADATORRequestMgr.GlobalLogException(10200, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddAttributes", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
         finally
         {
@@ -234,7 +234,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
     protected ReturnCodes AddChildNode(ref XmlNode ChildNode, ref DataRow drow)
     {
         int nTrace = 101;
-        ReturnCodes Ret = ReturnCodes.E_AAXL_INVALID_AXL_RESPONSE;
+        ReturnCodes Ret = ReturnCodes.ErrInvalidAXLResponse;
         string WhichCol = string.Empty;
 
         try
@@ -252,7 +252,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                     drow[WhichCol] = stringconstants.GetAXLConstantVal(ChildNode.InnerXml);
                 }
 
-                Ret = ReturnCodes.S_OK;
+                Ret = ReturnCodes.NoErrors;
             }
         }
         catch (Exception ex)
@@ -262,7 +262,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 m_BRADATORRequestMgr.GlobalLogException(10200, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddChildNode", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -309,7 +309,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                     if (m_BRADATORRequestMgr != null)
                     {
-                        m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelDebug, nTrace, m_ModuleID, this.GetType().Name,
+                        m_BRADATORRequestMgr.LogEvent(LogLevels.DebugLog, nTrace, m_ModuleID, this.GetType().Name,
                             "PopulateSyncReportGrid.AddChildNodes", "ChildNodes not assigned. Record.Name: " + Record.Name);
                     }
 
@@ -322,7 +322,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                 if (m_BRADATORRequestMgr != null)
                 {
-                    m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelWarning, nTrace, m_ModuleID,
+                    m_BRADATORRequestMgr.LogEvent(LogLevels.WarningsLog, nTrace, m_ModuleID,
                         this.GetType().Name, "PopulateSyncReportGrid.AddChildNodes",
                         "Object(s) not assigned. Record" + (Record != null ? " Assigned. Name: " + Record.Name : ": Not assigned")
                         + ", drow: " + (drow != null ? "Assigned" : "Not assigned"));
@@ -331,7 +331,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 return Ret;
             }
 
-            Ret = ReturnCodes.S_OK;
+            Ret = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -340,7 +340,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
                 m_BRADATORRequestMgr.GlobalLogException(10200, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddChildNodes", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
         finally
         {
@@ -354,7 +354,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
     public override void AddData(IRequest RequestObj)
     {
         int nTrace = 101;
-        ReturnCodes Ret = ReturnCodes.S_OK;
+        ReturnCodes Ret = ReturnCodes.NoErrors;
         
         AXLSyncReportRequestClass SyncReportRequest = null;
         AXLSyncReportClass SyncReportObj = null;        
@@ -401,7 +401,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                     if (m_BRADATORRequestMgr != null)
                     {
-                        m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelDetail, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddData",
+                        m_BRADATORRequestMgr.LogEvent(LogLevels.ExtraLog, nTrace, m_ModuleID, this.GetType().Name, "PopulateSyncReportGrid.AddData",
                             "Added common attributes. RetCode: " + Ret.ToString() + ", Record.Name: " + Record.Name);
                     }
 
@@ -411,7 +411,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                     if (m_BRADATORRequestMgr != null)
                     {
-                        m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelDetail, nTrace, m_ModuleID, this.GetType().Name,
+                        m_BRADATORRequestMgr.LogEvent(LogLevels.ExtraLog, nTrace, m_ModuleID, this.GetType().Name,
                             "PopulateSyncReportGrid.AddData", "Added child nodes. RetCode: " + Ret.ToString() + ", Record.Name: " + Record.Name);
                     }
 
@@ -427,7 +427,7 @@ public abstract class PopulateSyncReportGrid : PopulateGridControl
 
                 if (m_BRADATORRequestMgr != null)
                 {
-                    m_BRADATORRequestMgr.LogEvent(LogLevels.AAXLLogLevelWarning, nTrace, m_ModuleID, this.GetType().Name,
+                    m_BRADATORRequestMgr.LogEvent(LogLevels.WarningsLog, nTrace, m_ModuleID, this.GetType().Name,
                         "PopulateSyncReportGrid.AddData", "No records. Records.Count: " + (ListOfRecords != null ? ListOfRecords.Count.ToString() : "Object not assigned"));
                 }
             }
@@ -701,7 +701,7 @@ public class PopulateDeviceGrid : PopulateGridControl
     {
         int nTrace = 101;
         DataRow drow = null;
-        IAXL_AXLDeviceLinesPropsRequest LinesPropsRequest = null;
+        IAXLDeviceLinesPropsRequest LinesPropsRequest = null;
         IAXLDeviceLinesProps LinesProps = null;
         IBaseAutoObject AutoObj = null;
 
@@ -722,12 +722,12 @@ public class PopulateDeviceGrid : PopulateGridControl
 
             nTrace = 120;
 
-            LinesPropsRequest = (IAXL_AXLDeviceLinesPropsRequest)RequestObj;
+            LinesPropsRequest = (IAXLDeviceLinesPropsRequest)RequestObj;
 
             LinesPropsRequest.Reset();
 
             nTrace = 130;
-            while (LinesPropsRequest.Next() == ReturnCodes.S_OK)
+            while (LinesPropsRequest.Next() == ReturnCodes.NoErrors)
             {
                 nTrace = 140;
 
@@ -746,7 +746,7 @@ public class PopulateDeviceGrid : PopulateGridControl
 
                 if (string.IsNullOrEmpty(LinesProps.PartitionName))
                 {
-                    if (AutoObj.LastError != ReturnCodes.E_AAXL_NO_DATA)                       
+                    if (AutoObj.LastError != ReturnCodes.ErrNoData)                       
                     {
                         drow[stringconstants.LBL_PARTITION] = stringconstants.TEXT_CUCM_NONE_PARTITION;
                     }
@@ -776,7 +776,7 @@ public class PopulateDeviceGrid : PopulateGridControl
     public override void AddData(IResponse ResponseObj)
     {
         int nTrace = 101;
-        ReturnCodes Ret = ReturnCodes.E_FAIL;
+        ReturnCodes Ret = ReturnCodes.WinSystemError;
         ICollection MapPathMgr = null;
         IHuntDeviceDetails Device = null;
         DataRow drow = null;
@@ -816,7 +816,7 @@ public class PopulateDeviceGrid : PopulateGridControl
 
             Ret = TwoKeyCollection.GetLeafIndex(((int)m_DeviceType).ToString(), "", ref MultiKeyCollectionLeaf);
 
-            if (Ret == ReturnCodes.S_OK)
+            if (Ret == ReturnCodes.NoErrors)
             {
                 nTrace = 160;
                 MapPathMgr = (ICollection)MultiKeyCollectionLeaf;
@@ -827,7 +827,7 @@ public class PopulateDeviceGrid : PopulateGridControl
                 {
                     nTrace = 180;
 
-                    Ret = MapPathMgr.GetItem(i, ref RetObj);
+                    Ret = MapPathMgr.GetItem(i, out RetObj);
 
                     nTrace = 190;
 
@@ -856,7 +856,7 @@ public class PopulateDeviceGrid : PopulateGridControl
 
     protected override ReturnCodes InitializeCustomControls(ref GridView grid)
     {
-        ReturnCodes Ret = ReturnCodes.E_FAIL;
+        ReturnCodes Ret = ReturnCodes.WinSystemError;
         int nTrace = 101;
         GridViewRow gridRow = null;
         HyperLink lnk = null;
@@ -885,7 +885,7 @@ public class PopulateDeviceGrid : PopulateGridControl
                     "PopulateDeviceGrid.InitializeCustomControls", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -925,7 +925,7 @@ public class PopulateDeviceGrid : PopulateGridControl
                 }
             }
 
-            Ret = ReturnCodes.S_OK;
+            Ret = ReturnCodes.NoErrors;
         }
 
         return Ret;
@@ -941,7 +941,7 @@ public class PopulateDeviceGrid : PopulateGridControl
 
         if (string.IsNullOrEmpty(PropertyName))
         {
-            return ReturnCodes.E_AAXL_INVALID_PARAMS;
+            return ReturnCodes.ErrInvalidParams;
         }
 
         if (string.Compare(PropertyName, "DirectoryNumber", false) == 0)
@@ -949,7 +949,7 @@ public class PopulateDeviceGrid : PopulateGridControl
             return GetItemIndexByDN(PropertyValue, out Index);
         }
 
-        return ReturnCodes.E_AAXL_INVALID_PARAMS;
+        return ReturnCodes.ErrInvalidParams;
     }
 
     /// <summary>
@@ -959,7 +959,7 @@ public class PopulateDeviceGrid : PopulateGridControl
     public ReturnCodes GetItemIndexByDN(string DirectoryNumber, out int Index)
     {
         int nTrace = 101;
-        ReturnCodes Ret = ReturnCodes.E_FAIL;
+        ReturnCodes Ret = ReturnCodes.WinSystemError;
         ICollection DeviceLinesCollection = null;
         object RetObj = null;
         Index = -1;
@@ -968,14 +968,14 @@ public class PopulateDeviceGrid : PopulateGridControl
         {
             if (string.IsNullOrEmpty(DirectoryNumber))
             {
-                return ReturnCodes.E_AAXL_INVALID_PARAMS;
+                return ReturnCodes.ErrInvalidParams;
             }
 
             nTrace = 110;
 
             if (m_GridData == null)
             {
-                return ReturnCodes.E_AAXL_NO_DATA;
+                return ReturnCodes.ErrNoData;
             }
 
             nTrace = 150;
@@ -988,13 +988,13 @@ public class PopulateDeviceGrid : PopulateGridControl
 
                 RetObj = null;
 
-                Ret = DeviceLinesCollection.GetItem(i, ref RetObj);
+                Ret = DeviceLinesCollection.GetItem(i, out RetObj);
 
                 nTrace = 250;
                 if (string.Compare(DirectoryNumber, ((IAXLDeviceLinesProps)RetObj).DirectoryNumber, true) == 0)
                 {
                     Index = i;
-                    return ReturnCodes.S_OK;
+                    return ReturnCodes.NoErrors;
                 }
             }
 
@@ -1007,7 +1007,7 @@ public class PopulateDeviceGrid : PopulateGridControl
                     "PopulateGridControl.GetItemIndexByDN", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -1034,15 +1034,15 @@ public class PopulateDeviceGrid : PopulateGridControl
     {
         switch (DevType)
         {
-            case ICDDeviceType.ICDDeviceType_Route:
+            case ICDDeviceType.RouteDevice:
                 return stringconstants.TEXT_CTIROUTE;
 
-            case ICDDeviceType.ICDDeviceType_CTIPort:
-            case ICDDeviceType.ICDDeviceType_VoiceMail:
-            case ICDDeviceType.ICDDeviceType_RemoteDestination:
+            case ICDDeviceType.CTIPortDevice:
+            case ICDDeviceType.VoicemailDevice:
+            case ICDDeviceType.RemoteDestinationDevice:
                 return stringconstants.TEXT_CTIPORT;
 
-            case ICDDeviceType.ICDDeviceType_AutoCallers:
+            case ICDDeviceType.UnknownDevice:
                 return stringconstants.TEXT_AC_DEVICE;
 
             default:
@@ -1089,7 +1089,7 @@ public class PopulateDeviceLinesGrid : PopulateGridControl
     /// </summary>
     public override ReturnCodes Clear()
     {
-        ReturnCodes Ret = ReturnCodes.E_FAIL;
+        ReturnCodes Ret = ReturnCodes.WinSystemError;
         int nTrace = 101;
 
         try
@@ -1106,7 +1106,7 @@ public class PopulateDeviceLinesGrid : PopulateGridControl
                     "PopulateDeviceLinesGrid.Clear", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -1114,7 +1114,7 @@ public class PopulateDeviceLinesGrid : PopulateGridControl
 
     protected override ReturnCodes InitializeCustomControls(ref GridView grid)
     {
-        ReturnCodes Ret = ReturnCodes.E_FAIL;
+        ReturnCodes Ret = ReturnCodes.WinSystemError;
         int nTrace = 101;
         GridViewRow gridRow = null;
         HtmlInputRadioButton rad = null;
@@ -1146,7 +1146,7 @@ public class PopulateDeviceLinesGrid : PopulateGridControl
                     "PopulateDeviceLinesGrid.InitializeCustomControls", ex.GetType().FullName, ex.ToString());
             }
 
-            Ret = ReturnCodes.E_FAIL;
+            Ret = ReturnCodes.WinSystemError;
         }
 
         return Ret;
@@ -1181,7 +1181,7 @@ public class PopulateDeviceLinesGrid : PopulateGridControl
             LinesPropsRequest.Reset();
 
             nTrace = 130;
-            while (LinesPropsRequest.Next() == ReturnCodes.S_OK)
+            while (LinesPropsRequest.Next() == ReturnCodes.NoErrors)
             {
                 nTrace = 140;
 

@@ -7,6 +7,10 @@ public class CommonDefs
     // Mutex object lock timeout
     public static int LOCK_TIMEOUT = 5000;
 
+    // COM result and boolean values
+    public static int S_OK = 0;
+    public static int TRUE = 1;
+
     public static string ATTENDANT_SERVER_STATS_PAGE_WINDOW_NAME  = "attendant_server_stats_wind";
     public static string LDAP_PLUGIN_STATS_PAGE_WINDOW_NAME       = "ldap_plugin_stats_wind";
 
@@ -92,7 +96,7 @@ public class CommonDefs
     {
         switch(Error)
         {
-            case BRADATOR.ReturnCodes.aaACM_RET_SERVER_CONNECTION_ERROR:
+            case BRADATOR.ReturnCodes.ErrServerConnection:
                 return stringconstants.TEXT_SERVER_CONN_ERROR;
             default: 
                 return stringconstants.TEXT_SERVER_ERROR;

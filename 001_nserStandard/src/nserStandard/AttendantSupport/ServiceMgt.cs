@@ -67,12 +67,12 @@ public class ServiceMgt : ClassBase
         bool                        Connected  = false;
         BRADATOR.ServerControlRequestClass ServerControlRequestObj = null;
 
-        RetCode = BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        RetCode = BRADATOR.ReturnCodes.WinSystemError;
 
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.IsConnected: Lock failure", "", "");
                 return false;
@@ -83,12 +83,12 @@ public class ServiceMgt : ClassBase
                 if (m_BRADATORRequestMgr.IsLoggedIn == true)
                 {
                     ServerControlRequestObj                 = new BRADATOR.ServerControlRequestClass();
-                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.aaACM_RST_SERVER_CONTROL;
+                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.ReqSTypeServerControl;
                     ServerControlRequestObj.ServerType      = Server;
-                    ServerControlRequestObj.RequestItem.ServerControlAction     = BRADATOR.ServerControlActionType.aaACM_SCT_Connect; //Connect to workflow  
+                    ServerControlRequestObj.RequestItem.ServerControlAction     = BRADATOR.ServerControlActionType.Connect; //Connect to workflow  
                     RetCode                                 = m_BRADATORRequestMgr.ExecuteRequest(ServerControlRequestObj);
 
-                    if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+                    if (RetCode != BRADATOR.ReturnCodes.NoErrors)
                         return false;
 
                     ServerControlRequestObj.Reset();
@@ -105,7 +105,7 @@ public class ServiceMgt : ClassBase
         catch (Exception ex)
         {
             GlobalLogException(10210, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.IsConnected", ex.GetType().FullName, ex.ToString());
-            RetCode = BRADATOR.ReturnCodes.aaACM_RET_POWER_FAILURE;
+            RetCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
         finally
         {
@@ -120,12 +120,12 @@ public class ServiceMgt : ClassBase
     public BRADATOR.ReturnCodes UpdateStatuses(bool ReturnOnError, bool Lock)
     {
         int                            iDebugCode = 101;
-        BRADATOR.ReturnCodes               RetCode     = BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        BRADATOR.ReturnCodes               RetCode     = BRADATOR.ReturnCodes.WinSystemError;
         
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.UpdateStatuses: Lock failure", "", "");
                 return RetCode;
@@ -134,12 +134,12 @@ public class ServiceMgt : ClassBase
             try
             {
                 // Arc Server
-                RetCode = UpdateStatus(BRADATOR.ServerTypes.aaACM_ST_ARCSERVER, ReturnOnError, false);
-                if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+                RetCode = UpdateStatus(BRADATOR.ServerTypes.ServerTypeAttendant, ReturnOnError, false);
+                if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.NoErrors)
                     return RetCode;
 
                 // ArcLDAP 
-                RetCode = UpdateStatus(BRADATOR.ServerTypes.aaACM_ST_ARCLDAPSERVER, ReturnOnError, false);
+                RetCode = UpdateStatus(BRADATOR.ServerTypes.ServerTypeLDAPPlugin, ReturnOnError, false);
             }
             finally
             {
@@ -149,7 +149,7 @@ public class ServiceMgt : ClassBase
         catch (Exception ex)
         {
             GlobalLogException(10210, iDebugCode, "WEB_UI", this.GetType().Name, "ServiceMgt.UpdateStatuses", ex.GetType().FullName, ex.ToString());
-            RetCode = BRADATOR.ReturnCodes.aaACM_RET_POWER_FAILURE;
+            RetCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
 
         return RetCode;
@@ -159,13 +159,13 @@ public class ServiceMgt : ClassBase
     public BRADATOR.ReturnCodes UpdateStatus(BRADATOR.ServerTypes Server, bool ReturnOnError, bool Lock)
     {
         int                            iDebugCode = 101;
-        BRADATOR.ReturnCodes               RetCode     = BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        BRADATOR.ReturnCodes               RetCode     = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ServerControlRequestClass ServerControlRequestObj = null;
         
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.UpdateStatus: Lock failure", "", "");
                 return RetCode;
@@ -176,48 +176,48 @@ public class ServiceMgt : ClassBase
                 if (m_BRADATORRequestMgr.IsLoggedIn == true)
                 {
                     // For now onlu these two servers have the capability
-                    if (ReturnOnError == true && Server != BRADATOR.ServerTypes.aaACM_ST_ARCSERVER && Server != BRADATOR.ServerTypes.aaACM_ST_ARCLDAPSERVER)
+                    if (ReturnOnError == true && Server != BRADATOR.ServerTypes.ServerTypeAttendant && Server != BRADATOR.ServerTypes.ServerTypeLDAPPlugin)
                         return RetCode;
 
                     ServerControlRequestObj                 = new BRADATOR.ServerControlRequestClass();
-                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.aaACM_RST_SERVER_CONTROL;
+                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.ReqSTypeServerControl;
                     ServerControlRequestObj.ServerType      = Server;
 
                     // Do a connect first if it is for arc server
-                    if (Server == BRADATOR.ServerTypes.aaACM_ST_ARCSERVER)
+                    if (Server == BRADATOR.ServerTypes.ServerTypeAttendant)
                     {
-                        ServerControlRequestObj.RequestItem.ServerControlAction = BRADATOR.ServerControlActionType.aaACM_SCT_Connect; //Connect to workflow  
+                        ServerControlRequestObj.RequestItem.ServerControlAction = BRADATOR.ServerControlActionType.Connect; //Connect to workflow  
                         RetCode                                 = m_BRADATORRequestMgr.ExecuteRequest(ServerControlRequestObj);
                         
-                        if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+                        if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.NoErrors)
                             return RetCode;
 
                         ServerControlRequestObj.Reset();
                         ServerControlRequestObj.Next();
                     }
 
-                    ServerControlRequestObj.RequestItem.ServerControlAction = BRADATOR.ServerControlActionType.aaACM_SCT_GetState;
+                    ServerControlRequestObj.RequestItem.ServerControlAction = BRADATOR.ServerControlActionType.GetState;
                     RetCode                                 = m_BRADATORRequestMgr.ExecuteRequest(ServerControlRequestObj);
 
-                    if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+                    if (ReturnOnError == true && RetCode != BRADATOR.ReturnCodes.NoErrors)
                         return RetCode;
 
                     ServerControlRequestObj.Reset();
                     ServerControlRequestObj.Next();
 
                     // Gets the status of the server
-                    if (Server == BRADATOR.ServerTypes.aaACM_ST_ARCSERVER)
+                    if (Server == BRADATOR.ServerTypes.ServerTypeAttendant)
                     {
                         m_ArcServerStatus        = ServerControlRequestObj.RequestItem.ServerStatus;
                         m_ArcServerServiceStatus = ServerControlRequestObj.RequestItem.ServiceStatus;
                     }
-                    else if (Server == BRADATOR.ServerTypes.aaACM_ST_ARCLDAPSERVER)
+                    else if (Server == BRADATOR.ServerTypes.ServerTypeLDAPPlugin)
                     {
                         m_ArcLDAPServerStatus        = ServerControlRequestObj.RequestItem.ServerStatus;
                         m_ArcLDAPServerServiceStatus = ServerControlRequestObj.RequestItem.ServiceStatus;
                     }
 
-                    RetCode  = BRADATOR.ReturnCodes.aaACM_RET_SUCCESS;
+                    RetCode  = BRADATOR.ReturnCodes.NoErrors;
                 }
             }
             finally
@@ -229,7 +229,7 @@ public class ServiceMgt : ClassBase
         catch (Exception ex)
         {
             GlobalLogException(10210, iDebugCode, "WEB_UI", this.GetType().Name, "ServiceMgt.UpdateStatus", ex.GetType().FullName, ex.ToString());
-            RetCode = BRADATOR.ReturnCodes.aaACM_RET_POWER_FAILURE;
+            RetCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
         finally
         {
@@ -242,14 +242,14 @@ public class ServiceMgt : ClassBase
     // This function performs a ServerActions specified in Action parameter
     public BRADATOR.ReturnCodes ServerAction(BRADATOR.ServerTypes Server, BRADATOR.ServerControlActionType Action, bool Lock)
     {
-        BRADATOR.ReturnCodes                  RetCode     = BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        BRADATOR.ReturnCodes                  RetCode     = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ServerControlRequestClass    ServerControlRequestObj = null;
         int                            iDebugCode = 101;
         
         try
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.ServerAction: Lock failure", "", "");
                 return RetCode;
@@ -260,7 +260,7 @@ public class ServiceMgt : ClassBase
                 if (m_BRADATORRequestMgr.IsLoggedIn == true)
                 {
                     ServerControlRequestObj = new BRADATOR.ServerControlRequestClass();
-                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.aaACM_RST_SERVER_CONTROL;
+                    ServerControlRequestObj.RequestSubType  = BRADATOR.RequestSubTypes.ReqSTypeServerControl;
                     ServerControlRequestObj.ServerType        = Server;
                     ServerControlRequestObj.RequestItem.ServerControlAction = Action;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest(ServerControlRequestObj);
@@ -274,7 +274,7 @@ public class ServiceMgt : ClassBase
         catch (Exception ex)
         {
             GlobalLogException(10210, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.ServerAction", ex.GetType().FullName, ex.ToString());
-            RetCode = BRADATOR.ReturnCodes.aaACM_RET_POWER_FAILURE;
+            RetCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
         finally
         {
@@ -287,7 +287,7 @@ public class ServiceMgt : ClassBase
     // This function performs a ServerServiceActions specified in Action parameter
     public BRADATOR.ReturnCodes ServerServiceAction(BRADATOR.ServerTypes Server, BRADATOR.ServerControlActionType Action, bool Lock)
     {
-        BRADATOR.ReturnCodes                  RetCode     = BRADATOR.ReturnCodes.aaACM_RET_INITIALIZED_FAILURE;
+        BRADATOR.ReturnCodes                  RetCode     = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ServerControlRequestClass    ServerControlRequestObj = null;
         int                            iDebugCode = 101;
 
@@ -296,7 +296,7 @@ public class ServiceMgt : ClassBase
         {
 
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (RetCode != BRADATOR.ReturnCodes.aaACM_RET_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.ServerServiceAction: Lock failure", "", "");
                 return RetCode;
@@ -307,7 +307,7 @@ public class ServiceMgt : ClassBase
                 if (m_BRADATORRequestMgr.IsLoggedIn == true)
                 {
                     ServerControlRequestObj = new BRADATOR.ServerControlRequestClass();
-                    ServerControlRequestObj.RequestSubType = BRADATOR.RequestSubTypes.aaACM_RST_SERVER_CONTROL;
+                    ServerControlRequestObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeServerControl;
                     ServerControlRequestObj.ServerType = Server;
                     ServerControlRequestObj.RequestItem.ServerControlAction = Action;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest(ServerControlRequestObj);
@@ -321,7 +321,7 @@ public class ServiceMgt : ClassBase
         catch (Exception ex)
         {
             GlobalLogException(10210, iDebugCode, m_ModuleID, this.GetType().Name, "ServiceMgt.ServerServiceAction", ex.GetType().FullName, ex.ToString());
-            RetCode = BRADATOR.ReturnCodes.aaACM_RET_POWER_FAILURE;
+            RetCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
         finally
         {

@@ -105,7 +105,7 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
 
     protected override BRADATOR.ReturnCodes IsStatsPage()
     {
-        return ReturnCodes.EC_SUCCESS;
+        return ReturnCodes.NoErrors;
     }
 
     protected override string GetStatsPageWindowName()
@@ -118,7 +118,7 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
         HideDetails = false;
         switch (Error)
         {
-            case BRADATOR.ReturnCodes.EC_NORECORDS:
+            case BRADATOR.ReturnCodes.ErrNoData:
                 HideDetails = true;
                 return stringconstants.TEXT_NO_SYNC_STATUS_RECORDS_FOUND;
         }
@@ -174,7 +174,7 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
 
             RetCode = CommonDefs.S_OK;
 
-            LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.ResetUI", "Completed. RetCode: " + RetCode.ToString());
+            LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.ResetUI", "Completed. RetCode: " + RetCode.ToString());
         }
         catch (System.Exception Ex)
         {
@@ -198,17 +198,17 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
         {
             RetCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
 
-            if (RetCode != BRADATOR.ReturnCodes.EC_SUCCESS)
+            if (RetCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 Dbg = 110;
-                LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Lock failure");
+                LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.EC_UNKNOWN_ERROR;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
-                LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Loading. addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
+                LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Loading. addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
 
                 // Make sure that we are logged in to BRADATOR before trying to load users
                 if (m_BRADATORRequestMgr.IsLoggedIn)
@@ -217,27 +217,27 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
                     SyncReportReq = new BRADATOR.AXLSyncReportRequestClass();
 
                     Dbg = 130;
-                    SyncReportReq.RequestSubType = BRADATOR.RequestSubTypes.RST_AXL_SYNC_REPORT;  // Get sync report
+                    SyncReportReq.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAXLSyncReport;  // Get sync report
                     Dbg = 140;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest(SyncReportReq);
 
                     // Check if request is successful
-                    if (RetCode != BRADATOR.ReturnCodes.EC_SUCCESS)
+                    if (RetCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         Dbg = 150;
-                        LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Failed to load. RetCode: " + RetCode.ToString() + ", LastError: " + SyncReportReq.LastError.ToString());
+                        LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Failed to load. RetCode: " + RetCode.ToString() + ", LastError: " + SyncReportReq.LastError.ToString());
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.EC_UNKNOWN_ERROR;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     Dbg = 160;
                     if (SyncReportReq.Count < 1)
                     {
                         Dbg = 170;
-                        LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "No records. Count: " + SyncReportReq.Count.ToString() + ", RetCode: " + RetCode.ToString());
+                        LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "No records. Count: " + SyncReportReq.Count.ToString() + ", RetCode: " + RetCode.ToString());
                         Dbg = 180;
-                        SetStatusTxt(GetCommonErrorString(ReturnCodes.EC_NORECORDS, out NoRecsFound));
-                        return ReturnCodes.EC_UNKNOWN_ERROR;
+                        SetStatusTxt(GetCommonErrorString(ReturnCodes.ErrNoData, out NoRecsFound));
+                        return ReturnCodes.ErrAlreadyReported;
                     }
                      
                     // Refresh the UI
@@ -246,10 +246,10 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
                 }
                 else
                 {
-                    LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Not logged in. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
+                    LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Not logged in. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
                 }
 
-                LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
+                LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.LoadSyncReport", "Completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString() + ", Lock: " + Lock.ToString());
             }
             finally
             {
@@ -300,17 +300,17 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
             // Update the status fields
             Dbg = 130;
             RetCode = UpdateSyncStatusFields(ref SyncReportReq);
-            LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateSyncStatusFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
+            LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateSyncStatusFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
 
             // Bind the User validation fields
             Dbg = 140;
             RetCode = UpdateUserValidationFields(ref SyncReportReq, addColumns);
-            LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateUserValidationFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
+            LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateUserValidationFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
 
             // Bind the Device Sync status fields
             Dbg = 150;
             RetCode = UpdateDeviceSyncFields(ref SyncReportReq, addColumns);
-            LogEvent(BRADATOR.LogLevels.LL_DEBUG, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateDeviceSyncFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
+            LogEvent(BRADATOR.LogLevels.DebugLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.RefreshUI", "UpdateDeviceSyncFields completed. RetCode: " + RetCode.ToString() + ", addColumns: " + addColumns.ToString());
         }
         catch (System.Exception Ex)
         {
@@ -361,10 +361,10 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
             if (nodeStatusList.Count != 1)
             {
                 Dbg = 140;
-                LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.UpdateSyncStatusFields", "Invalid XML. SyncStausNodes.Count: " + nodeStatusList.Count.ToString() + ", RetCode: " + RetCode.ToString());
+                LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.UpdateSyncStatusFields", "Invalid XML. SyncStausNodes.Count: " + nodeStatusList.Count.ToString() + ", RetCode: " + RetCode.ToString());
                 Dbg = 150;
-                SetStatusTxtCommonError(ReturnCodes.EC_NORECORDS, -1, string.Empty);
-                return ReturnCodes.EC_UNKNOWN_ERROR;
+                SetStatusTxtCommonError(ReturnCodes.ErrNoData, -1, string.Empty);
+                return ReturnCodes.ErrAlreadyReported;
             }
 
             Dbg = 160;
@@ -373,10 +373,10 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
             if (nodeTemplateDevList.Count != 1)
             {
                 Dbg = 170;
-                LogEvent(BRADATOR.LogLevels.LL_ERROR, Dbg, m_ModuleID, ObjName, "axlsyncreport.UpdateSyncStatusFields", "Invalid XML. TemplateDevNodes.Count: " + nodeTemplateDevList.Count.ToString() + ", RetCode: " + RetCode.ToString());
+                LogEvent(BRADATOR.LogLevels.FailuresLog, Dbg, m_ModuleID, ObjName, "axlsyncreport.UpdateSyncStatusFields", "Invalid XML. TemplateDevNodes.Count: " + nodeTemplateDevList.Count.ToString() + ", RetCode: " + RetCode.ToString());
                 Dbg = 180;
-                SetStatusTxtCommonError(ReturnCodes.EC_NORECORDS, -1, string.Empty);
-                return ReturnCodes.EC_UNKNOWN_ERROR;
+                SetStatusTxtCommonError(ReturnCodes.ErrNoData, -1, string.Empty);
+                return ReturnCodes.ErrAlreadyReported;
             }
 
             Dbg = 190;
@@ -428,7 +428,7 @@ public class axlsyncreport : PopupPage, System.Web.SessionState.IRequiresSession
                 template_dev_value.Text = childNameNode.InnerXml;
             }
 
-            RetCode = BRADATOR.ReturnCodes.EC_SUCCESS;
+            RetCode = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (System.Exception Ex)
         {

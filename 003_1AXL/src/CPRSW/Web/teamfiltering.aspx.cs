@@ -58,7 +58,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     protected override void InitializePage(object sender, EventArgs e)
     {
         int stepNo = 101;
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
 
         try
         {
@@ -74,7 +74,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                 retStat = LoadTeams(true);
             }                       
 
-            LogEvent(LogLevels.logDEBUG, stepNo, m_ModuleID, base.ObjName,
+            LogEvent(LogLevels.DebugLog, stepNo, m_ModuleID, base.ObjName,
                 "teamfiltering.InitializePage", "Completed. RetCode: " + ((ReturnCodes)retStat).ToString());
 
         }
@@ -112,7 +112,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     {
         get
         {
-            if (m_ProductEdition != ProductEditions.peLicensedCPE)
+            if (m_ProductEdition != ProductEditions.PelEnterpriseVal)
                 return false;
 
             return base.AllowForCurrentPEL;
@@ -181,7 +181,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     protected override ReturnCodes ResetUI()
     {
         int stepNo = 101;
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         try
         {
             retStat = base.ResetUI();
@@ -267,7 +267,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                 btnDDL.Click += new EventHandler(btnGo_Click);
 
                 stepNo = 300;
-                if (AllowedForCiscoVersion(null) == ReturnCodes.S_OK)
+                if (AllowedForCiscoVersion(null) == ReturnCodes.NoErrors)
                 {
                     lblDepttFormat.Text = stringconstants.LBL_DEPTT_SEARCH_FORMAT_CUCM4;
                 }
@@ -278,9 +278,9 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             }
 
             stepNo = 350;
-            retStat = ReturnCodes.S_OK;
+            retStat = ReturnCodes.NoErrors;
 
-            LogEvent(LogLevels.logINFORMATIONAL, stepNo, m_ModuleID, base.ObjName,
+            LogEvent(LogLevels.GeneralLog, stepNo, m_ModuleID, base.ObjName,
                 "teamfiltering.ResetUI", "Completed. RetCode: " + ((ReturnCodes)retStat).ToString());
         }
         catch (Exception excp)
@@ -288,7 +288,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, ObjName,
                 "teamfiltering.ResetUI", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -322,17 +322,17 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// </summary>
     protected void gridTeamProfile_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         int stepNo = 101;
         ArrayList teams = null;
         try
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
-                LogEvent(LogLevels.logERROR, stepNo, m_ModuleID, ObjName,
+                LogEvent(LogLevels.FailuresLog, stepNo, m_ModuleID, ObjName,
                     "teamfiltering.gridTeamProfile_SelectedIndexChanged", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return;
@@ -353,7 +353,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                     stepNo = 140;
                     this.txtDepartment.Text = objTeam.Department.Trim();
 
-                    if (AllowedForCiscoVersion(null) != ReturnCodes.S_OK)
+                    if (AllowedForCiscoVersion(null) != ReturnCodes.NoErrors)
                     {
                         stepNo = 150;
                         this.txtDepartment.Text = this.txtDepartment.Text.Replace
@@ -427,7 +427,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// </summary>
     protected ReturnCodes LoadTeams(bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
 
         int stepNo = 101;
 
@@ -438,10 +438,10 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
-                LogEvent(LogLevels.logERROR, stepNo, m_ModuleID, ObjName,
+                LogEvent(LogLevels.FailuresLog, stepNo, m_ModuleID, ObjName,
                     "teamfiltering.LoadTeams", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return retStat;
@@ -463,15 +463,15 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                 objExtSourceTeamRequest = new ExtSourceTeamConfigRequestClass();
 
                 stepNo = 160;
-                objExtSourceTeamRequest.RequestType = RequestTypes.rtConfiguration;
-                objExtSourceTeamRequest.RequestSubType = RequestSubTypes.rsGETTeamProfile;
+                objExtSourceTeamRequest.RequestType = RequestTypes.ReqTypeConfiguration;
+                objExtSourceTeamRequest.RequestSubType = RequestSubTypes.ReqSTypeExtSourceTeamProfile;
 
                 stepNo = 170;
                 retStat = m_BRADATORRequestMgr.ExecuteRequest(objExtSourceTeamRequest);
-                if (retStat != ReturnCodes.S_OK)
+                if (retStat != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonMgrErrors();
-                    m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                    m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
                     return m_BRADATORRequestMgr.LastError;
                 }
 
@@ -492,7 +492,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.LoadTeams", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -516,7 +516,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     protected ReturnCodes SaveTeams(bool Lock)
     {
         int stepNo = 101;
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
 
         ExtSourceTeamConfigRequestClass objExtSourceTeamRequest = null;
         ExtSourceTeamConfigClass objExtSourceTeamConfig = null;
@@ -536,10 +536,10 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
-                LogEvent(LogLevels.logERROR, stepNo, m_ModuleID, ObjName,
+                LogEvent(LogLevels.FailuresLog, stepNo, m_ModuleID, ObjName,
                     "teamfiltering.SaveTeams", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return retStat;
@@ -559,15 +559,15 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                     objExtSrcRuleItemReq = new ExtSourceRuleItemRequestClass();
 
                     stepNo = 150;
-                    objExtSourceTeamRequest.RequestType = RequestTypes.rtConfiguration;
-                    objExtSourceTeamRequest.RequestSubType = RequestSubTypes.rsGETTeamProfile;
+                    objExtSourceTeamRequest.RequestType = RequestTypes.ReqTypeConfiguration;
+                    objExtSourceTeamRequest.RequestSubType = RequestSubTypes.ReqSTypeExtSourceTeamProfile;
 
                     stepNo = 160;
                     retStat = m_BRADATORRequestMgr.ExecuteRequest(objExtSourceTeamRequest);
-                    if (retStat != ReturnCodes.S_OK)
+                    if (retStat != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
                         return m_BRADATORRequestMgr.LastError;
                     }
 
@@ -596,10 +596,10 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
 
                     stepNo = 230;
                     retStat = VerifyMaxRecords(ref objExtSrcRuleGrpResponse, true, false);
-                    if (retStat != ReturnCodes.S_OK)
+                    if (retStat != ReturnCodes.NoErrors)
                     {
                         stepNo = 240;
-                        LogEvent(LogLevels.logERROR, stepNo, m_ModuleID, ObjName,
+                        LogEvent(LogLevels.FailuresLog, stepNo, m_ModuleID, ObjName,
                             "teamfiltering.SaveTeams", "VerifyMaxRecords failed. RetCode: " + ((ReturnCodes)retStat).ToString());
                         return retStat;
                     }
@@ -611,13 +611,13 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                         refreshData = true;
 
                         stepNo = 260;
-                        objExtSrcRuleGroupReq.RequestSubType = RequestSubTypes.rsFORCEModifyTeamMaxRecords;
+                        objExtSrcRuleGroupReq.RequestSubType = RequestSubTypes.ReqSTypeExtSourceRuleGroupUpdate;
 
                         stepNo = 270;
                         objExtSrcRuleGrp = (ExtSourceRuleGroupClass)objExtSrcRuleGroupReq.RequestItem;
 
                         stepNo = 280;
-                        retStat = objExtSrcRuleGrp.CopyFrom(objItem.APIObject, DataSourceTypes.dstTeamRuleGroupResponse);
+                        retStat = objExtSrcRuleGrp.CopyFrom(objItem.APIObject, DataSourceTypes.ExtSourceRuleGroupData);
 
                         stepNo = 290;
                         objExtSrcRuleGrp.MaxRecords = Convert.ToInt32(this.txtMaxImportedRecs.Text);
@@ -626,10 +626,10 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                         retStat = m_BRADATORRequestMgr.ExecuteRequest(objExtSrcRuleGroupReq);
                     }
 
-                    if (retStat != ReturnCodes.S_OK)
+                    if (retStat != ReturnCodes.NoErrors)
                     {
                         this.SetStatusTxtCommonMgrErrors();
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
                         return m_BRADATORRequestMgr.LastError;
                     }
 
@@ -656,7 +656,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
 
                     txtDepartment.Text = strNewVal; 
 
-                    if (AllowedForCiscoVersion(null) != ReturnCodes.S_OK)
+                    if (AllowedForCiscoVersion(null) != ReturnCodes.NoErrors)
                     {
                         stepNo = 350;
                         //Store in CRS format if not empty
@@ -689,13 +689,13 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                         refreshData = true;
 
                         stepNo = 430;
-                        objExtSrcRuleItemReq.RequestSubType = RequestSubTypes.rsFORCEModifyTeamDepartment;
+                        objExtSrcRuleItemReq.RequestSubType = RequestSubTypes.ReqSTypeExtSourceRuleItemUpdate;
 
                         stepNo = 440;
                         objExtSrcRuleItem = (ExtSourceRuleItemClass)objExtSrcRuleItemReq.RequestItem;
                         
                         stepNo = 450;
-                        retStat = objExtSrcRuleItem.CopyFrom(objItem.APIObject, DataSourceTypes.dstTeamRuleItemResponse);
+                        retStat = objExtSrcRuleItem.CopyFrom(objItem.APIObject, DataSourceTypes.ExtSourceRuleItemData);
 
                         stepNo = 460;
                         objExtSrcRuleItem.PropertyValue = strNewVal;
@@ -704,10 +704,10 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                         retStat = m_BRADATORRequestMgr.ExecuteRequest(objExtSrcRuleItemReq);
                     }
 
-                    if (retStat != ReturnCodes.S_OK)
+                    if (retStat != ReturnCodes.NoErrors)
                     {
                         this.SetStatusTxtCommonMgrErrors();
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
                         return m_BRADATORRequestMgr.LastError;
                     }
                     
@@ -731,7 +731,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10210, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.SaveTeams", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -762,7 +762,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// <returns>ReturnCode</returns>
     protected ReturnCodes VerifyMaxRecords(bool showError, bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         int stepNo = 101;
         ExtSourceRuleGroupResponseClass objExtSrcRuleGroupResponse = null;
         try
@@ -774,7 +774,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.VerifyMaxRecords", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -793,7 +793,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// <returns>ReturnCode</returns>
     protected ReturnCodes VerifyMaxRecords(ref BRADATOR.ExtSourceRuleGroupResponseClass ExtSrcRuleGrpResObj, bool showError, bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
 
         int stepNo = 101;
         int intContactsRemaining = 0;
@@ -802,7 +802,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
                 GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
@@ -838,7 +838,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.VerifyMaxRecords", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -857,7 +857,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// <returns>ReturnCode</returns>
     protected ReturnCodes GetRemainingContactLicenses(out int ContactsRemaining, bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
 
         int stepNo = 101;
         ConfigurationRequestClass objConfigReq = null;
@@ -869,7 +869,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
                 GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
@@ -881,22 +881,22 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             {
                 stepNo = 120;
                 objConfigReq = new ConfigurationRequestClass();
-                objConfigReq.RequestSubType = RequestSubTypes.rsGETTeamAssignedContactLicenses;
+                objConfigReq.RequestSubType = RequestSubTypes.ReqSTypeCfgTeamAssignedContactLicenses;
 
                 stepNo = 130;
                 ((IConfiguration)objConfigReq.RequestItem).CfgPReference = "";
-                ((IConfiguration)objConfigReq.RequestItem).CfgType = ICDConfigurationType.cfg_ContactImport; //To be compatible with current call
+                ((IConfiguration)objConfigReq.RequestItem).CfgType = ICDConfigurationType.ExtSourceRuleGroupConfiguration; //To be compatible with current call
                 ((IConfiguration)objConfigReq.RequestItem).MaxRecords = 100;
                 
                 
                 stepNo = 140;
                 retStat = m_BRADATORRequestMgr.ExecuteRequest(objConfigReq);
-                if (retStat != ReturnCodes.S_OK)
+                if (retStat != ReturnCodes.NoErrors)
                 {
                     stepNo = 150;
                     SetStatusTxtCommonMgrErrors();
-                    m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
-                    return ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                    m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
+                    return ReturnCodes.ErrAlreadyReported;
                 }
 
                 stepNo = 160;
@@ -916,7 +916,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.GetRemainingContactLicenses", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -942,7 +942,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     protected ReturnCodes GetRemainingContactLicenses(ref BRADATOR.ExtSourceRuleGroupResponseClass ExtSrcRuleGrpResObj
         , out int ContactsRemaining, bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         int stepNo = 101;
         ContactsRemaining = 0;
         IExtSourceRuleGroupResponse objIExtSrcRuleGrpResponse = null;
@@ -957,7 +957,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.GetRemainingContactLicenses", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -978,7 +978,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     protected ReturnCodes GetRemainingContactLicenses(ref IExtSourceRuleGroupResponse ExtSrcRuleGrpResObj
         , out int ContactsRemaining, bool Lock)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         int stepNo = 101;
         LicenseDetailsClass lDetails = null;
         BRADATOR.IEnumerator objIExtSrcRuleGrpEnum = null;
@@ -988,7 +988,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
         {
             //Acquire Write Lock on BRADATORRequestMgr object so that no other operations from current session take place
             retStat = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retStat != ReturnCodes.S_OK)
+            if (retStat != ReturnCodes.NoErrors)
             {//Lock failure
                 stepNo = 110;
                 GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
@@ -1000,7 +1000,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             {
                 stepNo = 120;
                 retStat = GetLicenseDetails(ref lDetails, false);
-                if (retStat != ReturnCodes.S_OK)
+                if (retStat != ReturnCodes.NoErrors)
                 {
                     return retStat;
                 }
@@ -1015,7 +1015,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                     retStat = objIExtSrcRuleGrpEnum.Reset();
 
                     stepNo = 150;
-                    while (objIExtSrcRuleGrpEnum.Next() == ReturnCodes.S_OK)
+                    while (objIExtSrcRuleGrpEnum.Next() == ReturnCodes.NoErrors)
                     {
                         stepNo = 160;
                         objIExtSrcRuleGrp = ExtSrcRuleGrpResObj.ResponseItem;
@@ -1030,7 +1030,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                             {
                                 ContactsRemaining -= objIExtSrcRuleGrp.MaxRecords;
                             }
-                            LogEvent(LogLevels.logINFORMATIONAL, stepNo, m_ModuleID, ObjName,
+                            LogEvent(LogLevels.GeneralLog, stepNo, m_ModuleID, ObjName,
                                 "teamfiltering.GetRemainingContactLicenses",
                                 "ContactsRemaining: " + ContactsRemaining.ToString()
                                     + ", ExtSrcRuleGrpObj.SourceUniqueRef: " + objIExtSrcRuleGrp.SourceUniqueRef
@@ -1039,14 +1039,14 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                         }
                         
                     }
-                    LogEvent(LogLevels.logWARNING, stepNo, m_ModuleID, ObjName,
+                    LogEvent(LogLevels.WarningsLog, stepNo, m_ModuleID, ObjName,
                         "teamfiltering.GetRemainingContactLicenses", "ContactsRemaining: " + ContactsRemaining.ToString()
                         + ", ExtSrcRuleGrpEnum.Count: " + objIExtSrcRuleGrpEnum.Count.ToString());
 
                 }
 
                 stepNo = 190;
-                retStat = ReturnCodes.S_OK;
+                retStat = ReturnCodes.NoErrors;
             }
             finally
             {
@@ -1058,7 +1058,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.GetRemainingContactLicenses", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }
@@ -1084,14 +1084,14 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
     /// <returns>ReturnCode</returns>
     protected ReturnCodes SetMaxRecordsValidation(int ContactsRemaining, bool showError)
     {
-        ReturnCodes retStat = ReturnCodes.E_FAIL;
+        ReturnCodes retStat = ReturnCodes.WinSystemError;
         int stepNo = 101;
         string ErrorText = string.Empty;
         try
         {
             if (ContactsRemaining <= 0)
             {
-                LogEvent(LogLevels.logERROR, stepNo, m_ModuleID, ObjName,
+                LogEvent(LogLevels.FailuresLog, stepNo, m_ModuleID, ObjName,
                     "teamfiltering.SetMaxRecordsValidation", "No contact remaining. Setting no contacts error message. ContactsRemaining: "
                         + ContactsRemaining.ToString());
 
@@ -1118,18 +1118,18 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                 stepNo = 150;
                 this.AppendErrorText(ErrorText, true, true);
 
-                m_BRADATORRequestMgr.LastError = ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
-                return ReturnCodes.E_REQUEST_SUBTYPE_FAILURE;
+                m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
+                return ReturnCodes.ErrAlreadyReported;
             }
 
-            retStat = ReturnCodes.S_OK;
+            retStat = ReturnCodes.NoErrors;
         }
         catch (Exception excp)
         {
             GlobalLogException(10200, stepNo, m_ModuleID, GetType().Name,
                 "teamfiltering.SetMaxRecordsValidation", excp.GetType().FullName, excp.ToString());
 
-            retStat = ReturnCodes.E_UNEXPECTED;
+            retStat = ReturnCodes.ErrExceptions;
 
             HandlePageException(excp, false);
         }

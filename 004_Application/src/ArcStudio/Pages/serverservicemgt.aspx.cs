@@ -103,7 +103,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 lblStatus1.Text = lblStatus2.Text = stringconstants.LBL_STATUS;
 
                 TmpRetCode = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-                if (TmpRetCode != ReturnCodes.SUCCESS)
+                if (TmpRetCode != ReturnCodes.NoErrors)
                 {
                     GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.InitializePage: Lock failure", "", "");
                     
@@ -116,7 +116,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                     m_ServiceMgt = new ServiceMgt(this);
 
                     TmpRetCode = UpdateStatus(false, true);
-                    if (TmpRetCode != ReturnCodes.SUCCESS)
+                    if (TmpRetCode != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                         return;
@@ -170,7 +170,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try 
         {
             TmpRetCode = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-            if (TmpRetCode != ReturnCodes.SUCCESS)
+            if (TmpRetCode != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.btnRefresh_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -182,7 +182,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 m_ServiceMgt = new ServiceMgt(this);
 
                 TmpRetCode = UpdateStatus(false, true);
-                if (TmpRetCode != ReturnCodes.SUCCESS)
+                if (TmpRetCode != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
@@ -210,7 +210,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.SUCCESS)
+            if (Result != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.ibtnStartServerCT_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -221,15 +221,15 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 m_ServiceMgt = new ServiceMgt(this);
 
                 Result = UpdateStatus(false, true);
-                if( Result!=ReturnCodes.SUCCESS )
+                if( Result!=ReturnCodes.NoErrors )
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
                 }
-                if (ServiceStateType.SERVICE_RUNNING != m_ServiceMgt.ArcServerServiceStatus)
+                if (ServiceStateType.SubSystemRunning != m_ServiceMgt.ArcServerServiceStatus)
                 {
-                    Result = m_ServiceMgt.ServerAction(ServerTypes.SERVER_TYPE_ATTENDANT, ServerControlActionType.ACTION_START, false);
-                    if (Result != ReturnCodes.SUCCESS)
+                    Result = m_ServiceMgt.ServerAction(ServerTypes.ServerTypeAttendant, ServerControlActionType.Start, false);
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                         return;
@@ -237,7 +237,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
 
                 }
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
@@ -266,7 +266,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.SUCCESS)
+            if (Result != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.ibtnStopServerCT_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -278,23 +278,23 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 m_ServiceMgt = new ServiceMgt(this);
 
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
                 }
-                if (ServiceStateType.SERVICE_STOPPED != m_ServiceMgt.ArcServerServiceStatus)
+                if (ServiceStateType.SubSystemStopped != m_ServiceMgt.ArcServerServiceStatus)
                 {
                     LOC = 110;
-                    Result = m_ServiceMgt.ServerAction(ServerTypes.SERVER_TYPE_ATTENDANT, ServerControlActionType.ACTION_STOP, false);
-                    if (Result != ReturnCodes.SUCCESS)
+                    Result = m_ServiceMgt.ServerAction(ServerTypes.ServerTypeAttendant, ServerControlActionType.Stop, false);
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                         return;
                     }
                 }
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
@@ -327,7 +327,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.SUCCESS)
+            if (Result != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.ibtnStartServerLDAP_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -340,15 +340,15 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 m_ServiceMgt = new ServiceMgt(this);
 
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
                 }
-                if (ServiceStateType.SERVICE_RUNNING != m_ServiceMgt.ArcLDAPServerServiceStatus)
+                if (ServiceStateType.SubSystemRunning != m_ServiceMgt.ArcLDAPServerServiceStatus)
                 {
-                    Result = m_ServiceMgt.ServerAction(ServerTypes.SERVER_TYPE_PLUGIN, ServerControlActionType.ACTION_START, false);
-                    if (Result != ReturnCodes.SUCCESS)
+                    Result = m_ServiceMgt.ServerAction(ServerTypes.ServerTypeLDAPPlugin, ServerControlActionType.Start, false);
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                         return;
@@ -356,7 +356,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 }
 
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
@@ -385,7 +385,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.SUCCESS)
+            if (Result != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.ibtnStopServerLDAP_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -397,23 +397,23 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 m_ServiceMgt = new ServiceMgt(this);
 
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
                 }
-                if (ServiceStateType.SERVICE_STOPPED != m_ServiceMgt.ArcLDAPServerServiceStatus)
+                if (ServiceStateType.SubSystemStopped != m_ServiceMgt.ArcLDAPServerServiceStatus)
                 {
                     LOC = 110;
-                    Result = m_ServiceMgt.ServerAction(ServerTypes.SERVER_TYPE_PLUGIN, ServerControlActionType.ACTION_STOP, false);
-                    if (Result != ReturnCodes.SUCCESS)
+                    Result = m_ServiceMgt.ServerAction(ServerTypes.ServerTypeLDAPPlugin, ServerControlActionType.Stop, false);
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                         return;
                     }
                 }
                 Result = UpdateStatus(false, true);
-                if (Result != ReturnCodes.SUCCESS)
+                if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtAndMgrErrors(stringconstants.TEXT_SCM_ERROR);
                     return;
@@ -441,7 +441,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.SUCCESS)
+            if (Result != ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, LOC, m_ModuleID, this.GetType().Name, "ServerServiceMgt.UpdateStatus: Lock failure", "", "");
                 return Result;
@@ -456,14 +456,14 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                 {
 
                     Result = m_ServiceMgt.UpdateStatuses(false, false);
-                    if (Result != ReturnCodes.SUCCESS)
+                    if (Result != ReturnCodes.NoErrors)
                     {
                         return Result;
                     }
 
                     if (true == UpdateUI)
                     {
-                        if (ServiceStateType.SERVICE_STOPPED == m_ServiceMgt.ArcServerServiceStatus)
+                        if (ServiceStateType.SubSystemStopped == m_ServiceMgt.ArcServerServiceStatus)
                         {
                             lblStatusCT.Text = stringconstants.TEXT_SERVERS_STATUS_NOTCONNECTED;
 
@@ -476,7 +476,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                             ibtnInfoServer.Enabled = false;
                             ibtnInfoServer.ImageUrl = "Images/infoDisable.gif";
                         }
-                        else if (4 == m_ServiceMgt.ArcServerStatus && ServiceStateType.SERVICE_RUNNING == m_ServiceMgt.ArcServerServiceStatus)
+                        else if (4 == m_ServiceMgt.ArcServerStatus && ServiceStateType.SubSystemRunning == m_ServiceMgt.ArcServerServiceStatus)
                         {
                             lblStatusCT.Text = stringconstants.TEXT_CTSERVER_STATUS_STOPPED;
                         
@@ -545,7 +545,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
 
                     if (true == UpdateUI)
                     {
-                        if (ServiceStateType.SERVICE_STOPPED == m_ServiceMgt.ArcLDAPServerServiceStatus)
+                        if (ServiceStateType.SubSystemStopped == m_ServiceMgt.ArcLDAPServerServiceStatus)
                         {
                             lblStatusLDAP.Text = stringconstants.TEXT_SERVERS_STATUS_NOTCONNECTED;
 
@@ -558,7 +558,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
                             ibtnInfoLDAP.Enabled = false;
                             ibtnInfoLDAP.ImageUrl = "Images/infoDisable.gif";
                         }
-                        else if (4 == m_ServiceMgt.ArcLDAPServerStatus && ServiceStateType.SERVICE_RUNNING == m_ServiceMgt.ArcLDAPServerServiceStatus)
+                        else if (4 == m_ServiceMgt.ArcLDAPServerStatus && ServiceStateType.SubSystemRunning == m_ServiceMgt.ArcLDAPServerServiceStatus)
                         {
                             lblStatusLDAP.Text = stringconstants.TEXT_SERVERS_STATUS_ACTIVE;
 
@@ -595,7 +595,7 @@ public class serverservicemgt : PageEx, System.Web.SessionState.IRequiresSession
         catch (Exception ex)
         {
             GlobalLogException(10210, LOC, "WEB_UI", this.GetType().Name, "ServerServiceMgt.UpdateStatus", ex.GetType().FullName, ex.ToString());
-            Result = ReturnCodes.FAILURE;
+            Result = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 		return Result;

@@ -67,7 +67,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         {
             Session["m_ExtSrcUniqueRef"] = null;
              Session["EnableContactSync"]=null;
-            BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+            BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
             MasterPage MasterPage1 = (MasterPage)this.Master;
 
 
@@ -137,12 +137,12 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
 
                 ret = this.LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-                if (ret == BRADATOR.ReturnCodes.Success)
+                if (ret == BRADATOR.ReturnCodes.NoErrors)
                 {
                     try
                     {
                         ret = GetCCMSynchronizationRecords(false);                        
-                        if (ret != BRADATOR.ReturnCodes.Success)
+                        if (ret != BRADATOR.ReturnCodes.NoErrors)
                         {
                             SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, this.m_BRADATORRequestMgr.LastError, this.m_BRADATORRequestMgr.ErrorCode, this.m_BRADATORRequestMgr.ErrorString);
                         }
@@ -182,7 +182,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         HideDetails = false;
         switch (Error)
         {
-            case BRADATOR.ReturnCodes.SyncInProgress:
+            case BRADATOR.ReturnCodes.ErrDeviceSyncInProgress:
                 HideDetails = true;
                 return stringconstants.TEXT_DEVICE_SYNC_IN_PROGRESS;
         }
@@ -193,7 +193,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
     protected override BRADATOR.ReturnCodes ResetUI()
     {
         int iStep = 101;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
 
         //Calling base method for default implementation
         try
@@ -210,13 +210,13 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 AddItem(ref cucm_part_dropdown, stringconstants.TEXT_CUCM_NONE_PARTITION, "CUCM None partition");
             }
 
-            ret = BRADATOR.ReturnCodes.Success;
-            LogEvent(BRADATOR.LogLevels.LOG_FINE, iStep, m_ModuleID, ObjName, "CCMSynchronization.ResetUI", "Completed. RetCode: " + ret.ToString());
+            ret = BRADATOR.ReturnCodes.NoErrors;
+            LogEvent(BRADATOR.LogLevels.ExtraLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.ResetUI", "Completed. RetCode: " + ret.ToString());
         }
         catch (Exception ex)
         {
             GlobalLogException(10200, iStep, m_ModuleID, ObjName, "CCMSynchronization.ResetUI", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             this.HandlePageException(ex, false);
         }
 
@@ -285,7 +285,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         bool Test = true;
         bool valid = true;
         const int mc_iEventID = 101;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
 
         //Code to change for Date format
         string sTxtFrstDate = string.Empty;
@@ -300,7 +300,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, mc_iEventID, m_ModuleID, GetType().Name, "CCMSynchronization.btnUpdate_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
@@ -350,10 +350,10 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 }
                 else
                 {
-                    ret = BRADATOR.ReturnCodes.GenericError;
+                    ret = BRADATOR.ReturnCodes.WinSystemError;
                 }
 
-                if (ret == BRADATOR.ReturnCodes.Success)
+                if (ret == BRADATOR.ReturnCodes.NoErrors)
                 {
                     SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                 }
@@ -483,7 +483,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
     public BRADATOR.ReturnCodes GetExtSourceHeader(bool toggleCheck, out string SourceType, bool Lock) // Method to get the External source where the source type is CCMSource
     {
         const int mc_iEventID = 120;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ConfigurationRequestClass reqExtSrc = null;
         BRADATOR.ExtSourceDetailsResponse respExtSrc = null;
         BRADATOR.ExtSourceDetailsClass extSrcDetails = null;
@@ -492,7 +492,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, mc_iEventID, m_ModuleID, GetType().Name, "CCMSynchronization.GetExtSourceHeader: Lock failure", "", "");
                 return ret;
@@ -503,27 +503,27 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 if (m_BRADATORRequestMgr.IsLoggedIn)
                 {
                     reqExtSrc = new BRADATOR.ConfigurationRequestClass();
-                    reqExtSrc.RequestType = BRADATOR.RequestTypes.GET_URL;
-                    reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.GET;
+                    reqExtSrc.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     reqExtSrc.RequestItem.CfgPReference = "";
-                    reqExtSrc.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EXTSRC_DETAILS;
+                    reqExtSrc.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourceDetailsConfiguration;
                     reqExtSrc.RequestItem.MaxRecords = 1000;
                     ret = m_BRADATORRequestMgr.ExecuteRequest(reqExtSrc);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
                     respExtSrc = (BRADATOR.ExtSourceDetailsResponse)(reqExtSrc.Response);
                     resEnumerator = (BRADATOR.IEnumerator)respExtSrc;
                     resEnumerator.Reset();
-                    while (resEnumerator.Next() == BRADATOR.ReturnCodes.Success)
+                    while (resEnumerator.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         extSrcDetails = (BRADATOR.ExtSourceDetailsClass)(respExtSrc.ResponseItem);
                         if (string.Compare(extSrcDetails.SourceType, CommonDefs.CCM_SOURCE_TYPE, true) == 0 || string.Compare(extSrcDetails.SourceType, CommonDefs.CCMH_SOURCE_TYPE, true) == 0)
                         {
                             Session["m_ExtSrcUniqueRef"] = extSrcDetails.SourceUniqueRef;
                             SourceType = extSrcDetails.SourceType;
-                            LogEvent(BRADATOR.LogLevels.LOG_FINE, mc_iEventID, m_ModuleID, this.ObjName, "CCMSynchronization.GetExtSourceHeader", "CCMSource found. SourceType: " + extSrcDetails.SourceType + ", SourceUniqueRef: " + extSrcDetails.SourceUniqueRef);
+                            LogEvent(BRADATOR.LogLevels.ExtraLog, mc_iEventID, m_ModuleID, this.ObjName, "CCMSynchronization.GetExtSourceHeader", "CCMSource found. SourceType: " + extSrcDetails.SourceType + ", SourceUniqueRef: " + extSrcDetails.SourceUniqueRef);
                             if (extSrcDetails.SourceActive == "Y" && Session["EnableContactSync"] == null)
                             {
                                 if (toggleCheck)
@@ -554,7 +554,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             this.GlobalLogException(10210, mc_iEventID, "WEB_UI", GetType().Name, "CCMSynchronization.GetExtSourceHeader", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             this.HandlePageException(ex, false);
         }
         finally
@@ -569,7 +569,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     public BRADATOR.ReturnCodes GetCCMSynchronizationRecords(bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int iStep = 101;
         BRADATOR.ConfigurationRequestClass reqExtSrcProps = null;
         BRADATOR.ExtSourcePropResponse respExtSrcProp = null;
@@ -581,7 +581,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStep = 110;
                 GlobalLogException(10200, iStep, m_ModuleID, GetType().Name, "CCMSynchronization.GetCCMSynchronizationRecords: Lock failure", "", "");
@@ -595,7 +595,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     iStep = 120;
                     iStep = 130;
                     ret = GetExtSourceHeader(true, out sSourceType, false);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
@@ -604,23 +604,23 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     if (Session["m_ExtSrcUniqueRef"] == null)
                     {
                         m_BRADATORRequestMgr.ErrorString = stringconstants.TEXT_NO_CCMCONNECTION_DETAILS;
-                        ret = BRADATOR.ReturnCodes.GenericError;
+                        ret = BRADATOR.ReturnCodes.WinSystemError;
                         return ret;
                     }
 
                     iStep = 150;
                     reqExtSrcProps = new BRADATOR.ConfigurationRequestClass();
-                    reqExtSrcProps.RequestType = BRADATOR.RequestTypes.GET_URL;
-                    reqExtSrcProps.RequestSubType = BRADATOR.RequestSubTypes.GET;
+                    reqExtSrcProps.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    reqExtSrcProps.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
 
                     iStep = 160;
                     reqExtSrcProps.RequestItem.CfgPReference = "";
-                    reqExtSrcProps.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EXTSRC_PROP;
+                    reqExtSrcProps.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourcePropConfiguration;
                     reqExtSrcProps.RequestItem.MaxRecords = 1000;
 
                     iStep = 170;
                     ret = m_BRADATORRequestMgr.ExecuteRequest(reqExtSrcProps);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
@@ -633,7 +633,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     if (respExtSrcProp != null)
                     {
                         iStep = 190;
-                        while (resEnumerator.Next() == BRADATOR.ReturnCodes.Success)
+                        while (resEnumerator.Next() == BRADATOR.ReturnCodes.NoErrors)
                         {
                             // update UI based on the response
                             iStep = 200;
@@ -787,14 +787,14 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                                         else
                                         {
                                             chkEnableLDAPIntegration.Checked = false;
-                                            LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.GetCCMSynchronizationRecords", "Invalid property data. Setting default. PropertyName: " + extSrcProp.PropertyName + ", PropertyData: " + extSrcProp.PropertyData + ", LDAP integration checked: " + chkEnableLDAPIntegration.Checked.ToString());
+                                            LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.GetCCMSynchronizationRecords", "Invalid property data. Setting default. PropertyName: " + extSrcProp.PropertyName + ", PropertyData: " + extSrcProp.PropertyData + ", LDAP integration checked: " + chkEnableLDAPIntegration.Checked.ToString());
                                         }
                                     }
                                     else
                                     {
                                         iStep = 394;
                                         chkEnableLDAPIntegration.Checked = false;
-                                        LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.GetCCMSynchronizationRecords", "Empty property data. Setting default. PropertyName: " + extSrcProp.PropertyName + ", PropertyData: " + extSrcProp.PropertyData + ", LDAP integration checked: " + chkEnableLDAPIntegration.Checked.ToString());
+                                        LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.GetCCMSynchronizationRecords", "Empty property data. Setting default. PropertyName: " + extSrcProp.PropertyName + ", PropertyData: " + extSrcProp.PropertyData + ", LDAP integration checked: " + chkEnableLDAPIntegration.Checked.ToString());
                                     }
                                 }
                             }
@@ -814,7 +814,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             this.GlobalLogException(10210, iStep, "WEB_UI", GetType().Name, "CCMSynchronization.GetCCMSynchronizationRecords", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             this.HandlePageException(ex, false);
         }
         finally
@@ -831,7 +831,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     protected BRADATOR.ReturnCodes GetValidMappings(ref SortedList ValidMappings)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int iStep = 101;
 
         try
@@ -873,12 +873,12 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
             }
 
 
-            ret = BRADATOR.ReturnCodes.Success;
+            ret = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10210, iStep, m_ModuleID, GetType().Name, "CCMSynchronization.GetValidMappings", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -887,7 +887,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     protected BRADATOR.ReturnCodes SaveFieldMappings(string SourceUniqueRef, bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int iStep = 101;
         BRADATOR.ConfigurationRequestClass MapReq = null;
         BRADATOR.IExtSourceMappingResponse Resp = null;
@@ -900,10 +900,10 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStep = 110;
-                LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "LockFailure. RetCode: " + ret);
+                LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "LockFailure. RetCode: " + ret);
                 return ret;
             }
 
@@ -915,17 +915,17 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     return BRADATOR.ReturnCodes.NoSrcMappingDefinitions;
                 }
                 MapReq = new BRADATOR.ConfigurationRequestClass();
-                MapReq.RequestSubType = BRADATOR.RequestSubTypes.GET;
+                MapReq.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
 
                 iStep = 130;
-                MapReq.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EXTSRC_MAPPING;
+                MapReq.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourceMappingConfiguration;
                 MapReq.RequestItem.MaxRecords = 1000;
 
                 iStep = 140;
                 ret = m_BRADATORRequestMgr.ExecuteRequest(MapReq);
-                if (ret != BRADATOR.ReturnCodes.Success)
+                if (ret != BRADATOR.ReturnCodes.NoErrors)
                 {
-                    LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Unable to load mappings. RetCode: " + ret.ToString() + ", LastError: " + MapReq.LastError.ToString() + ", ErrorCode: " + MapReq.ErrorCode.ToString() + ", ErrorString: " + MapReq.ErrorString);
+                    LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Unable to load mappings. RetCode: " + ret.ToString() + ", LastError: " + MapReq.LastError.ToString() + ", ErrorCode: " + MapReq.ErrorCode.ToString() + ", ErrorString: " + MapReq.ErrorString);
                     return ret;
                 }
 
@@ -940,13 +940,13 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
                 iStep = 180;
                 updReqSrcMapping = new BRADATOR.ExtSourceMappingRequestClass();
-                updReqSrcMapping.RequestSubType = BRADATOR.RequestSubTypes.UPD;
+                updReqSrcMapping.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourceMappingUpdate;
                 updReqSrcMapping.Clear();
                 updReqSrcMapping.Reset();
 
                 iStep = 190;
                 delReqSrcMapping = new BRADATOR.ExtSourceMappingRequestClass();
-                delReqSrcMapping.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_SOURCEMAPPING_DEL;
+                delReqSrcMapping.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourceMappingDelete;
                 delReqSrcMapping.Clear();
                 delReqSrcMapping.Reset();
 
@@ -956,7 +956,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 Enumerator.Reset();
 
                 iStep = 210;
-                while (Enumerator.Next() == BRADATOR.ReturnCodes.Success)
+                while (Enumerator.Next() == BRADATOR.ReturnCodes.NoErrors)
                 {
                     ValidMappingData = null;
                     iStep = 220;
@@ -981,8 +981,8 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                             iStep = 260;
                             ValidMappingData.m_Exists = true;
                             iStep = 270;
-                            ret = respSrcMapping.CompareTo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.INPUT, true);
-                            if (ret == BRADATOR.ReturnCodes.Success)
+                            ret = respSrcMapping.CompareTo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.ExtSourceMappingData, true);
+                            if (ret == BRADATOR.ReturnCodes.NoErrors)
                             {
                                 // The mapping is the same as in files. Do nothing.
                             }
@@ -990,11 +990,11 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                             {
                                 // The mapping is not same as files. We must reset it with the mapping from files.
                                 iStep = 280;
-                                LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for update. Src mapping: " + ExtSourceMappingData.ToStr(respSrcMapping) + ", ValidMappingData: " + ValidMappingData.ToStr());
-                                ret = updReqSrcMapping.ProcessNewInfo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.INPUT);
-                                if (ret != BRADATOR.ReturnCodes.Success)
+                                LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for update. Src mapping: " + ExtSourceMappingData.ToStr(respSrcMapping) + ", ValidMappingData: " + ValidMappingData.ToStr());
+                                ret = updReqSrcMapping.ProcessNewInfo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.ExtSourceMappingData);
+                                if (ret != BRADATOR.ReturnCodes.NoErrors)
                                 {
-                                    LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while adding for update. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
+                                    LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while adding for update. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
                                     return ret;
                                 }
                             }
@@ -1004,7 +1004,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                             iStep = 290;
                             deleteReqSrcMapping = null;
                             iStep = 300;
-                            LogEvent(BRADATOR.LogLevels.LOG_DEBUG, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for delete. Src mapping: " + ExtSourceMappingData.ToStr(respSrcMapping));
+                            LogEvent(BRADATOR.LogLevels.DebugLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for delete. Src mapping: " + ExtSourceMappingData.ToStr(respSrcMapping));
                             ret = delReqSrcMapping.AddInfoItems(1);
                             ret = delReqSrcMapping.Next();
 
@@ -1028,11 +1028,11 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         iStep = 350;
                         ValidMappingData.m_SourceMapping.SourceUniqueRef = SourceUniqueRef;
                         iStep = 360;
-                        LogEvent(BRADATOR.LogLevels.LOG_DEBUG, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for insert. ValidMappingData: " + ValidMappingData.ToStr());
-                        ret = updReqSrcMapping.ProcessNewInfo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.INPUT);
-                        if (ret != BRADATOR.ReturnCodes.Success)
+                        LogEvent(BRADATOR.LogLevels.DebugLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Adding for insert. ValidMappingData: " + ValidMappingData.ToStr());
+                        ret = updReqSrcMapping.ProcessNewInfo(ValidMappingData.m_SourceMapping.APIObject, BRADATOR.DataSourceTypes.ExtSourceMappingData);
+                        if (ret != BRADATOR.ReturnCodes.NoErrors)
                         {
-                            LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while adding for insert. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
+                            LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while adding for insert. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
                             return ret;
                         }
                     }
@@ -1042,9 +1042,9 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 if (delReqSrcMapping.Count > 0)
                 {
                     ret = m_BRADATORRequestMgr.ExecuteRequest(delReqSrcMapping);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while deleting. RetCode: " + ret.ToString() + ", LastError: " + delReqSrcMapping.LastError.ToString() + ", ErrorCode: " + delReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + delReqSrcMapping.ErrorString);
+                        LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while deleting. RetCode: " + ret.ToString() + ", LastError: " + delReqSrcMapping.LastError.ToString() + ", ErrorCode: " + delReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + delReqSrcMapping.ErrorString);
                         return ret;
                     }
                 }
@@ -1053,9 +1053,9 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 if (updReqSrcMapping.Count > 0)
                 {
                     ret = m_BRADATORRequestMgr.ExecuteRequest(updReqSrcMapping);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while updating/inserting. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
+                        LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.SaveFieldMappings", "Error while updating/inserting. RetCode: " + ret.ToString() + ", LastError: " + updReqSrcMapping.LastError.ToString() + ", ErrorCode: " + updReqSrcMapping.ErrorCode.ToString() + ", ErrorString: " + updReqSrcMapping.ErrorString);
                         return ret;
                     }
                 }
@@ -1068,7 +1068,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10210, iStep, m_ModuleID, GetType().Name, "CCMSynchronization.SaveFieldMappings", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1093,7 +1093,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     protected BRADATOR.ReturnCodes LoadRoutePartitions(string CurrentValue, bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         int iStep = 101;
         BRADATOR.CUCMRoutePartitionRequestClass ReqData = null;
         BRADATOR.IDataItem DataItem = null;
@@ -1103,10 +1103,10 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 iStep = 110;
-                LogEvent(BRADATOR.LogLevels.LOG_ERROR, iStep, m_ModuleID, ObjName, "CCMSynchronization.LoadRoutePartitions", "LockFailure. RetCode: " + ret);
+                LogEvent(BRADATOR.LogLevels.FailuresLog, iStep, m_ModuleID, ObjName, "CCMSynchronization.LoadRoutePartitions", "LockFailure. RetCode: " + ret);
                 return ret;
             }
 
@@ -1114,18 +1114,18 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
             {
                 iStep = 120;
                 ReqData = new BRADATOR.CUCMRoutePartitionRequestClass();
-                ReqData.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_CUCM_LISTROUTEPARTITIONS;
+                ReqData.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCUCMRoutePartitionList;
                 iStep = 130;
 
                 ret = m_BRADATORRequestMgr.ExecuteRequest(ReqData);
-                if (ret != BRADATOR.ReturnCodes.Success)
+                if (ret != BRADATOR.ReturnCodes.NoErrors)
                 {
                     return ret;
                 }
 
                 iStep = 140;
                 ret = ReqData.AddIndex("Name");
-                if (ret != BRADATOR.ReturnCodes.Success)
+                if (ret != BRADATOR.ReturnCodes.NoErrors)
                 {
                     return ret;
                 }
@@ -1171,7 +1171,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     cucm_part_dropdown.SelectedIndex = 0;
                 }
 
-                ret = BRADATOR.ReturnCodes.Success;
+                ret = BRADATOR.ReturnCodes.NoErrors;
                 iStep = 220;
             }
             finally
@@ -1182,7 +1182,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10210, iStep, m_ModuleID, GetType().Name, "CCMSynchronization.LoadRoutePartitions", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1198,7 +1198,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
     {
         bool Usefirsttime;
         int iStep = 101;
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ExtSourceDetailsRequestClass reqExtSrc = null;
         BRADATOR.ExtSourcePropClass sor_startup = null, sor_resync = null, sor_sch_typ = null, sor_ellapsedtime = null, sor_sch_strt_typ = null;
         BRADATOR.ExtSourcePropRequestClass reqExtSrcProp = null;
@@ -1212,17 +1212,17 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iStep, m_ModuleID, GetType().Name, "CCMSynchronization.SaveCCMSynchronizationData: Lock failure", "", "");
                 return ret;
             }
 
             ret = DisableCUCMSource(false, ref boolCheckNoneFlag, false);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 SetStatusTxtCommonMgrErrors();
-                return BRADATOR.ReturnCodes.DbUpdateFailed;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -1232,28 +1232,28 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     iStep = 120;
                     ret = GetExtSourceHeader(false, out sSourceType, false);
                     iStep = 130;
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
 
                     reqDefaultImportPartition = new BRADATOR.ConfigurationRequestClass();
-                    reqDefaultImportPartition.RequestType = BRADATOR.RequestTypes.GET_URL;
-                    reqDefaultImportPartition.RequestSubType = BRADATOR.RequestSubTypes.GET;
+                    reqDefaultImportPartition.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    reqDefaultImportPartition.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     reqDefaultImportPartition.RequestItem.CfgPReference = "";
-                    reqDefaultImportPartition.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EXTSRC_PROP;
+                    reqDefaultImportPartition.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourcePropConfiguration;
                     reqDefaultImportPartition.RequestItem.MaxRecords = 100;
                     reqDefaultImportPartition.ResetObject();
                     reqDefaultImportPartition.AddIndex("PropertyName");
                     ret = m_BRADATORRequestMgr.ExecuteRequest(reqDefaultImportPartition);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
 
                     iStep = 140;
                     reqExtSrcProp = new BRADATOR.ExtSourcePropRequestClass();
-                    reqExtSrcProp.RequestSubType = BRADATOR.RequestSubTypes.SETEXTSRC;
+                    reqExtSrcProp.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourcePropUpdate;
                     reqExtSrcProp.Reset();
                     reqExtSrcProp.Clear();
 
@@ -1448,11 +1448,11 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     }
                     else
                     {
-                        ret = BRADATOR.ReturnCodes.Success;
+                        ret = BRADATOR.ReturnCodes.NoErrors;
                     }
 
                     iStep = 600;
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
@@ -1461,12 +1461,12 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     ret = UpdateFieldMappings(false, reqDefaultImportPartition);
 
                     iStep = 700;
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         return ret;
                     }
 
-                    if (ret == BRADATOR.ReturnCodes.Success && (dlstType.SelectedIndex == 0))// when NONE is selected
+                    if (ret == BRADATOR.ReturnCodes.NoErrors && (dlstType.SelectedIndex == 0))// when NONE is selected
                     {
                         txtEvery.Text = string.Empty;
                         lblEveryMsg.Text = string.Empty;
@@ -1483,7 +1483,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     if (Session["EnableContactSync"].ToString() == "N" && (chkEenableContactSync.Checked == true))
                     {
                         reqExtSrc = new BRADATOR.ExtSourceDetailsRequestClass();
-                        reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_ENABLE;
+                        reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourceDetailsUpdate;
                         reqExtSrc.RequestItem.SourceUniqueRef = Session["m_ExtSrcUniqueRef"].ToString();
                         reqExtSrc.RequestItem.SourceDescription = "CCMSource";
                         reqExtSrc.RequestItem.SourceDataAccess = "R";
@@ -1494,7 +1494,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     else if (Session["EnableContactSync"].ToString() == "Y" && (chkEenableContactSync.Checked == false))
                     {
                         reqExtSrc = new BRADATOR.ExtSourceDetailsRequestClass();
-                        reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_ENABLE;
+                        reqExtSrc.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourceDetailsUpdate;
                         reqExtSrc.RequestItem.SourceUniqueRef = Session["m_ExtSrcUniqueRef"].ToString();
                         reqExtSrc.RequestItem.SourceDescription = "CCMSource";
                         reqExtSrc.RequestItem.SourceDataAccess = "R";
@@ -1512,7 +1512,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10210, iStep, "WEB_UI", GetType().Name, "CCMSynchronization.SaveCCMSynchronizationData", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1559,7 +1559,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     protected BRADATOR.ReturnCodes GetDeviceSyncStatus(out bool SyncInProgress, bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         const int mc_iEventID = 101;
         BRADATOR.AXLSyncReportRequestClass ReqData = null;
         SyncInProgress = false;
@@ -1567,24 +1567,24 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
-                LogEvent(BRADATOR.LogLevels.LOG_ERROR, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.GetDeviceSyncStatus", "Lock failure");
+                LogEvent(BRADATOR.LogLevels.FailuresLog, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.GetDeviceSyncStatus", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.DbUpdateFailed;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 ReqData = new BRADATOR.AXLSyncReportRequestClass();
-                ReqData.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_AXLSYNCREPORT_ISSYNCINPROGRESS;
+                ReqData.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAXLSyncInProgress;
                 ReqData.Clear();
 
                 ret = m_BRADATORRequestMgr.ExecuteRequest(ReqData);
-                if (ret != BRADATOR.ReturnCodes.Success)
+                if (ret != BRADATOR.ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonMgrErrors();
-                    return BRADATOR.ReturnCodes.DbUpdateFailed;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 ReqData.First();
@@ -1598,25 +1598,25 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10500, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.GetDeviceSyncStatus", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         return ret;
     }
     protected BRADATOR.ReturnCodes ValidateEnableContactSyncChk(bool SetControls, bool Lock)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         const int mc_iEventID = 101;
         bool SyncInProgress = false;
 
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
-                LogEvent(BRADATOR.LogLevels.LOG_ERROR, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.ValidateEnableContactSyncChk", "Lock failure");
+                LogEvent(BRADATOR.LogLevels.FailuresLog, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.ValidateEnableContactSyncChk", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.DbUpdateFailed;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -1627,9 +1627,9 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     if (SyncInProgress)
                     {
                         chkEenableContactSync.Checked = false;
-                        this.m_BRADATORRequestMgr.LastError = BRADATOR.ReturnCodes.SyncInProgress;
+                        this.m_BRADATORRequestMgr.LastError = BRADATOR.ReturnCodes.ErrDeviceSyncInProgress;
                         SetStatusTxtCommonMgrErrors();
-                        return BRADATOR.ReturnCodes.DbUpdateFailed;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     if (SetControls)
@@ -1645,7 +1645,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     }
                 }
 
-                ret = BRADATOR.ReturnCodes.Success;
+                ret = BRADATOR.ReturnCodes.NoErrors;
             }
             finally
             {
@@ -1655,14 +1655,14 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10550, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.GetDeviceSyncStatus", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         return ret;
     }
     protected BRADATOR.ReturnCodes UpdateFieldMappings(bool Lock, BRADATOR.ConfigurationRequestClass ExtSrcProps)
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         const int mc_iEventID = 101;
         LDAPFieldMapping LdapFld = null;
         string sLdapInt = string.Empty;
@@ -1672,23 +1672,23 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ret = this.LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
-                LogEvent(BRADATOR.LogLevels.LOG_ERROR, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.UpdateFieldMappings", "Lock failure");
+                LogEvent(BRADATOR.LogLevels.FailuresLog, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.UpdateFieldMappings", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATOR.ReturnCodes.DbUpdateFailed;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 sLdapInt = chkEnableLDAPIntegration.Checked ? "YES" : "NO";
-                if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.Success)
+                if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoErrors)
                 {
                     ret = ExtSrcProps.GetItemFromIndex("PropertyName", "PLATFORM", ref defPartition);
-                    if (ret != BRADATOR.ReturnCodes.Success)
+                    if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        return BRADATOR.ReturnCodes.DbUpdateFailed;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
                     LdapFld = new LDAPFieldMappingCCM4(((BRADATOR.IExtSourceProp)defPartition).PropertyData, sLdapInt, m_BRADATORRequestMgr, (string)Session["m_ExtSrcUniqueRef"]);
                 }
@@ -1707,7 +1707,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10600, mc_iEventID, m_ModuleID, ObjName, "CCMSynchronization.UpdateFieldMappings", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1721,7 +1721,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
 
     private BRADATOR.ReturnCodes TestLoad()
     {
-        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.GenericError;
+        BRADATOR.ReturnCodes ret = BRADATOR.ReturnCodes.WinSystemError;
         const int mc_iEventID = 101;
         BRADATOR.CUCMRoutePartitionRequestClass ReqData = null;
         BRADATOR.CUCMRoutePartitionClass ItemData = null;
@@ -1732,18 +1732,18 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         try
         {
             ReqData = new BRADATOR.CUCMRoutePartitionRequestClass();
-            ReqData.RequestSubType = BRADATOR.RequestSubTypes.EXTSRC_CUCM_LISTROUTEPARTITIONS;
+            ReqData.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCUCMRoutePartitionList;
 
             ret = m_BRADATORRequestMgr.ExecuteRequest(ReqData);
-            if (ret != BRADATOR.ReturnCodes.Success)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 SetStatusTxtCommonMgrErrors();
-                ret = BRADATOR.ReturnCodes.DbUpdateFailed;
+                ret = BRADATOR.ReturnCodes.ErrAlreadyReported;
                 return ret;
             }
 
             ReqData.Reset();
-            while (ReqData.Next() == BRADATOR.ReturnCodes.Success)
+            while (ReqData.Next() == BRADATOR.ReturnCodes.NoErrors)
             {
                 ItemData = (BRADATOR.CUCMRoutePartitionClass)ReqData.RequestItem;
                 string litem = ItemData.Name;
@@ -1763,7 +1763,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
         catch (Exception ex)
         {
             GlobalLogException(10210, mc_iEventID, "WEB_UI", GetType().Name, "CCMSynchronization.TestLoad", ex.GetType().FullName, ex.ToString());
-            ret = BRADATOR.ReturnCodes.UnexpectedError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally

@@ -39,6 +39,11 @@ namespace BRADATOR
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+		extern int ICollection.Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes Reset();
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -110,6 +115,28 @@ namespace BRADATOR
 		public virtual extern int get_ItemsCount([In][MarshalAs(UnmanagedType.BStr)] string IndexKey);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes CustomSortIndex([In][MarshalAs(UnmanagedType.BStr)] string IndexKey, [In] int StartIndex, [In] int EndIndex, [In][MarshalAs(UnmanagedType.BStr)] string SortProperty, [In] bool CaseSensitive);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern int ErrorCode
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string ErrorString
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern int CurrentIndex
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[ComImport]
 	[Guid("B6BB90CD-30AE-45CB-A82E-2726A6D0E894")]
@@ -138,5 +165,32 @@ namespace BRADATOR
 		public virtual extern ReturnCodes CompareTo([In] uint Item, [In] DataSourceTypes ItemType, [In] bool IgnoreUnique);
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes CreateNewInstance([In] DataSourceTypes DataSourceType, out uint Instance);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern uint APIObject
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern object ExtSourceRuleGroup
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern object ExtSourceRuleHeader
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern object ExtSourceRuleItem
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

@@ -97,6 +97,23 @@ namespace BRADATOR
         public virtual extern ReturnCodes ProcessUpgMgrsCollEvent([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender, [In()] UpgradeMgrsCollEventCodes UpgradeMgrsCollEventCode);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [GuidAttribute("1D52DBD6-D1B4-4420-AEAD-47EDA6F58426")]
@@ -188,6 +205,23 @@ namespace BRADATOR
         public virtual extern ReturnCodes ProcessUpgMgrsCollEvent([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender, [In()] UpgradeMgrsCollEventCodes UpgradeMgrsCollEventCode);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes ProcessUpgMgrsCollAddEvt([In()] [MarshalAs(UnmanagedType.IUnknown)] object Sender);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [GuidAttribute("AA370653-EC01-4C5F-98F3-552A03799979")]
@@ -216,5 +250,17 @@ namespace BRADATOR
         public virtual extern ReturnCodes CompareTo([In()] uint Item, [In()] DataSourceTypes ItemType, [In()] bool IgnoreUnique);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern ReturnCodes CreateNewInstance([In()] DataSourceTypes DataSourceType, out uint Instance);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern uint APIObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

@@ -34,7 +34,7 @@ public abstract class PopulateGridControl
 	/// <param name="BRADATORRequestMgr">A reference to the request manager</param>
 	public PopulateGridControl( ref BRADATORRequestManager BRADATORRequestMgr)
 	{
-		m_ModuleID = Convert.ToChar(ModuleIDs.moduleGUI).ToString();
+		m_ModuleID = Convert.ToChar(ModuleIDs.ManagementModule).ToString();
 		m_DataTable = new DataTable();
 		m_ArrayObjects = new ArrayList();
 		m_BRADATORRequestMgr = BRADATORRequestMgr;
@@ -51,7 +51,7 @@ public abstract class PopulateGridControl
 	/// <param name="ProductEdition">A valid product edition</param>
 	public PopulateGridControl(ref BRADATORRequestManager BRADATORRequestMgr, ref ProductEditions ProductEdition)
 	{
-		m_ModuleID = Convert.ToChar(ModuleIDs.moduleGUI).ToString();
+		m_ModuleID = Convert.ToChar(ModuleIDs.ManagementModule).ToString();
 		m_DataTable = new DataTable();
 		m_ArrayObjects = new ArrayList();
 		m_BRADATORRequestMgr = BRADATORRequestMgr;
@@ -207,7 +207,7 @@ public abstract class PopulateGridControl
 	/// <returns>A return code</returns>
 	protected virtual ReturnCodes InitializeCustomControls(ref GridView grid)
 	{
-		return ReturnCodes.retSUCCESS;
+		return ReturnCodes.NoErrors;
 	}
 
 	/// <summary>
@@ -233,7 +233,7 @@ public abstract class PopulateGridControl
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10100,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.RefreshGrid",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}
 		return retVal;
 	}
@@ -260,7 +260,7 @@ public abstract class PopulateGridControl
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10150,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.RefreshGrid",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}
 		return retVal;
 	}
@@ -279,19 +279,19 @@ public abstract class PopulateGridControl
 		try
 		{
 			if(m_GridData==null)
-				return ReturnCodes.retFAIL;
+				return ReturnCodes.ErrNoGridData;
 			else
 			{
 				BRADATOR.ICollection Col;
 				Col = (BRADATOR.ICollection)m_GridData;
-                return Col.GetItem(Index, ref Item);
+                return Col.GetItem(Index, out Item);
 			}
 		}
 		catch(Exception Ex)
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10150,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.GetGridDataItem",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}
 		return retVal;
 	}
@@ -306,7 +306,7 @@ public abstract class PopulateGridControl
 	public virtual ReturnCodes GetGridDataItemIndex(string PropertyName, string PropertyValue,out int Index)
 	{
 		Index = -1;
-		return ReturnCodes.retPROPERTY_NOT_SUPPORTED;
+		return ReturnCodes.ErrPropertyNotSupported;
 	}
 	#endregion
 
@@ -318,7 +318,7 @@ public abstract class PopulateGridControl
 	/// <returns>A return code</returns>
 	protected ReturnCodes SetGridColumnWidth(ref System.Web.UI.WebControls.BoundField Column)
 	{
-		ReturnCodes retVal = ReturnCodes.retPROPERTY_NOT_SUPPORTED;
+		ReturnCodes retVal = ReturnCodes.ErrPropertyNotSupported;
 		int lStage = 101;
 		try
 		{
@@ -328,14 +328,14 @@ public abstract class PopulateGridControl
 			{
 				lStage = 120;
 				Column.HeaderStyle.Width = width;
-				retVal = ReturnCodes.retSUCCESS;
+				retVal = ReturnCodes.NoErrors;
 			}
 		}
 		catch(Exception Ex)
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10200,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.SetGridColumnWidth",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}		
 		return retVal;
 	}
@@ -414,7 +414,7 @@ public abstract class PopulateGridControl
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10200,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.BindWithGrid",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}
 		return retVal;
 	}
@@ -446,7 +446,7 @@ public abstract class PopulateGridControl
 		{
 			if(m_BRADATORRequestMgr!=null)
 				m_BRADATORRequestMgr.GlobalLogException(10200,lStage,m_ModuleID,this.GetType().Name,"PopulateGridControl.Clear",Ex.GetType().FullName,Ex.ToString());
-			retVal = ReturnCodes.retGENERAL_FAILURE;
+			retVal = ReturnCodes.ErrExceptions;
 		}
 		return retVal;
 	}
@@ -504,17 +504,17 @@ public class PopulateOperator:PopulateGridControl
 		try
 		{
 			AddColumn(stringconstants.LBL_LNAME,typeof(System.String));
-			if(m_ProductEdition==ProductEditions.peENTERPRISE)
+			if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 				AddColumn(stringconstants.TEXT_TEAM,typeof(System.String));
 			ATC = (AgentTeamConfigurationRequestClass)(RequestObj);
 			ATC.Reset();
 			//start iterating
-			while(ATC.Next()==ReturnCodes.retSUCCESS)
+			while(ATC.Next()==ReturnCodes.NoErrors)
 			{
 				ATCItem = ATC.RequestItem;
 				AD = (AgentDetailsClass)ATCItem.AgentDetails;
 				//if this is a operator, then enter, otherwise move on
-				if(AD.LoginType==ICDClientType.ctOPERATOR)
+				if(AD.LoginType==ICDClientType.Console)
 				{
 					Operator = new Operator();
 					Operator.OperatorUniqueRef = AD.AgentUniqueRef;
@@ -524,7 +524,7 @@ public class PopulateOperator:PopulateGridControl
 					Operator.Password = AD.Password;
 					DataRow dr = m_DataTable.NewRow();
 					dr[stringconstants.LBL_LNAME] = AD.LoginName;
-					if(m_ProductEdition==ProductEditions.peENTERPRISE)
+					if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 					{
 						DRSP = ATCItem.DirectoryGroupDetails;
 						ResponseItem = (DirectoryGroupDetailsClass)DRSP.ResponseItem;
@@ -532,13 +532,13 @@ public class PopulateOperator:PopulateGridControl
 						Operator.Team = ResponseItem.GroupName;
 						
 					}
-					if(AD.DeviceOptions == DeviceConnectionType.dctHANDSET)
+					if(AD.DeviceOptions == DeviceConnectionType.HandsetConnection)
 						Operator.DeviceOption = stringconstants.TEXT_HANDSET;
-					else if(AD.DeviceOptions == DeviceConnectionType.dctHEADSET)
+					else if(AD.DeviceOptions == DeviceConnectionType.HeadsetConnection)
 						Operator.DeviceOption = stringconstants.TEXT_HEADSET;
-					else if(AD.DeviceOptions == DeviceConnectionType.dctNOCONNECTION)
+					else if(AD.DeviceOptions == DeviceConnectionType.NoConnection)
 						Operator.DeviceOption = stringconstants.TEXT_NOCONNECTION;
-					else if(AD.DeviceOptions == DeviceConnectionType.dctUSERCONNECTION)
+					else if(AD.DeviceOptions == DeviceConnectionType.UserConnection)
 						Operator.DeviceOption = stringconstants.TEXT_USERCONNECTION;
 					m_DataTable.Rows.Add(dr);
 					ArrayObjects.Add(Operator);
@@ -570,15 +570,15 @@ public class PopulateOperator:PopulateGridControl
 		AgentDetailsClass AD;
 
 		AddColumn(stringconstants.LBL_LNAME,typeof(System.String));
-		if(m_ProductEdition==ProductEditions.peENTERPRISE)
+		if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 			AddColumn(stringconstants.TEXT_TEAM,typeof(System.String));
 		ADResponse = (AgentDetailsResponse)ResponseObj;
 		ADEnum = (BRADATOR.IEnumerator)ADResponse;
 		ADEnum.Reset();
-		while(ADEnum.Next()==ReturnCodes.retSUCCESS)
+		while(ADEnum.Next()==ReturnCodes.NoErrors)
 		{
 			AD = (AgentDetailsClass)ADResponse.ResponseItem;
-			if(AD.LoginType==ICDClientType.ctOPERATOR)
+			if(AD.LoginType==ICDClientType.Console)
 			{
 				Operator = new Operator();
 				Operator.OperatorUniqueRef = AD.AgentUniqueRef;
@@ -588,15 +588,15 @@ public class PopulateOperator:PopulateGridControl
 				Operator.Password = AD.Password;
 				DataRow dr = m_DataTable.NewRow();
 				dr[stringconstants.LBL_LNAME] = AD.LoginName;
-				if(m_ProductEdition==ProductEditions.peENTERPRISE)
+				if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 					dr[stringconstants.TEXT_TEAM] = AD.LoginName;
-				if(AD.DeviceOptions == DeviceConnectionType.dctHANDSET)
+				if(AD.DeviceOptions == DeviceConnectionType.HandsetConnection)
 					Operator.DeviceOption = stringconstants.TEXT_HANDSET;
-				else if(AD.DeviceOptions == DeviceConnectionType.dctHEADSET)
+				else if(AD.DeviceOptions == DeviceConnectionType.HeadsetConnection)
 					Operator.DeviceOption = stringconstants.TEXT_HEADSET;
-				else if(AD.DeviceOptions == DeviceConnectionType.dctNOCONNECTION)
+				else if(AD.DeviceOptions == DeviceConnectionType.NoConnection)
 					Operator.DeviceOption = stringconstants.TEXT_NOCONNECTION;
-				else if(AD.DeviceOptions == DeviceConnectionType.dctUSERCONNECTION)
+				else if(AD.DeviceOptions == DeviceConnectionType.UserConnection)
 					Operator.DeviceOption = stringconstants.TEXT_USERCONNECTION;
 				m_DataTable.Rows.Add(dr);
 				ArrayObjects.Add(Operator);
@@ -660,11 +660,11 @@ public class PopulateQueue:PopulateGridControl
 
 		try
 		{
-			if(m_ProductEdition==ProductEditions.peSTANDARD)
+			if(m_ProductEdition==ProductEditions.PelStandardVal)
 			{
 				AddColumn(stringconstants.LBL_QNAME,typeof(System.String));
 			}
-			else if(m_ProductEdition==ProductEditions.peENTERPRISE)
+			else if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 			{
 				AddColumn(stringconstants.TEXT_TEAM,typeof(System.String));
 			}
@@ -674,13 +674,13 @@ public class PopulateQueue:PopulateGridControl
 			QCIResponse = (QueueConfigurationItemsResponse)ResponseObj;
 			QCIEnum = (BRADATOR.IEnumerator)QCIResponse;
 			QCIEnum.Reset();
-			while(QCIEnum.Next()==ReturnCodes.retSUCCESS)
+			while(QCIEnum.Next()==ReturnCodes.NoErrors)
 			{
 				ResponseItem = (QueueConfigurationItemsClass)QCIResponse.ResponseItem;
 				QDclass = (QueueDetailsClass)ResponseItem.QueueDetailsItem;
 				QORClass = (QueueOverflowDetailsResponseClass)ResponseItem.QueueOverflowDetailsItems;
-				if(QDclass.QueueType == ICDQueueType.qtCALLTYPE ||
-					QDclass.QueueType == ICDQueueType.qtOUTBOUND)
+				if(QDclass.QueueType == ICDQueueType.CallQueue ||
+					QDclass.QueueType == ICDQueueType.OutboundQueue)
 				{
 					Queue = new Queue();
 					Queue.UniqueRef = QDclass.QueueUniqueRef;
@@ -694,13 +694,13 @@ public class PopulateQueue:PopulateGridControl
 					//get the overflow details, the first matching record of each kind is used
 					QODEnum = QORClass;
 					QODEnum.Reset();
-					while(QODEnum.Next()==ReturnCodes.retSUCCESS)
+					while(QODEnum.Next()==ReturnCodes.NoErrors)
 					{
 						QODClass = QORClass.ResponseItem;
-						if(m_ProductEdition== ProductEditions.peSTANDARD)
+						if(m_ProductEdition== ProductEditions.PelStandardVal)
 						{
-							if(QODClass.OverflowDestinationType == ICDRedirectionType.rtVOICEMAIL &&
-								QODClass.OverflowType == ICDOverflowType.otIMMEDIATE)
+							if(QODClass.OverflowDestinationType == ICDRedirectionType.DeviceRedirection &&
+								QODClass.OverflowType == ICDOverflowType.EmergencyOverflow)
 							{
 								if(!gotEmergency)
 								{
@@ -711,8 +711,8 @@ public class PopulateQueue:PopulateGridControl
 									gotEmergency = true;
 								}
 							}
-							else if(QODClass.OverflowDestinationType == ICDRedirectionType.rtNONE 
-								&& QODClass.OverflowType==ICDOverflowType.otIMMEDIATE)
+							else if(QODClass.OverflowDestinationType == ICDRedirectionType.NoRedirection 
+								&& QODClass.OverflowType==ICDOverflowType.EmergencyOverflow)
 							{
 								if(!gotEmergency)
 								{
@@ -725,8 +725,8 @@ public class PopulateQueue:PopulateGridControl
 						{
 							Queue.Emergency = String.Empty;
 						}
-						if(QODClass.OverflowType == ICDOverflowType.otNUMCALLS 
-							|| QODClass.OverflowType == ICDOverflowType.otTIMED)
+						if(QODClass.OverflowType == ICDOverflowType.QueuedLimitOverflow 
+							|| QODClass.OverflowType == ICDOverflowType.NoAgentsOverflow)
 						{
 							if(!gotOverflow)
 							{
@@ -737,7 +737,7 @@ public class PopulateQueue:PopulateGridControl
 								gotOverflow = true;
 							}
 						}
-						if(QODClass.OverflowType == ICDOverflowType.otNUMCALLS && QODClass.OverflowDestinationType == ICDRedirectionType.rtVOICEMAIL)
+						if(QODClass.OverflowType == ICDOverflowType.QueuedLimitOverflow && QODClass.OverflowDestinationType == ICDRedirectionType.DeviceRedirection)
 						{
 							if(!gotMaxCalls)
 							{
@@ -745,7 +745,7 @@ public class PopulateQueue:PopulateGridControl
 								gotMaxCalls = true;
 							}
 						}
-						else if(QODClass.OverflowType == ICDOverflowType.otNUMCALLS && QODClass.OverflowDestinationType == ICDRedirectionType.rtNONE)
+						else if(QODClass.OverflowType == ICDOverflowType.QueuedLimitOverflow && QODClass.OverflowDestinationType == ICDRedirectionType.NoRedirection)
 						{
 							if(!gotMaxCalls)
 							{
@@ -753,7 +753,7 @@ public class PopulateQueue:PopulateGridControl
 								gotMaxCalls = true;
 							}
 						}
-						if(QODClass.OverflowType == ICDOverflowType.otTIMED && QODClass.OverflowDestinationType == ICDRedirectionType.rtVOICEMAIL)
+						if(QODClass.OverflowType == ICDOverflowType.NoAgentsOverflow && QODClass.OverflowDestinationType == ICDRedirectionType.DeviceRedirection)
 						{
 							if(!gotNoOperator)
 							{
@@ -761,7 +761,7 @@ public class PopulateQueue:PopulateGridControl
 								gotNoOperator = true;
 							}
 						}
-						else if(QODClass.OverflowType == ICDOverflowType.otTIMED && QODClass.OverflowDestinationType == ICDRedirectionType.rtNONE)
+						else if(QODClass.OverflowType == ICDOverflowType.NoAgentsOverflow && QODClass.OverflowDestinationType == ICDRedirectionType.NoRedirection)
 						{
 							if(!gotNoOperator)
 							{
@@ -771,9 +771,9 @@ public class PopulateQueue:PopulateGridControl
 						}
 					}
 					DataRow dr = m_DataTable.NewRow();
-					if(m_ProductEdition==ProductEditions.peENTERPRISE)
+					if(m_ProductEdition==ProductEditions.PelEnterpriseVal)
 						dr[stringconstants.TEXT_TEAM] = QDclass.QueueName;
-					else if(m_ProductEdition == ProductEditions.peSTANDARD)
+					else if(m_ProductEdition == ProductEditions.PelStandardVal)
 						dr[stringconstants.LBL_QNAME] = QDclass.QueueName;
 					dr[stringconstants.TEXT_DDI] = QDclass.QueueLocation;	
 					m_DataTable.Rows.Add(dr);
@@ -829,7 +829,7 @@ public class PopulateLicenses: PopulateGridControl
 			
 			ProdLicReq = (ProductLicenseRequestClass)RequestObj;
 			ProdLicReq.Reset();
-			while(ProdLicReq.Next()==ReturnCodes.retSUCCESS)
+			while(ProdLicReq.Next()==ReturnCodes.NoErrors)
 			{
 				ProdLic = (ProductLicenseClass)ProdLicReq.RequestItem;
 				dr = m_DataTable.NewRow();
@@ -934,14 +934,14 @@ public class PopulateDirectorySynchs: PopulateGridControl
 			ExtSRItems = (ExtSourceRuleItemResponseClass)RequestItem.ExtSourceRuleItem;
 			ExtSRItems.Reset();
 			lStage = 170;
-			ExtSRHead.GetIndex("RuleName",ref ExtSRHeadKeyColl);
+			ExtSRHead.GetIndex("RuleName",out ExtSRHeadKeyColl);
 			lStage = 180;
 			Col = (BRADATOR.ICollection)ExtSRHeadKeyColl;
 			for(int i=0; i <Col.Count; i++)
 			{
 				lStage = 190;
 				Value = null;
-				Col.GetItem(i,ref Value);
+				Col.GetItem(i,out Value);
 				lStage = 200;
 				ExtSRHeadClass = (IExtSourceRuleHeader)Value;
 				DirectoryTeams SynchEntityItem = new DirectoryTeams();
@@ -949,11 +949,11 @@ public class PopulateDirectorySynchs: PopulateGridControl
 				SynchEntityItem.UniqueRef = ExtSRHeadClass.SourceUniqueRef;
 				SynchEntityItem.Team =  ExtSRHeadClass.RuleName;
 				lStage = 210;
-				ExtSRGroup.GetItemFromIndex("SourceRuleUniqueRef", ExtSRHeadClass.SourceRuleUniqueRef, ref DataItem);
+				ExtSRGroup.GetItemFromIndex("SourceRuleUniqueRef", ExtSRHeadClass.SourceRuleUniqueRef, out DataItem);
 				ExtSRGroupClass = (IExtSourceRuleGroup)DataItem;
 				SynchEntityItem.MaxImportedRecords = ExtSRGroupClass.MaxRecords;
 				lStage = 220;
-				ExtSRItems.GetItemFromIndex("SourceRuleUniqueRef", ExtSRHeadClass.SourceRuleUniqueRef, ref DataItem);
+				ExtSRItems.GetItemFromIndex("SourceRuleUniqueRef", ExtSRHeadClass.SourceRuleUniqueRef, out DataItem);
 				ExtSRItemClass = (IExtSourceRuleItem)DataItem;
 				SynchEntityItem.Department = ExtSRItemClass.PropertyValue;
 				SynchEntityItem.RuleOperator = ExtSRItemClass.RuleOperator;

@@ -14,7 +14,7 @@ public class LDAPFieldMappingCCM4 : LDAPFieldMapping
 {
     private string m_DirPlatform;
 
-    public LDAPFieldMappingCCM4(string DirPlatform, string ExtLDAPInt, BRADATOR.BRADATORRequestManager BRADATORRequestMgr, string SourceUniqueRef)
+    public LDAPFieldMappingCCM4(string DirPlatform, string ExtLDAPInt, BRADATORRequestManager BRADATORRequestMgr, string SourceUniqueRef)
         : base(BRADATORRequestMgr, ExtLDAPInt, SourceUniqueRef)
     {
         m_DirPlatform = DirPlatform;
@@ -253,12 +253,12 @@ public class LDAPFieldMappingCCM4 : LDAPFieldMapping
                 }
             }
 
-            ReturnCode = BRADATOR.ReturnCodes.Success;
+            ReturnCode = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             m_BRADATORRequestManager.GlobalLogException(10100, ReturnCodeExtension, m_ModuleID, this.GetType().Name, "LDAPFieldMappingCCM4.GetFieldMapping", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.Failure;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
 
         return ReturnCode;

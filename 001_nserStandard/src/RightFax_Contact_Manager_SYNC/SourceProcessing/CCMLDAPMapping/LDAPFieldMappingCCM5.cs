@@ -11,7 +11,7 @@ using System.Web.UI.WebControls;
 
 public class LDAPFieldMappingCCM5 : LDAPFieldMapping
 {
-    public LDAPFieldMappingCCM5(BRADATOR.BRADATORRequestManager BRADATORRequestMgr, string ExtLDAPInt, string SourceUniqueRef)
+    public LDAPFieldMappingCCM5(BRADATORRequestManager BRADATORRequestMgr, string ExtLDAPInt, string SourceUniqueRef)
         : base(BRADATORRequestMgr, ExtLDAPInt, SourceUniqueRef)
     {
     }
@@ -115,12 +115,12 @@ public class LDAPFieldMappingCCM5 : LDAPFieldMapping
                 ((BRADATOR.IExtSourceMapping)objRequest.RequestItem).SourceTable = "enduser";
             }
 
-            ReturnCode = BRADATOR.ReturnCodes.Success;
+            ReturnCode = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             m_BRADATORRequestManager.GlobalLogException(10100, ReturnCodeExtension, m_ModuleID, this.GetType().Name, "LDAPFieldMappingCCM5.GetFieldMapping", ex.GetType().FullName, ex.ToString());
-            ReturnCode = BRADATOR.ReturnCodes.Failure;
+            ReturnCode = BRADATOR.ReturnCodes.ErrExceptions;
         }
 
         return ReturnCode;

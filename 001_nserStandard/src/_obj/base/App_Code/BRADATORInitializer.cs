@@ -22,7 +22,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public BRADATORInitializer(ref HttpApplicationState ApplicationState)                                       // CTOR.
     {
-        m_ModuleID = Convert.ToChar(ModuleIDs.MODULE_ID_WEBSERVICE).ToString();
+        m_ModuleID = Convert.ToChar(ModuleIDs.ManagementModule).ToString();
         m_SystemInitializer = null;
 
         this.m_Application = ApplicationState;
@@ -131,7 +131,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public ReturnCodes InitializeObject()                   // Inherited from IBaseAutoObject.
     {
-        ReturnCodes      iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes      iRC           = ReturnCodes.WinSystemError;
         int              iTrackingCode = 101;
 
         try
@@ -147,19 +147,19 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                 iTrackingCode = 130;
                 m_SystemVersion = m_SystemInitializer.SystemVersion;
             }
-            iRC = ReturnCodes.RETURN_SUCCESS;
+            iRC = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10060, iTrackingCode, "WEB_UI",               this.GetType().Name,  "BRADATORInitializer.InitializeObject", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         return iRC;
     }
 
     public ReturnCodes FinalizeObject()
     {
-        ReturnCodes      iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes      iRC           = ReturnCodes.WinSystemError;
         int              iTrackingCode = 101;
         try
         {
@@ -191,24 +191,24 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
             m_LockObj = null;
             System.GC.Collect();
-            iRC = ReturnCodes.RETURN_SUCCESS;
+            iRC = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10070, iTrackingCode, "WEB_UI",               this.GetType().Name,  "BRADATORInitializer.FinalizeObject", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         return iRC;
     }
 
     public ReturnCodes Validate()                                                                       // Inherited from IBaseAutoObject.
     {
-        return ReturnCodes.RETURN_SUCCESS;
+        return ReturnCodes.NoErrors;
     }
 
     public ReturnCodes ResetObject()                                                                    // Inherited from IBaseAutoObject.
     {
-        return ReturnCodes.RETURN_SUCCESS;
+        return ReturnCodes.NoErrors;
     }
 
     public string ToStr()
@@ -219,7 +219,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
     public ReturnCodes LockRead(bool Lock, int millisecondsTimeout, bool resetErrors)                   // Inherited from IBaseAutoObject.
     {
         int             iTrackingCode = 101;
-        ReturnCodes     iRC           = ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+        ReturnCodes     iRC           = ReturnCodes.ErrLockFailed;
 
         try
         {
@@ -231,16 +231,16 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                     if (!m_LockObj.IsReaderLockHeld)
                         m_LockObj.AcquireReaderLock(millisecondsTimeout);
                     iTrackingCode = 120;
-                    iRC = ReturnCodes.RETURN_SUCCESS;
+                    iRC = ReturnCodes.NoErrors;
 
                     if (resetErrors)
                         ResetErrors();
                 }
                 else         // Lock was expected but does not exist.
-                    return ReturnCodes.RETURN_ERROR_OBJECT_LOCK_EXPECTED;
+                    return ReturnCodes.ErrObjectNotAssigned;
             }
             else
-                return ReturnCodes.RETURN_SUCCESS;
+                return ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -252,7 +252,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
     public ReturnCodes UnlockRead(bool Lock)                                    // Inherited from IBaseAutoObject.
     {
         int             iTrackingCode = 101;
-        ReturnCodes     iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes     iRC           = ReturnCodes.WinSystemError;
 
         try
         {
@@ -262,13 +262,13 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                 {
                     if (m_LockObj.IsReaderLockHeld)
                         m_LockObj.ReleaseReaderLock();
-                    iRC = ReturnCodes.RETURN_SUCCESS;
+                    iRC = ReturnCodes.NoErrors;
                 }
                 else         // Lock was expected but does not exist.
-                    return ReturnCodes.RETURN_ERROR_OBJECT_LOCK_EXPECTED;
+                    return ReturnCodes.ErrObjectNotAssigned;
             }
             else
-                return ReturnCodes.RETURN_SUCCESS;
+                return ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -280,7 +280,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
     public ReturnCodes LockWrite(bool Lock, int millisecondsTimeout, bool resetErrors)          // Inherited from IBaseAutoObject.
     {
         int             iTrackingCode = 101;
-        ReturnCodes     iRC           = ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+        ReturnCodes     iRC           = ReturnCodes.ErrLockFailed;
 
         try
         {
@@ -292,16 +292,16 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                     if (!m_LockObj.IsWriterLockHeld)
                           m_LockObj.AcquireWriterLock(millisecondsTimeout);
                     iTrackingCode = 120;
-                    iRC = ReturnCodes.RETURN_SUCCESS;
+                    iRC = ReturnCodes.NoErrors;
 
                     if (resetErrors)
                         ResetErrors();
                 }
                 else        // Lock was expected but does not exist.
-                    return ReturnCodes.RETURN_ERROR_OBJECT_LOCK_EXPECTED;
+                    return ReturnCodes.ErrObjectNotAssigned;
             }
             else
-                return ReturnCodes.RETURN_SUCCESS;
+                return ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -313,7 +313,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
     public ReturnCodes UnlockWrite(bool Lock)                                   // Inherited from IBaseAutoObject.
     {
         int             iTrackingCode = 101;
-        ReturnCodes     iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes     iRC           = ReturnCodes.WinSystemError;
 
         try
         {
@@ -323,13 +323,13 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                 {
                     if (m_LockObj.IsWriterLockHeld)
                         m_LockObj.ReleaseWriterLock();
-                    iRC = ReturnCodes.RETURN_SUCCESS;
+                    iRC = ReturnCodes.NoErrors;
                 }
                 else         // Lock was expected but does not exist.
-                    return ReturnCodes.RETURN_ERROR_OBJECT_LOCK_EXPECTED;
+                    return ReturnCodes.ErrObjectNotAssigned;
             }
             else
-                return ReturnCodes.RETURN_SUCCESS;
+                return ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
@@ -345,12 +345,12 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public ReturnCodes InitializeLogger()
     {
-        return ReturnCodes.INVALID_RETURN_CODE;
+        return ReturnCodes.WinSystemError;
     }
 
     public ReturnCodes FinalizeLogger()
     {
-        return ReturnCodes.INVALID_RETURN_CODE;
+        return ReturnCodes.WinSystemError;
     }
 
     public void LogEvent(LogLevels LogLevel, int DebugCode, string ModuleID, string ClassName, string FunctionName, string LogString)
@@ -376,7 +376,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public void ResetErrors()
     {
-        this.m_LocalLastError =  ReturnCodes.RETURN_SUCCESS;
+        this.m_LocalLastError =  ReturnCodes.NoErrors;
         this.m_ErrorCode =       -1;
         this.m_ErrorString =     string.Empty;
     }
@@ -419,7 +419,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public ReturnCodes ExecuteRequest(IRequest RequestObj, out ReturnCodes LastError, out int ErrorCode, out string ErrorString, bool Lock)       // Execute request.
     {
-        ReturnCodes               iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes               iRC           = ReturnCodes.WinSystemError;
         int                       iTrackingCode = 101;
         IBaseAutoObject           ObjItemBase   = null;
         IAPIError                 ObjItemAPI    = null;
@@ -433,7 +433,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
             if ((int)iRC != CommonDefs.S_OK)
             {
                 GlobalLogException(10200, iTrackingCode, m_ModuleID, this.GetType().Name,  "BRADATORInitializer.ExecuteRequest: Lock failure", "", "");
-                return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                return ReturnCodes.ErrLockFailed;
             }
             try                                                     // Ensure invoke of UnlockWrite().
             {
@@ -468,7 +468,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
         catch (Exception ex)
         {
             GlobalLogException(10200, 0, "WEB_UI",               this.GetType().Name,  "BRADATORInitializer.ExecuteRequest", ex.GetType().FullName, ex.ToString());
-            LastError = ReturnCodes.RETURN_ERROR_GENERIC;
+            LastError = ReturnCodes.ErrExceptions;
         }
         finally
         {
@@ -482,7 +482,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public ReturnCodes LoadLicenseInfo(bool Lock)
     {
-        ReturnCodes               iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes               iRC           = ReturnCodes.WinSystemError;
         int                       iTrackingCode = 101;
         ProductLicenseClass     ProductLicenseObj = null;
 
@@ -492,7 +492,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
             if ((int)iRC != CommonDefs.S_OK)
             {
                 GlobalLogException(10200, iTrackingCode, m_ModuleID, GetType().Name,  "BRADATORInitializer.LoadLicenseInfo: Lock failure", "", "");
-                return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                return ReturnCodes.ErrLockFailed;
             }
             try                                                     // Ensure invoke of UnlockWrite().
             {
@@ -508,19 +508,19 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
         catch (Exception ex)
         {
             GlobalLogException(10200, iTrackingCode, m_ModuleID, GetType().Name,  "BRADATORInitializer.LoadLicenseInfo", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         return iRC;
     }
 
     public ReturnCodes LoadLicenseInfo(out ProductLicenseClass ProductLicenseObj, bool Lock)
     {
-        ReturnCodes               iRC             = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes               iRC             = ReturnCodes.WinSystemError;
         int                       iTrackingCode     = 101;
         ProductLicenseRequestClass   LicenseReqObj      = null;
         ProductLicenseClass          ReturnedObj        = null;
 
-        ReturnCodes               LocalLastError  = ReturnCodes.RETURN_SUCCESS;
+        ReturnCodes               LocalLastError  = ReturnCodes.NoErrors;
         int                       LocalErrorCode  = -1;
         string                    LocalErrorString= string.Empty;
 
@@ -531,18 +531,18 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
             if ((int)iRC != CommonDefs.S_OK)
             {
                 GlobalLogException(10200, iTrackingCode, m_ModuleID, GetType().Name,  "BRADATORInitializer.LoadLicenseInfo: Lock failure", "", "");
-                return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                return ReturnCodes.ErrLockFailed;
             }
             try                                                     // Ensure invoke of UnlockWrite().
             {
 
                 LicenseReqObj = new ProductLicenseRequestClass(); 
                 iTrackingCode = 110;
-                LicenseReqObj.RequestType    = RequestTypes.RT_OBJECT_GET;
-                LicenseReqObj.RequestSubType = RequestSubTypes.RST_OG_PRODUCT_LICENSE;
+                LicenseReqObj.RequestType    = RequestTypes.ReqTypeProductLicense;
+                LicenseReqObj.RequestSubType = RequestSubTypes.ReqSTypeProductLicenseGet;
                 iTrackingCode = 120;
                 iRC = ExecuteRequest(LicenseReqObj, out LocalLastError, out LocalErrorCode, out LocalErrorString, false);
-                if (iRC == ReturnCodes.RETURN_SUCCESS)
+                if (iRC == ReturnCodes.NoErrors)
                 {
                     iTrackingCode = 130;
                     if (LicenseReqObj.Count > 0)
@@ -555,7 +555,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                         iTrackingCode = 150;
                         ProductLicenseObj = new ProductLicenseClass();
                         iTrackingCode = 160;
-                        iRC = ProductLicenseObj.CopyFrom(ReturnedObj.NativeObject, DataSourceTypes.DB_SQLENGINE_ODBC);
+                        iRC = ProductLicenseObj.CopyFrom(ReturnedObj.NativeObject, DataSourceTypes.NativeDataItem);
                     }
                 }
             }
@@ -567,7 +567,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
         catch (Exception ex)
         {
             GlobalLogException(10200, iTrackingCode, m_ModuleID, GetType().Name,  "BRADATORInitializer.LoadLicenseInfo", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         finally
         {
@@ -580,7 +580,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
 
     public ReturnCodes ReloadEnvironmentSettings(bool Lock)
     {
-        ReturnCodes               iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes               iRC           = ReturnCodes.WinSystemError;
         int                       iTrackingCode = 101;
 
         try
@@ -589,7 +589,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
             if ((int)iRC != CommonDefs.S_OK)
             {
                 GlobalLogException(10200, iTrackingCode, m_ModuleID, this.GetType().Name,  "BRADATORInitializer.ReloadEnvironmentSettings: Lock failure", "", "");
-                return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                return ReturnCodes.ErrLockFailed;
             }
             try                                                     // Ensure invoke of UnlockWrite().
             {
@@ -603,14 +603,14 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
         catch (Exception ex)
         {
             GlobalLogException(10200, iTrackingCode, m_ModuleID, this.GetType().Name,  "BRADATORInitializer.ReloadEnvironmentSettings", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         return iRC;
     }
 
     public ReturnCodes ValidateLoginAttempt(string LoginName, string Password, ICDClientType LoginType, bool Lock)
     {
-        ReturnCodes               iRC           = ReturnCodes.INVALID_RETURN_CODE;
+        ReturnCodes               iRC           = ReturnCodes.WinSystemError;
         int                       iTrackingCode = 101;
 
         try
@@ -621,7 +621,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                     iTrackingCode = 110;
                 GlobalLogException(10200, iTrackingCode, m_ModuleID, this.GetType().Name,  "BRADATORInitializer.ValidateLoginAttempt: Lock failure", "", "");
                 m_ErrorString = string.Format("{0}. {1}", stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                return ReturnCodes.ErrLockFailed;
             }
             try                                                     // Ensure invoke of UnlockWrite().
             {
@@ -634,13 +634,13 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                         iTrackingCode = 140;
                         GlobalLogException(10200, iTrackingCode, m_ModuleID, this.GetType().Name,  "BRADATORInitializer.ValidateLoginAttempt: Lock failure", "", "");
                         m_ErrorString = string.Format("{0}. {1}", stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                        return ReturnCodes.RETURN_ERROR_LOCK_FAILURE;
+                        return ReturnCodes.ErrLockFailed;
                     }
                     try                                                     // Ensure invoke of UnlockWrite().
                     {
                         iTrackingCode = 150;
                         iRC = m_BRADATORRequestMgr.UserAlreadyLoggedIn(LoginName, Password, LoginType);
-                        if (iRC == ReturnCodes.RETURN_ADMIN_LOGIN_EXISTS || iRC == ReturnCodes.RETURN_DUPLICATE_ARCCADSUPERUSERS_LOGIN)
+                        if (iRC == ReturnCodes.ReturnValueSet || iRC == ReturnCodes.NoErrorsOffline)
                         {
                             iTrackingCode = 160;
                             m_ErrorString = stringconstants.TEXT_ALREADY_LOGGED_IN;
@@ -659,7 +659,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                 else
                 {
                     iTrackingCode = 180;
-                    return ReturnCodes.RETURN_SUCCESS;
+                    return ReturnCodes.NoErrors;
                 }
             }
             finally                                                 // Ensure invoke of UnlockWrite().
@@ -670,7 +670,7 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
         catch (Exception ex)
         {
             GlobalLogException(10200, iTrackingCode, m_ModuleID,               this.GetType().Name,  "BRADATORInitializer.ValidateLoginAttempt", ex.GetType().FullName, ex.ToString());
-            iRC = ReturnCodes.RETURN_ERROR_GENERIC;
+            iRC = ReturnCodes.ErrExceptions;
         }
         return iRC;
     }

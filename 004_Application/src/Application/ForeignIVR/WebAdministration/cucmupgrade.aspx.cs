@@ -140,7 +140,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.ResetUI", ex.GetType().FullName, ex.ToString());
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.ResetUI", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
         return BRADATORReq.ReturnCodes.S_OK;
@@ -215,7 +215,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.btnUpgrade_Click", ex.GetType().FullName, ex.ToString());
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.btnUpgrade_Click", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
     }

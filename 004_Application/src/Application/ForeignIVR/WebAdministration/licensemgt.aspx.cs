@@ -36,13 +36,13 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         HideDetails = false;
         switch (Error)
         {
-            case ReturnCodes.E_LICENSE_ALREADY_REGISTERED:
+            case ReturnCodes.ErrLicenseAlreadyRegistered:
                 HideDetails = true;
                 return stringconstants.TEXT_LICENSE_ALREADY_REGESTERED;
-            case ReturnCodes.E_INVALID_SERIALNUMBER:
+            case ReturnCodes.ErrInvalidSerialNumber:
                 HideDetails = true;
                 return stringconstants.VALIDATION_INVALID_SERIALNUMBER + " " + stringconstants.VALIDATION_REENTER_DETAILS;
-            case ReturnCodes.E_SERIAL_ALREADY_INSTALLED:
+            case ReturnCodes.ErrSerialAlreadyInstalled:
                 HideDetails = true;
                 return stringconstants.TEXT_SERIAL_ALREADY_INSTALLED;
 
@@ -67,7 +67,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
 
     protected ReturnCodes LoadLicenses(bool addColumns, bool Lock)
     {
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         int CodeLocation = 101;
         BRADATOR.ProductLicenseRequestClass objRequest = null;
         BRADATOR.ProductLicenseClass objLicense = null;
@@ -75,10 +75,10 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.S_OK)
+            if (Result != ReturnCodes.NoErrors)
             {
                 CodeLocation = 110;
-                GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.LoadLicenses: Lock failure", "", "");
+                GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.LoadLicenses: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return Result;
             }
@@ -87,11 +87,11 @@ public partial class licensemgt : PageEx, IRequiresSessionState
                 //Load the grid data
                 CodeLocation = 120;
                 objRequest = new BRADATOR.ProductLicenseRequestClass();
-                objRequest.RequestType = RequestTypes.REQ_TYPE_WEBADMIN;
-                objRequest.RequestSubType = RequestSubTypes.WEBADMIN_SUBTYPE_PRODUCT_LICENSE_GET;
+                objRequest.RequestType = RequestTypes.ReqTypeProductLicense;
+                objRequest.RequestSubType = RequestSubTypes.ReqSTypeProductLicenseGet;
                 CodeLocation = 130;
                 Result = (ReturnCodes)m_BRADATORRequestMgr.ExecuteRequest(objRequest);
-                if (Result == ReturnCodes.S_OK)
+                if (Result == ReturnCodes.NoErrors)
                 {
                     CodeLocation = 140;
                     Result = (ReturnCodes)objRequest.Reset();
@@ -130,8 +130,8 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.LoadLicenses", ex.GetType().FullName, ex.ToString());
-            Result = ReturnCodes.E_FAIL;
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.LoadLicenses", ex.GetType().FullName, ex.ToString());
+            Result = ReturnCodes.WinSystemError;
             HandlePageException(ex, false);
         }
         finally
@@ -207,7 +207,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.InitializePage", ex.GetType().FullName, ex.ToString());
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.InitializePage", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
     }
@@ -222,22 +222,22 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         int CodeLocation = 101;
 
         bool enableConnect = true;
-        ReturnCodes Result = ReturnCodes.E_FAIL;
+        ReturnCodes Result = ReturnCodes.WinSystemError;
         BRADATOR.ProductLicenseRequestClass objRequest = null;
         BRADATOR.ProductLicenseClass objLicense = null;
         bool Lock = true;
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != ReturnCodes.S_OK)
+            if (Result != ReturnCodes.NoErrors)
             {
-                GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.btnUpdate_Click: Lock failure", "", "");
+                GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.btnUpdate_Click: Lock failure", "", "");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return;
             }
             try
             {
-                Result = ReturnCodes.E_FAIL;
+                Result = ReturnCodes.WinSystemError;
                 if (RadioButton1.Checked)
                 {
                     CodeLocation = 110;
@@ -261,8 +261,8 @@ public partial class licensemgt : PageEx, IRequiresSessionState
                     if (enableConnect)
                     {
                         objRequest = new BRADATOR.ProductLicenseRequestClass();
-                        objRequest.RequestType = RequestTypes.REQ_TYPE_WEBADMIN;
-                        objRequest.RequestSubType = RequestSubTypes.WEBADMIN_SUBTYPE_PRODUCT_LICENSE_UPD;
+                        objRequest.RequestType = RequestTypes.ReqTypeProductLicense;
+                        objRequest.RequestSubType = RequestSubTypes.ReqSTypeProductLicenseUpdate;
 
 
                         objLicense = (BRADATOR.ProductLicenseClass)objRequest.RequestItem;
@@ -282,7 +282,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
                         {
                             lblError.Visible = false;
                         }
-                        if (Result == ReturnCodes.S_OK)
+                        if (Result == ReturnCodes.NoErrors)
                         {
                             SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                         }
@@ -318,8 +318,8 @@ public partial class licensemgt : PageEx, IRequiresSessionState
                             try
                             {
                                 objRequest = new BRADATOR.ProductLicenseRequestClass();
-                                objRequest.RequestType = RequestTypes.REQ_TYPE_WEBADMIN;
-                                objRequest.RequestSubType = RequestSubTypes.WEBADMIN_SUBTYPE_PRODUCT_LICENSE_UPD;
+                                objRequest.RequestType = RequestTypes.ReqTypeProductLicense;
+                                objRequest.RequestSubType = RequestSubTypes.ReqSTypeProductLicenseUpdate;
                                 objRequest.Clear();
                                 objRequest.Reset();
                                 while ((Line = objStreamReader.ReadLine()) != null)
@@ -349,7 +349,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
 
                                     Result = (ReturnCodes)m_BRADATORRequestMgr.ExecuteRequest(objRequest);
 
-                                    if (Result == ReturnCodes.S_OK)
+                                    if (Result == ReturnCodes.NoErrors)
                                     {
                                         SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                                     }
@@ -371,7 +371,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
                         }
                     }
                 }
-                if (Result == ReturnCodes.S_OK)
+                if (Result == ReturnCodes.NoErrors)
                 {
                     LoadLicenses(false, false);
                 }
@@ -383,7 +383,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.btnUpdate_Click", ex.GetType().FullName, ex.ToString());
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.btnUpdate_Click", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
         finally
@@ -472,7 +472,7 @@ public partial class licensemgt : PageEx, IRequiresSessionState
         }
         catch (Exception ex)
         {
-            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.ALARMS_EVENTS, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.ValidateLine", ex.GetType().FullName, ex.ToString());
+            GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.GetType().Name, "licensemgt.ValidateLine", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
         return BlnResult;

@@ -47,7 +47,7 @@ public class ccmconnectivity : PageEx
     protected override void InitializePage(System.Object sender, System.EventArgs e)
     {
         int func = 101;
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         try
         {
             //Overwriting Password with some String for display in session.
@@ -106,7 +106,7 @@ public class ccmconnectivity : PageEx
             {
                 hr = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
 
-                if (hr != ReturnCodes.S_OK)
+                if (hr != ReturnCodes.NoErrors)
                 {
                     GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
                                        "CCMConnectivity.InitializePage: Lock failure", "", "");
@@ -118,7 +118,7 @@ public class ccmconnectivity : PageEx
                 {
                     //Get Gateway, Port, Username and Password and set to the text boxes.
                     hr = GetCCMProperties(false);
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
                     }
@@ -188,12 +188,12 @@ public class ccmconnectivity : PageEx
     protected void btnUpdate_Click(System.Object sender, System.EventArgs e)
     {
         int func = 101;
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         try
         {
             hr = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
 
-            if (hr != ReturnCodes.S_OK)
+            if (hr != ReturnCodes.NoErrors)
             {
                 GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
                                    "CCMConnectivity.btnUpdate_Click: Lock failure", "", "");
@@ -206,7 +206,7 @@ public class ccmconnectivity : PageEx
                 //Call Update function for the changes to take effect.
                 hr = CCMConnectivityData(false);
                 func = 120;
-                if (hr == ReturnCodes.S_OK)
+                if (hr == ReturnCodes.NoErrors)
                 {
                     SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                     if (lblError.Visible)
@@ -244,7 +244,7 @@ public class ccmconnectivity : PageEx
     private ReturnCodes GetExtSourceHeaderConfiguration(bool Lock)
     {
         int func = 120;
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         ConfigurationRequestClass configuration = null;
         ExtSourceDetailsResponse response = null;
         ExtSourceDetailsClass extSrcDetails = null;
@@ -252,7 +252,7 @@ public class ccmconnectivity : PageEx
         try
         {
             hr = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (hr != ReturnCodes.S_OK)
+            if (hr != ReturnCodes.NoErrors)
             {
                 GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
                                  "CCMConnectivity.GetExtSourceHeaderConfiguration: Lock failure", "", "");
@@ -266,8 +266,8 @@ public class ccmconnectivity : PageEx
 
                     configuration = new ConfigurationRequestClass();
 
-                    configuration.RequestType = BRADATOR.RequestTypes.Read;
-                    configuration.RequestSubType = BRADATOR.RequestSubTypes.Complete;
+                    configuration.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    configuration.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     configuration.RequestItem.CfgPReference = "";
                     configuration.RequestItem.CfgType = (ICDConfigurationType)CommonDefs.CD_EXT_SOURCE_DETAILS;
                     configuration.RequestItem.MaxRecords = 1000;
@@ -283,7 +283,7 @@ public class ccmconnectivity : PageEx
                     respEnumerator.Reset();
 
                     //Goes thro the Ext Source Header Configuration and search for CCM Source Type
-                    while (respEnumerator.Next() == ReturnCodes.S_OK)
+                    while (respEnumerator.Next() == ReturnCodes.NoErrors)
                     {
                         extSrcDetails = (ExtSourceDetailsClass)response.ResponseItem;
                         //Compares the external source type with the CCM source types
@@ -291,7 +291,7 @@ public class ccmconnectivity : PageEx
                                         || (string.Compare(extSrcDetails.SourceType, CommonDefs.CCMH_SOURCE_TYPE, true) == 0))
                         {
                             Session[CCMCONNECTIVITY_SOURCEID] = extSrcDetails.SourceUniqueRef;
-                            base.LogEvent(LogLevels.logINFORMATION, func, m_ModuleID,
+                            base.LogEvent(LogLevels.GeneralLog, func, m_ModuleID,
                                             ObjName, "CCMConnectivity.GetExtSourceHeaderConfiguration", "CCMSource found. SourceType: " +
                                             extSrcDetails.SourceType + ", SourceUniqueRef: " + extSrcDetails.SourceUniqueRef);
                             break;
@@ -331,7 +331,7 @@ public class ccmconnectivity : PageEx
     public ReturnCodes CCMConnectivityData(bool Lock)
     {
         int func = 101;
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         ExtSourcePropClass extSrcPropConfig = null;
         ExtSourcePropRequestClass extSourcePropRequest = null;
         ICUCMAutoUpgradeMgr CUCMAutoUpgradeMgr = null;
@@ -344,7 +344,7 @@ public class ccmconnectivity : PageEx
         {
             hr = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
 
-            if (hr != ReturnCodes.S_OK)
+            if (hr != ReturnCodes.NoErrors)
             {
                 GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
                                  "CCMConnectivity.CCMConnectivityData: Lock failure", "", "");
@@ -358,7 +358,7 @@ public class ccmconnectivity : PageEx
                     func = 120;
                     hr = GetExtSourceHeaderConfiguration(false);
                     func = 130;
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         return hr;
                     }
@@ -367,7 +367,7 @@ public class ccmconnectivity : PageEx
                     if (Session[CCMCONNECTIVITY_SOURCEID] == null)
                     {
                         m_BRADATORRequestMgr.ErrorString = stringconstants.TEXT_NO_CCMCONNECTION_DETAILS;
-                        hr = ReturnCodes.E_FAIL;
+                        hr = ReturnCodes.WinSystemError;
                         return hr;
                     }
 
@@ -376,8 +376,8 @@ public class ccmconnectivity : PageEx
                     func = 150;
                     configuration = new ConfigurationRequestClass();
 
-                    configuration.RequestType = BRADATOR.RequestTypes.Read;
-                    configuration.RequestSubType = BRADATOR.RequestSubTypes.Complete;
+                    configuration.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    configuration.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     configuration.RequestItem.CfgPReference = "";
                     configuration.RequestItem.CfgType = (ICDConfigurationType)CommonDefs.CD_EXT_SOURCE_PROP;
                     configuration.RequestItem.MaxRecords = 100;
@@ -385,13 +385,13 @@ public class ccmconnectivity : PageEx
                     //Reset Configuration Object
                     configuration.ResetObject();
                     configuration.AddIndex("PropertyName");
-                    hr = m_BRADATORRequestMgr.ExecuteRequest(configuration); if (hr != ReturnCodes.S_OK) { return hr; }
+                    hr = m_BRADATORRequestMgr.ExecuteRequest(configuration); if (hr != ReturnCodes.NoErrors) { return hr; }
 
 
                     func = 160;
                     //CM Properties to be committed 
                     extSourcePropRequest = new ExtSourcePropRequestClass();
-                    extSourcePropRequest.RequestSubType = BRADATOR.RequestSubTypes.CommitExtSourceProp;
+                    extSourcePropRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourcePropUpdate;
 
                     //Reset the Request object
                     extSourcePropRequest.Reset();
@@ -456,7 +456,7 @@ public class ccmconnectivity : PageEx
                     ////Try to connect to CCM, on failure do not save the data on to the Database.                  
                     hr = TestConnection(false, true, configuration);
 
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         return hr;
                     }
@@ -467,10 +467,10 @@ public class ccmconnectivity : PageEx
                     }
                     else
                     {
-                        hr = ReturnCodes.S_OK;
+                        hr = ReturnCodes.NoErrors;
                     }
 
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         return hr;
                     }
@@ -498,7 +498,7 @@ public class ccmconnectivity : PageEx
                     CUCMAutoUpgradeMgr.RequestExecutor = m_BRADATORRequestMgr.RequestExecutorObj;
 
                     hr = ((IBaseAutoObject)CUCMAutoUpgradeMgr).InitializeObject();
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         m_BRADATORRequestMgr.LastError = hr;
                         m_BRADATORRequestMgr.ErrorCode = ((IAPIError)CUCMAutoUpgradeMgr).ErrorCode;
@@ -509,7 +509,7 @@ public class ccmconnectivity : PageEx
 
 
                     hr = CUCMAutoUpgradeMgr.UpgradeCheck();
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         m_BRADATORRequestMgr.LastError = hr;
                         m_BRADATORRequestMgr.ErrorCode = ((IAPIError)CUCMAutoUpgradeMgr).ErrorCode;
@@ -562,7 +562,7 @@ public class ccmconnectivity : PageEx
     /// <remarks></remarks>
     public ReturnCodes GetCCMProperties(bool Lock)
     {
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         int func = 101;
         ConfigurationRequestClass configuration = null;
         ExtSourcePropResponse response = null;
@@ -572,7 +572,7 @@ public class ccmconnectivity : PageEx
         {
             hr = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
 
-            if (hr != ReturnCodes.S_OK)
+            if (hr != ReturnCodes.NoErrors)
             {
                 GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
                                  "CCMConnectivity.GetCCMProperties: Lock failure", "", "");
@@ -585,7 +585,7 @@ public class ccmconnectivity : PageEx
                 {
                     //Code to retreive the CCM Source ID
                     hr = GetExtSourceHeaderConfiguration(false);
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         return hr;
                     }
@@ -594,20 +594,20 @@ public class ccmconnectivity : PageEx
                     if (Session[CCMCONNECTIVITY_SOURCEID] == null)
                     {
                         m_BRADATORRequestMgr.ErrorString = stringconstants.TEXT_NO_CCMCONNECTION_DETAILS;
-                        hr = ReturnCodes.E_FAIL;
+                        hr = ReturnCodes.WinSystemError;
                         return hr;
                     }
 
                     configuration = new ConfigurationRequestClass();
 
-                    configuration.RequestType = BRADATOR.RequestTypes.Read;
-                    configuration.RequestSubType = BRADATOR.RequestSubTypes.Complete;
+                    configuration.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                    configuration.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     configuration.RequestItem.CfgPReference = "";
                     configuration.RequestItem.CfgType = (ICDConfigurationType)CommonDefs.CD_EXT_SOURCE_PROP;
                     configuration.RequestItem.MaxRecords = 1000;
                     hr = m_BRADATORRequestMgr.ExecuteRequest(configuration);
 
-                    if (hr != ReturnCodes.S_OK)
+                    if (hr != ReturnCodes.NoErrors)
                     {
                         return hr;
                     }
@@ -621,7 +621,7 @@ public class ccmconnectivity : PageEx
 
                     if (response != null)
                     {
-                        while (respEnumerator.Next() == ReturnCodes.S_OK)
+                        while (respEnumerator.Next() == ReturnCodes.NoErrors)
                         {
                             extSrcProp = (ExtSourcePropClass)response.ResponseItem;
                             //Check whether the CM Properties belong to the external source header defined.
@@ -688,7 +688,7 @@ public class ccmconnectivity : PageEx
     /// <remarks></remarks>
     public ReturnCodes TestConnection(bool Lock, bool setCiscoVersion, ConfigurationRequestClass ExtSourcePropConfig)
     {
-        ReturnCodes hr = ReturnCodes.E_FAIL;
+        ReturnCodes hr = ReturnCodes.WinSystemError;
         int func = 101;
         ExtSourcePropResponse response = null;
         IEnumerator respEnumerator = null;
@@ -698,7 +698,7 @@ public class ccmconnectivity : PageEx
         {
             hr = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
 
-            if (hr != ReturnCodes.S_OK)
+            if (hr != ReturnCodes.NoErrors)
             {
                 func = 110;
                 GlobalLogException(errorlocid, func, m_ModuleID, GetType().Name,
@@ -712,7 +712,7 @@ public class ccmconnectivity : PageEx
                 func = 120;
 
                 AXLConnectionConfig = new AXLConnectionDataRequestClass();
-                AXLConnectionConfig.RequestSubType = RequestSubTypes.TestAXLConnection;
+                AXLConnectionConfig.RequestSubType = RequestSubTypes.ReqSTypeAXLConnectionTest;
 
                 if (!txtPassword.Text.Equals(CONST_PASSWORD_MASK))
                 {
@@ -737,14 +737,14 @@ public class ccmconnectivity : PageEx
 
                 func = 180;
                 hr = GetExtSourceHeaderConfiguration(false);
-                if (hr == ReturnCodes.S_OK && Session[CCMCONNECTIVITY_SOURCEID] != null)
+                if (hr == ReturnCodes.NoErrors && Session[CCMCONNECTIVITY_SOURCEID] != null)
                 {
                     func = 190;
                     if (ExtSourcePropConfig == null)
                     {
                         ExtSourcePropConfig = new ConfigurationRequestClass();
 
-                        ExtSourcePropConfig.RequestSubType = RequestSubTypes.Complete;
+                        ExtSourcePropConfig.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                         ExtSourcePropConfig.RequestItem.CfgType = (ICDConfigurationType)CommonDefs.CD_EXT_SOURCE_PROP;
                         ExtSourcePropConfig.RequestItem.MaxRecords = 1000;
                         func = 200;
@@ -752,10 +752,10 @@ public class ccmconnectivity : PageEx
                     }
                     else
                     {
-                        hr = ReturnCodes.S_OK;
+                        hr = ReturnCodes.NoErrors;
                     }
                     func = 210;
-                    if (hr == ReturnCodes.S_OK && ExtSourcePropConfig.Response != null)
+                    if (hr == ReturnCodes.NoErrors && ExtSourcePropConfig.Response != null)
                     {
 
                         func = 220;
@@ -764,7 +764,7 @@ public class ccmconnectivity : PageEx
                         respEnumerator.Reset();
 
                         func = 230;
-                        while (respEnumerator.Next() == ReturnCodes.S_OK)
+                        while (respEnumerator.Next() == ReturnCodes.NoErrors)
                         {
                             func = 240;
                             extSrcProp = response.ResponseItem;
@@ -807,7 +807,7 @@ public class ccmconnectivity : PageEx
 
                 func = 310;
                 hr = m_BRADATORRequestMgr.ExecuteRequest(AXLConnectionConfig);
-                if (hr == ReturnCodes.S_OK)
+                if (hr == ReturnCodes.NoErrors)
                 {
                     func = 320;
                     if (setCiscoVersion)
@@ -829,8 +829,8 @@ public class ccmconnectivity : PageEx
                         m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
 
                     // Overwrite the last stored error in the Request manager as Test Connection Failure
-                    m_BRADATORRequestMgr.LastError = (ReturnCodes)ProductSpecificErrorCode.TEST_CONNECTION_FAILURE;
-                    hr = (ReturnCodes)ProductSpecificErrorCode.TEST_CONNECTION_FAILURE;
+                    m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
+                    hr = ReturnCodes.ErrAlreadyReported;
                 }
             }
             finally

@@ -30,6 +30,7 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes Remove([In] int Index);
         extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        extern int ICollection.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -100,6 +101,28 @@ namespace BRADATOR
         public virtual extern int get_ItemsCount([In, MarshalAs(UnmanagedType.BStr)] string IndexKey);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes CustomSortIndex([In, MarshalAs(UnmanagedType.BStr)] string IndexKey, [In] int StartIndex, [In] int EndIndex, [In, MarshalAs(UnmanagedType.BStr)] string SortProperty, [In] bool CaseSensitive);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("42C91483-4586-419A-AFE2-92E046762CB7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -132,6 +155,7 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes Remove([In] int Index);
         extern int IEnumerator.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        extern int ICollection.Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes Reset();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -158,6 +182,42 @@ namespace BRADATOR
         public virtual extern ReturnCodes CopyTo([In] uint Destination, [In] DataSourceTypes DestinationType);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In, MarshalAs(UnmanagedType.BStr)] string ErrorString);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int ErrorCode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int CurrentIndex
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern RequestTypes RequestType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern RequestSubTypes RequestSubType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 
     [Guid("0CD7DE5E-3E4E-407C-8833-842E029471E7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -183,5 +243,24 @@ namespace BRADATOR
         public virtual extern ReturnCodes CompareTo([In] uint Item, [In] DataSourceTypes ItemType, [In] bool IgnoreUnique);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ReturnCodes CreateNewInstance([In] DataSourceTypes DataSourceType, out uint Instance);
+        public virtual extern ReturnCodes LastError
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern uint APIObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int MaxRecords
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 }

@@ -58,6 +58,11 @@ namespace BRADATOR
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+		extern int ICollection.Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes Reset();
@@ -97,5 +102,46 @@ namespace BRADATOR
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In][MarshalAs(UnmanagedType.BStr)] string ErrorString);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern int ErrorCode
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string ErrorString
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern int CurrentIndex
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern RequestTypes RequestType
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern RequestSubTypes RequestSubType
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern object RequestItem
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

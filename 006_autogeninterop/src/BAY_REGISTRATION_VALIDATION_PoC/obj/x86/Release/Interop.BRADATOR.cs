@@ -87,6 +87,11 @@ namespace BRADATOR
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern BRADATOR.ReturnCodes AssignErrorsToAll([global::System.Runtime.InteropServices.InAttribute()] BRADATOR.ReturnCodes LastError, [global::System.Runtime.InteropServices.InAttribute()] int ErrorCode, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrorString);
+        public virtual extern int CurrentIndex
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [global::System.Runtime.InteropServices.GuidAttribute("B96606B9-EFE2-4173-9368-1FB2550DC62A")]
@@ -126,6 +131,34 @@ namespace BRADATOR
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern BRADATOR.ReturnCodes CreateNewInstance([global::System.Runtime.InteropServices.InAttribute()] BRADATOR.DataSourceTypes DataSourceType, out uint Instance);
+        public virtual extern ICDOverflowType OverflowType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern ICDRedirectionType OverflowDestinationType
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string OverflowDestination
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int OverflowData
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
     }
     
     [global::System.Runtime.InteropServices.ComImport()]
@@ -219,6 +252,11 @@ namespace BRADATOR
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern BRADATOR.ReturnCodes AssignErrorsToAll([global::System.Runtime.InteropServices.InAttribute()] BRADATOR.ReturnCodes LastError, [global::System.Runtime.InteropServices.InAttribute()] int ErrorCode, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrorString);
+        public virtual extern int CurrentIndex
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [global::System.Runtime.InteropServices.GuidAttribute("C0C566E8-DC56-40DF-A3C3-09872F7A7516")]
@@ -306,6 +344,16 @@ namespace BRADATOR
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern BRADATOR.ReturnCodes AssignErrorsToAll([global::System.Runtime.InteropServices.InAttribute()] BRADATOR.ReturnCodes LastError, [global::System.Runtime.InteropServices.InAttribute()] int ErrorCode, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string ErrorString);
+        public virtual extern int CurrentIndex
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern QueueOverflowDetails ResponseItem
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [global::System.Runtime.InteropServices.GuidAttribute("1D7200C1-F391-4F57-85AA-EFBA9E5EA297")]

@@ -65,7 +65,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     // class constructor
     public PageEx()
     {
-        m_ModuleID = Convert.ToChar(BRADATOR.ModuleIDs.moduleCAAdminWeb).ToString();
+        m_ModuleID = Convert.ToChar(BRADATOR.ModuleIDs.ManagementModule).ToString();
         m_BRADATORRequestMgr = null;
         m_BRADATORInit = null;
         m_ProductLicense = null;
@@ -87,7 +87,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         //      life by having to worry about the low level details of how RCs,
         //      Ids and string constants get initialized.
         //
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         // Every function that is accessed by the end user
@@ -105,7 +105,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             DebugCode = 110;
             m_BRADATORInit = ((BRADATORInitializer)(Application["BRADATORInit"]));
 
-            tempRet = ReturnCodes.noErrors;
+            tempRet = ReturnCodes.NoErrors;
         }
         catch (Exception e)
         {
@@ -115,7 +115,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             // such a situation.
             //
             GlobalLogException(10060, DebugCode, m_ModuleID, this.ObjName, "PageEx.InitializeObject", e.GetType().FullName, e.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
 
             HandlePageException(e, false);
         }
@@ -127,7 +127,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     {
         // This is a helper function that abstracts
         // details about the internal workings of an object, from its users.
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         // Every function that is accessed by the end user
@@ -135,12 +135,12 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             m_BRADATORRequestMgr = null;
-            tempRet = ReturnCodes.noErrors;
+            tempRet = ReturnCodes.NoErrors;
         }
         catch (Exception e)
         {
             GlobalLogException(10070, DebugCode, m_ModuleID, this.ObjName, "PageEx.FinalizeObject", e.GetType().FullName, e.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
         }
 
         return tempRet;
@@ -206,12 +206,12 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     public ReturnCodes InitializeLogger()
     {
-        return ReturnCodes.retCodeFailure;
+        return ReturnCodes.WinSystemError;
     }
 
     public ReturnCodes FinalizeLogger()
     {
-        return ReturnCodes.retCodeFailure;
+        return ReturnCodes.WinSystemError;
     }
 
     public void LogEvent(LogLevels LogLevel, int DebugCode, string ModuleID, string ClassName, string FunctionName, string LogString)
@@ -299,7 +299,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     protected void Page_Load(System.Object sender, System.EventArgs e)
     {
         // Every page has to be protected from unhandled exception.
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         MasterPage pgeMasterPage = null;
@@ -318,7 +318,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             Session["FldFooterImgSet"] = null;
             
             DebugCode = 110;
-            pgeMasterPage = Master;
+            pgeMasterPage = (MasterPage)Master;
             
             if (String.Compare(ObjName, "heartbeat_aspx", true) != 0)
             {
@@ -328,7 +328,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 125;
                 if (m_BRADATORInit != null)
                 {
-                    tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, ref m_CiscoVersion);
+                    tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, out m_CiscoVersion);
                 }
             }
 
@@ -341,7 +341,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 if (m_BRADATORRequestMgr == null)
                 {
                     DebugCode = 150;
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         DebugCode = 160;
                         Response.Redirect("login.aspx");
@@ -357,9 +357,9 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 {
                     // Redirect to the login page if we are finalizing.
                     DebugCode = 180;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Redirecting to login page. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString()
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Redirecting to login page. Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString() + ", IsLoggedIn: " + m_BRADATORRequestMgr.IsLoggedIn.ToString()
                                                                                                   + ", Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         DebugCode = 190;
                         Response.Redirect("login.aspx");
@@ -383,7 +383,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 250;
-                if (IsStatsPage() == ReturnCodes.retCodeFailure)
+                if (IsStatsPage() == ReturnCodes.WinSystemError)
                 {
                     DebugCode = 260;
                     if (ObjName != "cucmupgrade_aspx" && Session["objCUCMAutoUpgradeMgr"] != null)
@@ -400,7 +400,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                             GlobalLogException(10200, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", ex.GetType().FullName, ex.ToString());
                             HandlePageException(ex, false);
                         }
-                        LogEvent(LogLevels.logLevelWorkflow, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Finalized AutoUpgradeMgr object. RetCode: " + tempRet.ToString());
+                        LogEvent(LogLevels.GeneralLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Finalized AutoUpgradeMgr object. RetCode: " + tempRet.ToString());
                         Session["objCUCMAutoUpgradeMgr"] = null;
                     }
 
@@ -414,10 +414,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     }
 
                     tempRet = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         DebugCode = 270;
-                        LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Lock failure. Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
+                        LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Lock failure. Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
                     }
                     else
                     {
@@ -464,22 +464,22 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 //
                 if (!AllowForCurrentPEL)
                 {
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Not allowed for current PEL. ProductEdition: " + m_ProductEdition.ToString() + ", AllowForCurrentPEL: " + AllowForCurrentPEL.ToString()
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Not allowed for current PEL. ProductEdition: " + m_ProductEdition.ToString() + ", AllowForCurrentPEL: " + AllowForCurrentPEL.ToString()
                                                                                                     + ", Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
                     Response.Redirect("login.aspx");
                 }
 
                 // If this object is not allowed for the current Cisco CallManager version.
                 //
-                if (AllowedForCiscoVersion(this) == ReturnCodes.retCodeFailure)
+                if (AllowedForCiscoVersion(this) == ReturnCodes.WinSystemError)
                 {
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Not allowed for Cisco version. CiscoVersion: " + m_CiscoVersion + ", ObjName: " + ObjName
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Not allowed for Cisco version. CiscoVersion: " + m_CiscoVersion + ", ObjName: " + ObjName
                                                                                                     + ", Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
                     Response.Redirect("login.aspx");
                 }
             }
 
-            LogEvent(LogLevels.logLevelDeepTrace, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
+            LogEvent(LogLevels.DebugLog, DebugCode, m_ModuleID, ObjName, "PageEx.Page_Load", "Windows Identity: " + windowsIdentity + ", Thread identity: " + threadIdentity);
 
             DebugCode = 370;
             
@@ -501,9 +501,8 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                 switch (m_LicenseType)
                 {
-                    case LicenseTypes.LICENSE_TYPE_TIME:
-                    case LicenseTypes.LICENSE_TYPE_VOLUME:
-                    case LicenseTypes.LICENSE_TYPE_TRIAL:
+                    case LicenseTypes.LtEvaluationTier1Val:
+                    case LicenseTypes.LtEvaluationTier2Val:
                         {
                             // Append the trial information to page title
                             //
@@ -526,7 +525,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes LoadLicenseInfo()
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         // Every function in ConsoleAdmin should have a try-catch
@@ -561,7 +560,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             {
                 m_BRADATORInit.GlobalLogException(10210, DebugCode, m_ModuleID, ObjName, "PageEx.LoadLicenseInfo", e.GetType().FullName, e.ToString());
             }
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
 
             HandlePageException(e, false);
         }
@@ -571,7 +570,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes GetLicenseDetails(out LicenseDetailsClass LicenseDetails, bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         LicenseDetailsRequestClass LicenseDetailsReq;
@@ -586,10 +585,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             try
             {
                 tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     DebugCode = 110;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "Lock failure");
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "Lock failure");
                     return tempRet;
                 }
 
@@ -601,11 +600,11 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     LicenseDetails = new LicenseDetailsClass();
 
                     DebugCode = 140;
-                    LicenseDetailsReq.RequestSubType = RequestSubTypes.licenseDetails;
+                    LicenseDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeLicenseDetails;
 
                     DebugCode = 150;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(LicenseDetailsReq);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         return tempRet;
                     }
@@ -616,7 +615,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     DebugCode = 170;
                     LicenseDetailsSrc = (LicenseDetailsClass)LicenseDetailsReq.RequestItem;
-                    LogEvent(LogLevels.logLevelWorkflow, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "LicenseDetailsSrc.Contacts: "
+                    LogEvent(LogLevels.GeneralLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "LicenseDetailsSrc.Contacts: "
                                                                             + LicenseDetailsSrc.Contacts.ToString()
                                                                             + ", LicenseDetailsSrc.EvaluationDays: "
                                                                             + LicenseDetailsSrc.EvaluationDays.ToString()
@@ -635,8 +634,8 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     DebugCode = 180;
                     DebugCode = 190;
-                    tempRet = LicenseDetails.CopyFrom(LicenseDetailsSrc.NativeObject, DataSourceTypes.nativeObject);
-                    LogEvent(LogLevels.logLevelWorkflow, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "LicenseDetails.Contacts: "
+                    tempRet = LicenseDetails.CopyFrom(LicenseDetailsSrc.NativeObject, DataSourceTypes.NativeDataItem);
+                    LogEvent(LogLevels.GeneralLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", "LicenseDetails.Contacts: "
                                                                             + LicenseDetails.Contacts.ToString()
                                                                             + ", LicenseDetails.EvaluationDays: "
                                                                             + LicenseDetails.EvaluationDays.ToString()
@@ -666,7 +665,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             catch (Exception ex)
             {
                 GlobalLogException(10220, DebugCode, m_ModuleID, ObjName, "PageEx.GetLicenseDetails", ex.GetType().FullName, ex.ToString());
-                tempRet = ReturnCodes.unhandledException;
+                tempRet = ReturnCodes.ErrExceptions;
                 HandlePageException(ex, false);
             }
         }
@@ -682,7 +681,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     protected ReturnCodes LoadSystemDevices(ref ConfigurationRequestClass SystemDevsConfig, bool Lock)
     {
         int DebugCode = 101;
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
 
         IMultiKeyInfoObject temp1 = null;
         ITwoKeyCollection twoKey_SystemDevs = null;
@@ -692,18 +691,18 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                this.LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Lock failure");
+                this.LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return ReturnCodes.commonComponentError;
+                return ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 DebugCode = 120;
-                this.LogEvent(LogLevels.logLevelDeepTrace, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Loading. Lock: " + Lock.ToString());
+                this.LogEvent(LogLevels.DebugLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Loading. Lock: " + Lock.ToString());
 
                 if ((m_BRADATORRequestMgr.IsLoggedIn))
                 {
@@ -711,14 +710,14 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     twoKey_SystemDevs = new TwoKeyCollectionClass();
 
                     DebugCode = 140;
-                    SystemDevsConfig.RequestSubType = RequestSubTypes.configuration;
+                    SystemDevsConfig.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     SystemDevsConfig.Clear();
 
                     SystemDevsConfig.AddInfoItems(1);
                     DebugCode = 150;
                     SystemDevsConfig.First();
                     ((IConfiguration)(SystemDevsConfig.RequestItem)).CfgPReference = "";
-                    ((IConfiguration)(SystemDevsConfig.RequestItem)).CfgType = ICDConfigurationType.configTypeDeviceByDeviceName;
+                    ((IConfiguration)(SystemDevsConfig.RequestItem)).CfgType = ICDConfigurationType.HuntDeviceConfiguration;
                     ((IConfiguration)(SystemDevsConfig.RequestItem)).MaxRecords = 5000;
 
                     DebugCode = 160;
@@ -726,7 +725,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     DebugCode = 170;
                     KeyManagerProvider = SystemDevsConfig.Response as IKeyManagerProvider;
-                    tempRet = KeyManagerProvider.GetKeyManager(ref SystemDevsKeyManager);
+                    tempRet = KeyManagerProvider.GetKeyManager(out SystemDevsKeyManager);
 
                     DebugCode = 180;
                     tempRet = twoKey_SystemDevs.SetKeys("DeviceType", "DeviceIdentifier", SystemDevsKeyManager);
@@ -741,20 +740,20 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     DebugCode = 200;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(SystemDevsConfig);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         DebugCode = 210;
-                        this.LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Failed to load. RetCode: " + tempRet.ToString() + ", LastError: " + SystemDevsConfig.LastError.ToString());
+                        this.LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Failed to load. RetCode: " + tempRet.ToString() + ", LastError: " + SystemDevsConfig.LastError.ToString());
                         SetStatusTxtCommonMgrErrors();
 
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
                 }
                 else
                 {
-                    this.LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Not logged in. RetCode: " + tempRet.ToString() + ", Lock: " + Lock.ToString());
+                    this.LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Not logged in. RetCode: " + tempRet.ToString() + ", Lock: " + Lock.ToString());
                 }
-                this.LogEvent(LogLevels.logLevelDeepTrace, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Completed. RetCode: " + tempRet.ToString() + ", Lock: " + Lock.ToString());
+                this.LogEvent(LogLevels.DebugLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LoadSystemDevices", "Completed. RetCode: " + tempRet.ToString() + ", Lock: " + Lock.ToString());
 
                 DebugCode = 220;
             }
@@ -767,7 +766,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception e)
         {
             GlobalLogException(10450, DebugCode, m_ModuleID, ObjName, "PageEx.LoadSystemDevices", e.GetType().FullName, e.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(e, false);
         }
         finally
@@ -785,15 +784,15 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     protected void LogOffButton_Click(Object sender, EventArgs e)
     {
         int DebugCode = 101;
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
 
         try
         {
             tempRet = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                this.LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.LogOffButton_Click", "Lock failure");
+                this.LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.LogOffButton_Click", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return;
             }
@@ -803,14 +802,14 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 120;
 
                 m_BRADATORRequestMgr.LogOffAgent();
-                LogEvent(LogLevels.logLevelWorkflow, DebugCode, m_ModuleID, ObjName, "PageEx.LogOffButton_Click", "Finalizing session");
+                LogEvent(LogLevels.GeneralLog, DebugCode, m_ModuleID, ObjName, "PageEx.LogOffButton_Click", "Finalizing session");
 
                 DebugCode = 130;
                 m_BRADATORRequestMgr.Finalizing = 1;
                 DebugCode = 140;
                 Session.Abandon();
 
-                LogEvent(LogLevels.logLevelWorkflow, DebugCode, m_ModuleID, ObjName, "PageEx.LogOffButton_Click", "Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString());
+                LogEvent(LogLevels.GeneralLog, DebugCode, m_ModuleID, ObjName, "PageEx.LogOffButton_Click", "Finalizing: " + m_BRADATORRequestMgr.Finalizing.ToString());
 
                 DebugCode = 150;
                 Response.Redirect("login.aspx");
@@ -844,11 +843,11 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         //
         try
         {
-            if (m_ProductEdition == ProductEditions.pePresence)
+            if (m_ProductEdition == ProductEditions.PelStandardVal)
             {
                 return stringconstants.MASTER_TITLE_MM;
             }
-            else if (m_ProductEdition == ProductEditions.peCallCenter)
+            else if (m_ProductEdition == ProductEditions.PelEnterpriseVal)
             {
                 return stringconstants.MASTER_TITLE_TAP;
             }
@@ -908,7 +907,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes ShowRequiredFldFooter(bool show, string lblText, string imgSrc)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         MasterPage pgeMasterPage = null;
@@ -918,7 +917,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         // Every function should have this.
         try
         {
-            pgeMasterPage = Master;
+            pgeMasterPage = (MasterPage)Master;
             DebugCode = 110;
             lblFldRequired = pgeMasterPage.FindControl("lblReqItem") as Label;
             DebugCode = 120;
@@ -948,16 +947,16 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             else
             {
                 DebugCode = 150;
-                return ReturnCodes.parmMissing;
+                return ReturnCodes.ErrObjectNotAssigned;
             }
 
             DebugCode = 160;
-            tempRet = ReturnCodes.noErrors;
+            tempRet = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
             GlobalLogException(10270, DebugCode, m_ModuleID, ObjName, "PageEx.ShowRequiredFldFooter", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
 
             HandlePageException(ex, false);
         }
@@ -974,7 +973,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     protected virtual ReturnCodes ResetUI()
     {
         int DebugCode = 101;
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
 
         try
         {
@@ -990,14 +989,14 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
             }
 
-            tempRet = ReturnCodes.noErrors;
+            tempRet = ReturnCodes.NoErrors;
 
-            LogEvent(LogLevels.logLevelVerbose, DebugCode, m_ModuleID, ObjName, "PageEx.ResetUI", "PageEx. RetCode: " + tempRet.ToString());
+            LogEvent(LogLevels.ExtraLog, DebugCode, m_ModuleID, ObjName, "PageEx.ResetUI", "PageEx. RetCode: " + tempRet.ToString());
         }
         catch (Exception ex)
         {
             GlobalLogException(10270, DebugCode, m_ModuleID, ObjName, "PageEx.ResetUI", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -1047,16 +1046,16 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         {
             if (String.IsNullOrEmpty(m_CiscoVersion))
             {
-                return ReturnCodes.retCodeFailure;
+                return ReturnCodes.WinSystemError;
             }
 
             if (String.Compare(m_CiscoVersion.Substring(0, 1), "4", true) == 0)
             {
-                return ReturnCodes.noErrors;
+                return ReturnCodes.NoErrors;
             }
             else
             {
-                return ReturnCodes.retCodeFailure;
+                return ReturnCodes.WinSystemError;
             }
         }
         else if (String.Compare(Value.GetType().Name, "string", false) == 0)
@@ -1065,16 +1064,16 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
             if (String.Compare(m_CiscoVersion.Substring(0, 1), strVal.Substring(0, 1), true) == 0)
             {
-                return ReturnCodes.noErrors;
+                return ReturnCodes.NoErrors;
             }
             else
             {
-                return ReturnCodes.retCodeFailure;
+                return ReturnCodes.WinSystemError;
             }
         }
         else
         {
-            return ReturnCodes.noErrors;
+            return ReturnCodes.NoErrors;
         }
     }
 
@@ -1145,7 +1144,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     // ID is the same as that passed for ToolTip.
     protected ReturnCodes RemoveImageBtn(string ID)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         if (Master != null)
         {
             Control oImgBtnTemp = null;
@@ -1157,7 +1156,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             if (oImgBtnTemp != null)
             {
                 oContainer.Controls.Remove(oImgBtnTemp);
-                tempRet = ReturnCodes.noErrors;
+                tempRet = ReturnCodes.NoErrors;
             }
         }
 
@@ -1233,7 +1232,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes ClearGrid(ref GridView grid)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
 
         PopulateEmptyGrid objPopulateEmptyGrid = null;
 
@@ -1352,7 +1351,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
     protected void SetStatusTxtAndError(string txt, ReturnCodes LastError, int ErrorCode, string ErrorString)
     {
         string temp = string.Empty;
-        if (LastError == ReturnCodes.commonComponentError)
+        if (LastError == ReturnCodes.ErrAlreadyReported)
         {
             return;
         }
@@ -1378,23 +1377,23 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         }
 
         SetStatusTxt(txt + ". " + temp);
-        m_BRADATORRequestMgr.LastError = ReturnCodes.commonComponentError;
+        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
     }
 
     protected void SetStatusTxtCommonMgrErrors()
     {
-        if (m_BRADATORRequestMgr.LastError == ReturnCodes.commonComponentError)
+        if (m_BRADATORRequestMgr.LastError == ReturnCodes.ErrAlreadyReported)
         {
             return;
         }
 
         SetStatusTxtCommonError(m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);
-        m_BRADATORRequestMgr.LastError = ReturnCodes.commonComponentError;
+        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
     }
 
     protected void SetStatusTxtCommonError(ReturnCodes LastError, int ErrorCode, string ErrorString)
     {
-        if (LastError == ReturnCodes.commonComponentError)
+        if (LastError == ReturnCodes.ErrAlreadyReported)
         {
             return;
         }
@@ -1412,7 +1411,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             SetStatusTxtAndError(strErrorTxt, LastError, ErrorCode, ErrorString);
         }
 
-        m_BRADATORRequestMgr.LastError = ReturnCodes.commonComponentError;
+        m_BRADATORRequestMgr.LastError = ReturnCodes.ErrAlreadyReported;
     }
 
     protected void AppendErrorText(string txt, bool appendAtEnd, bool addBullet)
@@ -1526,7 +1525,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             return m_BRADATORRequestMgr.LockRead(Lock, millisecondsTimeout, resetErrors);
         }
 
-        return ReturnCodes.parmMissing;
+        return ReturnCodes.ErrObjectNotAssigned;
     }
 
     protected ReturnCodes UnlockReadNHeartbeat(bool Lock)
@@ -1536,7 +1535,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             return m_BRADATORRequestMgr.UnlockReadNHeartbeat(Lock);
         }
 
-        return ReturnCodes.parmMissing;
+        return ReturnCodes.ErrObjectNotAssigned;
     }
 
     protected ReturnCodes LockWrite(bool Lock, int millisecondsTimeout, bool resetErrors)
@@ -1546,7 +1545,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             return m_BRADATORRequestMgr.LockWrite(Lock, millisecondsTimeout, resetErrors);
         }
 
-        return ReturnCodes.parmMissing;
+        return ReturnCodes.ErrObjectNotAssigned;
     }
 
     protected ReturnCodes UnlockWrite(bool Lock)
@@ -1556,7 +1555,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             return m_BRADATORRequestMgr.UnlockWrite(Lock);
         }
 
-        return ReturnCodes.parmMissing;
+        return ReturnCodes.ErrObjectNotAssigned;
     }
 
     protected ReturnCodes UnlockWriteNHeartbeat(bool Lock)
@@ -1566,12 +1565,12 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             return m_BRADATORRequestMgr.UnlockWriteNHeartbeat(Lock);
         }
 
-        return ReturnCodes.parmMissing;
+        return ReturnCodes.ErrObjectNotAssigned;
     }
 
     protected virtual ReturnCodes IsStatsPage()
     {
-        return ReturnCodes.retCodeFailure;
+        return ReturnCodes.WinSystemError;
     }
 
     protected virtual string GetStatsPageWindowName()
@@ -1581,7 +1580,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes ProcessStatsPages(bool close)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         MasterPage pgeMasterPage = null;
         int DebugCode = 101;
         String winURL = "";
@@ -1596,7 +1595,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = IsStatsPage();
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 return tempRet;
             }
@@ -1624,10 +1623,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 redirectTo = "login.aspx";
 
                 tempRet = LockWrite(true, CommonDefs.LOCK_TIMEOUT, true);
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     DebugCode = 180;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.ProcessStatsPages", "Lock failure. Redirect to login page.");
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.ProcessStatsPages", "Lock failure. Redirect to login page.");
                 }
                 else
                 {
@@ -1658,7 +1657,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             }
 
             DebugCode = 240;
-            pgeMasterPage = Master;
+            pgeMasterPage = (MasterPage)Master;
             DebugCode = 250;
             HtmlControl oPageElement = pgeMasterPage.FindControl("body1") as HtmlControl;
 
@@ -1685,7 +1684,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes UpdateCiscoVersionEnvProp(bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         ReturnCodes prevRet = tempRet;
         int DebugCode = 101;
 
@@ -1698,10 +1697,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Lock failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Lock failure");
                 return tempRet;
             }
 
@@ -1713,18 +1712,18 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 {
                     DebugCode = 130;
                     CiscoVerEnvReq = new EnvironmentPropertyRequestClass();
-                    CiscoVerEnvReq.RequestSubType = RequestSubTypes.setEnvProp;
+                    CiscoVerEnvReq.RequestSubType = RequestSubTypes.ReqSTypeEnvPropUpdate;
 
                     DebugCode = 140;
                     CiscoVerEnvProp = (IDataItem)CiscoVerEnvReq.RequestItem;
                     tempRet = GetCiscoVersionEnvProp(ref CiscoVerEnvProp, false);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         DebugCode = 150;
                         ((IEnvironmentProperty)CiscoVerEnvReq.RequestItem).PropertyName = "VERSION";
                         ((IEnvironmentProperty)CiscoVerEnvReq.RequestItem).PropertyUnique = "CISCO";
                         ((IEnvironmentProperty)CiscoVerEnvReq.RequestItem).PropertyValue = 0;
-                        tempRet = ReturnCodes.noErrors;
+                        tempRet = ReturnCodes.NoErrors;
                     }
 
                     DebugCode = 160;
@@ -1737,10 +1736,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     else
                     {
                         DebugCode = 180;
-                        tempRet = ReturnCodes.noErrors;
+                        tempRet = ReturnCodes.NoErrors;
                     }
 
-                    if (tempRet == ReturnCodes.noErrors)
+                    if (tempRet == ReturnCodes.NoErrors)
                     {
                         DebugCode = 190;
 
@@ -1749,26 +1748,26 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                             DebugCode = 200;
                             tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).SetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, m_CiscoVersion);
 
-                            LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Updated. m_CiscoVersion: " + m_CiscoVersion + ", RetCode: " + tempRet.ToString());
+                            LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Updated. m_CiscoVersion: " + m_CiscoVersion + ", RetCode: " + tempRet.ToString());
                             return tempRet;
                         }
                         else
                         {
                             DebugCode = 210;
-                            tempRet = ReturnCodes.retCodeFailure;
-                            LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Empty version. m_CiscoVersion: " + m_CiscoVersion + ", RetCode: " + tempRet.ToString());
+                            tempRet = ReturnCodes.WinSystemError;
+                            LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Empty version. m_CiscoVersion: " + m_CiscoVersion + ", RetCode: " + tempRet.ToString());
                         }
                     }
                     else
                     {
-                        LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Amend req failed. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerEnvReq.LastError.ToString());
+                        LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Amend req failed. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerEnvReq.LastError.ToString());
                     }
                 }
                 DebugCode = 220;
             }
             finally
             {
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     prevRet = tempRet;
                     // Restore previou cisco version value.
@@ -1778,7 +1777,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     //
                     tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).SetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, CommonDefs.DEFAULT_CISCO_VERSION);
 
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Failed. Setting default. Default : " + CommonDefs.DEFAULT_CISCO_VERSION + ", RetCode: " + tempRet.ToString() + ", LastRetCode: " + prevRet.ToString());
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", "Failed. Setting default. Default : " + CommonDefs.DEFAULT_CISCO_VERSION + ", RetCode: " + tempRet.ToString() + ", LastRetCode: " + prevRet.ToString());
                     tempRet = prevRet;
                 }
 
@@ -1790,7 +1789,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception e)
         {
             GlobalLogException(10350, DebugCode, m_ModuleID, ObjName, "PageEx.UpdateCiscoVersionEnvProp", e.GetType().FullName, e.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(e, false);
         }
         finally
@@ -1804,7 +1803,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes GetCiscoVersionEnvProp(ref IDataItem CiscoVerEnvProp, bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.noEnvironmentProperties;
+        ReturnCodes tempRet = ReturnCodes.NoEnvironmentProperties;
         int DebugCode = 101;
 
         ConfigurationRequestClass CiscoVerConfigReq;
@@ -1823,10 +1822,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Lock failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Lock failure");
                 return tempRet;
             }
 
@@ -1835,8 +1834,8 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 120;
                 if (CiscoVerEnvProp == null)
                 {
-                    tempRet = ReturnCodes.parmMissing;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Object not assigned. RetCode: " + tempRet.ToString());
+                    tempRet = ReturnCodes.ErrObjectNotAssigned;
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Object not assigned. RetCode: " + tempRet.ToString());
                     return tempRet;
                 }
 
@@ -1845,19 +1844,19 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 {
                     DebugCode = 140;
                     CiscoVerConfigReq = new ConfigurationRequestClass();
-                    CiscoVerConfigReq.RequestSubType = RequestSubTypes.configuration;
+                    CiscoVerConfigReq.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 
                     DebugCode = 150;
-                    ((IConfiguration)CiscoVerConfigReq.RequestItem).CfgType = ICDConfigurationType.configTypeEnvProp;
+                    ((IConfiguration)CiscoVerConfigReq.RequestItem).CfgType = ICDConfigurationType.EnvironmentPropConfiguration;
                     ((IConfiguration)CiscoVerConfigReq.RequestItem).CfgPReference = "CISCO";
                     ((IConfiguration)CiscoVerConfigReq.RequestItem).CfgSReference = "VERSION";
 
                     ((IConfiguration)CiscoVerConfigReq.RequestItem).MaxRecords = 1;
                     DebugCode = 160;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(CiscoVerConfigReq);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
-                        LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Request failed. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerConfigReq.LastError.ToString());
+                        LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "Request failed. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerConfigReq.LastError.ToString());
                         return tempRet;
                     }
 
@@ -1868,7 +1867,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     DebugCode = 180;
                     CiscoVerEnumerate.Reset();
 
-                    while (((ReturnCodes)CiscoVerEnumerate.Next() == ReturnCodes.noErrors))
+                    while (((ReturnCodes)CiscoVerEnumerate.Next() == ReturnCodes.NoErrors))
                     {
                         DebugCode = 190;
                         CiscoVerResponseItem = CiscoVerEnvResp.ResponseItem;
@@ -1877,14 +1876,14 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                         {
                             DebugCode = 200;
                             DataItem = (IDataItem)CiscoVerResponseItem;
-                            tempRet = CiscoVerEnvProp.CopyFrom(DataItem.APIObject, DataSourceTypes.envPropApiObject);
+                            tempRet = CiscoVerEnvProp.CopyFrom(DataItem.APIObject, DataSourceTypes.EnvironmentPropertyData);
 
                             return tempRet;
                         }
                     }
 
-                    tempRet = ReturnCodes.noEnvironmentProperties;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "No matching records. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerConfigReq.LastError.ToString());
+                    tempRet = ReturnCodes.NoEnvironmentProperties;
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", "No matching records. RetCode: " + tempRet.ToString() + ", LastError: " + CiscoVerConfigReq.LastError.ToString());
                 }
                 DebugCode = 210;
             }
@@ -1896,7 +1895,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10400, DebugCode, m_ModuleID, ObjName, "PageEx.GetCiscoVersionEnvProp", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
         finally
@@ -1914,7 +1913,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes GetLDAPActiveSyncSources(out uint ActiveSyncSources, bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
         ActiveSyncSources = 0;
 
@@ -1922,10 +1921,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 150;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.GetLDAPActiveSyncSources", "Lock Failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.GetLDAPActiveSyncSources", "Lock Failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return tempRet;
 
@@ -1939,22 +1938,22 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     DebugCode = 250;
                     ArcLDAPServerStatistics_Req = new ArcLDAPServerStatisticsRequestClass();
 
-                    ArcLDAPServerStatistics_Req.RequestType = RequestTypes.requestSync;
-                    ArcLDAPServerStatistics_Req.RequestSubType = RequestSubTypes.ldapServerStatistics;
-                    ArcLDAPServerStatistics_Req.ServerType = ServerTypes.ldapServerStatisticsSync;
+                    ArcLDAPServerStatistics_Req.RequestType = RequestTypes.ReqTypeLDAPServerStatistics;
+                    ArcLDAPServerStatistics_Req.RequestSubType = RequestSubTypes.ReqSTypeLDAPServerStatistics;
+                    ArcLDAPServerStatistics_Req.ServerType = ServerTypes.ServerTypeLDAPPlugin;
 
                     DebugCode = 300;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(ArcLDAPServerStatistics_Req);
                     //No active ldap syncs
-                    if (tempRet == ReturnCodes.retCodeLDAPNoLDAPSyncsActive)
+                    if (tempRet == ReturnCodes.NoLDAPSyncsActive)
                     {
                         return tempRet;
                     }
 
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     DebugCode = 350;
@@ -1972,7 +1971,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10500, DebugCode, m_ModuleID, this.GetType().Name, "PageEx.GetLDAPActiveSyncSources", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
 
         }
@@ -1982,7 +1981,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes DisableCUCMSource(bool CheckLDAPSyncs, out bool EnableRequired, bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         ConfigurationRequestClass SourceConfigReq = null;
@@ -1996,10 +1995,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 150;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.DisableCUCMSource", "Lock Failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.DisableCUCMSource", "Lock Failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return tempRet;
             }
@@ -2014,17 +2013,17 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     SourceConfigReq = new ConfigurationRequestClass();
                     SourceDetailsReq = new ExtSourceDetailsRequestClass();
 
-                    SourceConfigReq.RequestSubType = RequestSubTypes.configuration;
+                    SourceConfigReq.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 
-                    ((IConfiguration)SourceConfigReq.RequestItem).CfgType = ICDConfigurationType.configTypeExtensionSource;
+                    ((IConfiguration)SourceConfigReq.RequestItem).CfgType = ICDConfigurationType.ExtSourceDetailsConfiguration;
                     ((IConfiguration)SourceConfigReq.RequestItem).MaxRecords = 1;
 
                     DebugCode = 300;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(SourceConfigReq);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     DebugCode = 350;
@@ -2032,9 +2031,9 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     if (Enumerate.Count <= 0)
                     {
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.noEnvironmentProperties;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.NoEnvironmentProperties;
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     DebugCode = 400;
@@ -2042,9 +2041,9 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     tempRet = Enumerate.First();
                     if ((String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceType, CommonDefs.CCM_SOURCE_TYPE, true) != 0) && (String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceType, CommonDefs.CCMH_SOURCE_TYPE, true) != 0))
                     {
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.noEnvironmentProperties;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.NoEnvironmentProperties;
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
                     // Nothing to do if the source is already inactive.
                     if (String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceActive, "N", true) == 0)
@@ -2053,11 +2052,11 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     }
 
                     DebugCode = 450;
-                    SourceDetailsReq.RequestSubType = RequestSubTypes.extSourceDetails;
+                    SourceDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeExtSourceDetailsUpdate;
                     SourceDetailsReq.First();
 
                     DebugCode = 500;
-                    tempRet = ((IDataItem)SourceDetailsReq.RequestItem).CopyFrom(((IDataItem)SourceResp.ResponseItem).APIObject, DataSourceTypes.apiObject);
+                    tempRet = ((IDataItem)SourceDetailsReq.RequestItem).CopyFrom(((IDataItem)SourceResp.ResponseItem).APIObject, DataSourceTypes.ExtSourceDetailsData);
                     ((IExtSourceDetails)SourceDetailsReq.RequestItem).SourceActive = "N";
 
                     DebugCode = 550;
@@ -2068,20 +2067,20 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                         tempRet = GetLDAPActiveSyncSources(out ActiveSyncSources, false);
                         if (ActiveSyncSources > 0)
                         {
-                            m_BRADATORRequestMgr.LastError = ReturnCodes.retCodeLDAPActiveSyncsPresent;
+                            m_BRADATORRequestMgr.LastError = ReturnCodes.ErrLDAPSyncsActive;
                             SetStatusTxtCommonMgrErrors();
-                            return ReturnCodes.commonComponentError;
+                            return ReturnCodes.ErrAlreadyReported;
                         }
-                        else if ((tempRet != ReturnCodes.noErrors) && (tempRet != ReturnCodes.retCodeLDAPNoLDAPSyncsActive))
+                        else if ((tempRet != ReturnCodes.NoErrors) && (tempRet != ReturnCodes.NoLDAPSyncsActive))
                         {
                             SetStatusTxtCommonMgrErrors();
-                            return ReturnCodes.commonComponentError;
+                            return ReturnCodes.ErrAlreadyReported;
                         }
                     }
 
                     DebugCode = 650;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(SourceDetailsReq);
-                    if (tempRet == ReturnCodes.noErrors)
+                    if (tempRet == ReturnCodes.NoErrors)
                     {
                         EnableRequired = true;
                     }
@@ -2096,7 +2095,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10550, DebugCode, m_ModuleID, this.GetType().Name, "PageEx.DisableCUCMSource", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -2105,7 +2104,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes EnableCUCMSource(bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int tempDebugCode = 101;
 
         ConfigurationRequestClass SourceConfigReq = null;
@@ -2116,10 +2115,10 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 tempDebugCode = 150;
-                LogEvent(LogLevels.logLevelMinorError, tempDebugCode, m_ModuleID, ObjName, "PageEx.EnableCUCMSource", "Lock Failure");
+                LogEvent(LogLevels.FailuresLog, tempDebugCode, m_ModuleID, ObjName, "PageEx.EnableCUCMSource", "Lock Failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
                 return tempRet;
             }
@@ -2134,17 +2133,17 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     SourceConfigReq = new ConfigurationRequestClass();
                     SourceDetailsReq = new ExtSourceDetailsRequestClass();
 
-                    SourceConfigReq.RequestSubType = RequestSubTypes.configuration;
+                    SourceConfigReq.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 
-                    ((IConfiguration)SourceConfigReq.RequestItem).CfgType = ICDConfigurationType.configTypeExtensionSource;
+                    ((IConfiguration)SourceConfigReq.RequestItem).CfgType = ICDConfigurationType.ExtSourceDetailsConfiguration;
                     ((IConfiguration)SourceConfigReq.RequestItem).MaxRecords = 1;
 
                     tempDebugCode = 300;
                     tempRet = m_BRADATORRequestMgr.ExecuteRequest(SourceConfigReq);
-                    if (tempRet != ReturnCodes.noErrors)
+                    if (tempRet != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     tempDebugCode = 350;
@@ -2152,9 +2151,9 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                     if (Enumerate.Count <= 0)
                     {
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.noEnvironmentProperties;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.NoEnvironmentProperties;
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
 
                     tempDebugCode = 400;
@@ -2162,9 +2161,9 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     tempRet = Enumerate.First();
                     if ((String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceType, CommonDefs.CCM_SOURCE_TYPE, true) != 0) && (String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceType, CommonDefs.CCMH_SOURCE_TYPE, true) != 0))
                     {
-                        m_BRADATORRequestMgr.LastError = ReturnCodes.noEnvironmentProperties;
+                        m_BRADATORRequestMgr.LastError = ReturnCodes.NoEnvironmentProperties;
                         SetStatusTxtCommonMgrErrors();
-                        return ReturnCodes.commonComponentError;
+                        return ReturnCodes.ErrAlreadyReported;
                     }
                     // Nothing to do if the source is already active.
                     if (String.Compare(((IExtSourceDetails)SourceResp.ResponseItem).SourceActive, "Y", true) == 0)
@@ -2172,11 +2171,11 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                         return tempRet;
                     }
                     tempDebugCode = 450;
-                    SourceDetailsReq.RequestSubType = RequestSubTypes.extSourceDetails;
+                    SourceDetailsReq.RequestSubType = RequestSubTypes.ReqSTypeExtSourceDetailsUpdate;
                     SourceDetailsReq.First();
 
                     tempDebugCode = 500;
-                    tempRet = ((IDataItem)SourceDetailsReq.RequestItem).CopyFrom(((IDataItem)SourceResp.ResponseItem).APIObject, DataSourceTypes.apiObject);
+                    tempRet = ((IDataItem)SourceDetailsReq.RequestItem).CopyFrom(((IDataItem)SourceResp.ResponseItem).APIObject, DataSourceTypes.ExtSourceDetailsData);
                     ((IExtSourceDetails)SourceDetailsReq.RequestItem).SourceActive = "Y";
 
                     tempDebugCode = 550;
@@ -2192,7 +2191,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10600, tempDebugCode, m_ModuleID, this.GetType().Name, "PageEx.EnableCUCMSource", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -2201,7 +2200,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes TestConnection(bool Lock, out string strCCMVersion)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
 
         ConfigurationRequestClass CallModeConfigReq = null;
@@ -2215,23 +2214,23 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.TestConnection", "Lock failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.TestConnection", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return ReturnCodes.commonComponentError;
+                return ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 DebugCode = 120;
                 CallModeConfigReq = new ConfigurationRequestClass();
-                CallModeConfigReq.RequestType = RequestTypes.requestCUCMConnectionData;
-                CallModeConfigReq.RequestSubType = RequestSubTypes.configuration;
+                CallModeConfigReq.RequestType = RequestTypes.ReqTypeGet;
+                CallModeConfigReq.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
 
                 ((IConfiguration)CallModeConfigReq.RequestItem).CfgPReference = "";
-                ((IConfiguration)CallModeConfigReq.RequestItem).CfgType = ICDConfigurationType.configTypeCUCM;
+                ((IConfiguration)CallModeConfigReq.RequestItem).CfgType = ICDConfigurationType.ExtSourcePropConfiguration;
                 ((IConfiguration)CallModeConfigReq.RequestItem).MaxRecords = 100;
 
                 CallModeConfigReq.ResetObject();
@@ -2240,19 +2239,19 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 130;
                 tempRet = m_BRADATORRequestMgr.ExecuteRequest(CallModeConfigReq);
 
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     DebugCode = 140;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.TestConnection", "Failed to Execute Configuration Request. RetCode: " + tempRet.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
-                    return ReturnCodes.commonComponentError;
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.TestConnection", "Failed to Execute Configuration Request. RetCode: " + tempRet.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    return ReturnCodes.ErrAlreadyReported;
                 }
 
                 DebugCode = 150;
                 AXLConnectionDataReq = new AXLConnectionDataRequestClass();
-                AXLConnectionDataReq.RequestSubType = RequestSubTypes.axlConnectionData;
+                AXLConnectionDataReq.RequestSubType = RequestSubTypes.ReqSTypeAXLConnectionTest;
 
                 DebugCode = 160;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "HOST_NAME", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "HOST_NAME", out ResponseItem);
 
                 if (ResponseItem != null)
                 {
@@ -2261,7 +2260,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 170;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "HOST_PORT", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "HOST_PORT", out ResponseItem);
 
                 if (ResponseItem != null)
                 {
@@ -2273,7 +2272,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 180;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "PASSWORD", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "PASSWORD", out ResponseItem);
 
                 if (ResponseItem != null)
                 {
@@ -2282,7 +2281,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 190;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "USER_DN", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "USER_DN", out ResponseItem);
                 if (ResponseItem != null)
                 {
                     ExtSourceProp = (IExtSourceProp)ResponseItem;
@@ -2290,7 +2289,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 200;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "SEARCH_TIMEOUT", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "SEARCH_TIMEOUT", out ResponseItem);
                 if (ResponseItem != null)
                 {
                     ExtSourceProp = (IExtSourceProp)ResponseItem;
@@ -2307,7 +2306,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 }
 
                 DebugCode = 210;
-                CallModeConfigReq.GetItemFromIndex("PropertyName", "PAGE_SIZE", ref ResponseItem);
+                CallModeConfigReq.GetItemFromIndex("PropertyName", "PAGE_SIZE", out ResponseItem);
                 if (ResponseItem != null)
                 {
                     ExtSourceProp = (IExtSourceProp)ResponseItem;
@@ -2326,7 +2325,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 220;
                 tempRet = m_BRADATORRequestMgr.ExecuteRequest(AXLConnectionDataReq);
 
-                if (tempRet == ReturnCodes.noErrors)
+                if (tempRet == ReturnCodes.NoErrors)
                 {
                     DebugCode = 230;
                     tempRet = AXLConnectionDataReq.First();
@@ -2335,7 +2334,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 else
                 {
                     DebugCode = 240;
-                    LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, this.ObjName, "PageEx.TestConnection", "Failed to Execute Test Connection Request. RetCode: " + tempRet.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, this.ObjName, "PageEx.TestConnection", "Failed to Execute Test Connection Request. RetCode: " + tempRet.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                 }
             }
             finally
@@ -2346,7 +2345,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10400, DebugCode, m_ModuleID, ObjName, "PageEx.TestConnection", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 
@@ -2355,7 +2354,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
     protected ReturnCodes CUCMUpgradeCheck(bool Lock)
     {
-        ReturnCodes tempRet = ReturnCodes.retCodeFailure;
+        ReturnCodes tempRet = ReturnCodes.WinSystemError;
         int DebugCode = 101;
         string strCCMVersion = null;
         ICUCMAutoUpgradeMgr objCUCMAutoUpgradeMgr = null;
@@ -2364,12 +2363,12 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         try
         {
             tempRet = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (tempRet != ReturnCodes.noErrors)
+            if (tempRet != ReturnCodes.NoErrors)
             {
                 DebugCode = 110;
-                LogEvent(LogLevels.logLevelMinorError, DebugCode, m_ModuleID, ObjName, "PageEx.CUCMUpgradeCheck", "Lock failure");
+                LogEvent(LogLevels.FailuresLog, DebugCode, m_ModuleID, ObjName, "PageEx.CUCMUpgradeCheck", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return ReturnCodes.commonComponentError;
+                return ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -2377,7 +2376,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 DebugCode = 150;
                 tempRet = TestConnection(false, out strCCMVersion);
                 DebugCode = 200;
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     return tempRet;
                 }
@@ -2395,7 +2394,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                     objCUCMAutoUpgradeMgr = (ICUCMAutoUpgradeMgr)(new CUCM6AutoUpgradeMgrClass());
                 }
                 DebugCode = 250;
-                tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, ref iRetryCount);
+                tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, out iRetryCount);
 
                 DebugCode = 300;
                 objCUCMAutoUpgradeMgr.RetryCount = (int)iRetryCount;
@@ -2404,14 +2403,14 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
 
                 DebugCode = 350;
                 tempRet = ((IBaseAutoObject)objCUCMAutoUpgradeMgr).InitializeObject();
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     return tempRet;
                 }
 
                 DebugCode = 400;
                 tempRet = objCUCMAutoUpgradeMgr.UpgradeCheck();
-                if (tempRet != ReturnCodes.noErrors)
+                if (tempRet != ReturnCodes.NoErrors)
                 {
                     return tempRet;
                 }
@@ -2435,7 +2434,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
         catch (Exception ex)
         {
             GlobalLogException(10400, DebugCode, m_ModuleID, ObjName, "PageEx.CUCMUpgradeCheck", ex.GetType().FullName, ex.ToString());
-            tempRet = ReturnCodes.unhandledException;
+            tempRet = ReturnCodes.ErrExceptions;
             HandlePageException(ex, false);
         }
 

@@ -167,7 +167,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             base.HandlePageException(exc, false);
         }
 
-        return BRADATOR.ReturnCodes.NoError;
+        return BRADATOR.ReturnCodes.NoErrors;
     }
 
     // overrides the base class method
@@ -252,12 +252,12 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -404,7 +404,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                     }
                 }
 
-                retVal = BRADATOR.ReturnCodes.NoError;
+                retVal = BRADATOR.ReturnCodes.NoErrors;
             }
             finally
             {
@@ -414,7 +414,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10200, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -432,12 +432,12 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -587,7 +587,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                     txtObjectClass.Text = pExtSrcProp.PropertyData;
                 }
 
-                retVal = BRADATOR.ReturnCodes.NoError;
+                retVal = BRADATOR.ReturnCodes.NoErrors;
             }
             finally
             {
@@ -597,7 +597,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10300, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -614,22 +614,22 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 runStatus = 120;
                 pLDAPConfRqstObj = new BRADATOR.ConfigurationRequestClass();
-                pLDAPConfRqstObj.RequestType = BRADATOR.RequestTypes.QueryConfigRequestType;
-                pLDAPConfRqstObj.RequestSubType = BRADATOR.RequestSubTypes.QregularSubType;
+                pLDAPConfRqstObj.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                pLDAPConfRqstObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                 pLDAPConfRqstObj.RequestItem.CfgPReference = "";
-                pLDAPConfRqstObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ICD_CONFIG_EXT_SOURCE_PROP;
+                pLDAPConfRqstObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourcePropConfiguration;
                 pLDAPConfRqstObj.RequestItem.MaxRecords = 100;
 
                 runStatus = 130;
@@ -638,12 +638,12 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 pLDAPConfRqstObj.AddIndex("PropertyName");
 
                 retVal = m_BRADATORRequestMgr.ExecuteRequest(pLDAPConfRqstObj);
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
                     runStatus = 140;
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtCommonMgrErrors();
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 runStatus = 150;
@@ -660,7 +660,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10400, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -680,32 +680,32 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 runStatus = 120;
                 pBRADATORCfgRqstObj = new BRADATOR.ConfigurationRequestClass();
-                pBRADATORCfgRqstObj.RequestType = BRADATOR.RequestTypes.QueryConfigRequestType;
-                pBRADATORCfgRqstObj.RequestSubType = BRADATOR.RequestSubTypes.QregularSubType;
+                pBRADATORCfgRqstObj.RequestType = BRADATOR.RequestTypes.ReqTypeGet;
+                pBRADATORCfgRqstObj.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                 pBRADATORCfgRqstObj.RequestItem.CfgPReference = "";
-                pBRADATORCfgRqstObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ICD_CONFIG_EXT_SOURCE_HEADER;
+                pBRADATORCfgRqstObj.RequestItem.CfgType = BRADATOR.ICDConfigurationType.ExtSourceDetailsConfiguration;
                 pBRADATORCfgRqstObj.RequestItem.MaxRecords = 1000;
 
                 runStatus = 130;
                 retVal = m_BRADATORRequestMgr.ExecuteRequest(pBRADATORCfgRqstObj);
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
                     runStatus = 140;
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtCommonMgrErrors();
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 runStatus = 150;
@@ -714,13 +714,13 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 pEnumerator.Reset();
 
                 runStatus = 160;
-                while ((pEnumerator.Next() == BRADATOR.ReturnCodes.NoError))
+                while ((pEnumerator.Next() == BRADATOR.ReturnCodes.NoErrors))
                 {
                     pExtSrcDetail = (BRADATOR.ExtSourceDetailsClass)pExtSrcDetails.ResponseItem;
                     if ((string.Compare(pExtSrcDetail.SourceType, CommonDefs.CCM_SOURCE_TYPE, true) == 0) || (string.Compare(pExtSrcDetail.SourceType, CommonDefs.CCMH_SOURCE_TYPE, true) == 0))
                     {
                         SourceUniqueRef = pExtSrcDetail.SourceUniqueRef;
-                        LogEvent(BRADATOR.LogLevels.L_DEBUG, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "CCMSource found. SourceType: " + pExtSrcDetail.SourceType + ", SourceUniqueRef: " + pExtSrcDetail.SourceUniqueRef);
+                        LogEvent(BRADATOR.LogLevels.DebugLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "CCMSource found. SourceType: " + pExtSrcDetail.SourceType + ", SourceUniqueRef: " + pExtSrcDetail.SourceUniqueRef);
                         break;
                     }
                 }
@@ -733,7 +733,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10500, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -754,38 +754,38 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             retVal = this.DisableCUCMSource(false, ref bDisable, false);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 this.SetStatusTxtCommonMgrErrors();
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 runStatus = 120;
                 retVal = this.GetExternalSourceHeaderConfiguration(false, out sourceUniqueRef);
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
                     runStatus = 130;
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtCommonMgrErrors();
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 pBRADATORSessCfgRqstObj = (BRADATOR.ConfigurationRequestClass)Session["ExtSrcProp"];
 
                 runStatus = 140;
                 pExtSrcPropRqst = new BRADATOR.ExtSourcePropRequestClass();
-                pExtSrcPropRqst.RequestSubType = BRADATOR.RequestSubTypes.CrtReqSubType;
+                pExtSrcPropRqst.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourcePropUpdate;
                 pExtSrcPropRqst.Reset();
                 pExtSrcPropRqst.Clear();
 
@@ -942,37 +942,37 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
                 else
                 {
-                    retVal = BRADATOR.ReturnCodes.NoError;
+                    retVal = BRADATOR.ReturnCodes.NoErrors;
                 }
 
                 runStatus = 300;
-                if (retVal == BRADATOR.ReturnCodes.NoError)
+                if (retVal == BRADATOR.ReturnCodes.NoErrors)
                 {
                     UpdateSession((BRADATOR.ConfigurationRequestClass)Session["ExtSrcProp"]);
 
                                         
                     runStatus = 400;
                     retVal = DoLDAPFieldMapping(ddl_DirPlatform.SelectedValue, sourceUniqueRef);
-                    if (retVal != BRADATOR.ReturnCodes.NoError)
+                    if (retVal != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to update filed mappings. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                        LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to update filed mappings. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                         SetStatusTxtCommonMgrErrors();
-                        return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
 
                     runStatus = 600;
                     retVal = UpdateExtSourceRuleItems(ddl_DirPlatform.SelectedValue, sourceUniqueRef, false);
-                    if (retVal != BRADATOR.ReturnCodes.NoError)
+                    if (retVal != BRADATOR.ReturnCodes.NoErrors)
                     {
-                        return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                        return BRADATOR.ReturnCodes.ErrAlreadyReported;
                     }
                 }
                 else
                 {
                     runStatus = 700;
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to set. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to set. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtCommonMgrErrors();
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
@@ -990,7 +990,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10600, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -1010,12 +1010,12 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 110;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -1026,8 +1026,8 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
                 runStatus = 150;
                 pExtSrcPropRqst = new BRADATOR.ExtSourcePropRequestClass();
-                pExtSrcPropRqst.RequestType = BRADATOR.RequestTypes.ConfigUpdateRequestType;
-                pExtSrcPropRqst.RequestSubType = BRADATOR.RequestSubTypes.ExtSearchOnlySubType;
+                pExtSrcPropRqst.RequestType = BRADATOR.RequestTypes.ReqTypeConfigUpdate;
+                pExtSrcPropRqst.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeExtSourcePropSearchTest;
                 pExtSrcPropRqst.Reset();
 
                 pExtSrcPropRqst.AddInfoItems(9);
@@ -1108,23 +1108,23 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 pExtSrcProp = (BRADATOR.ExtSourcePropClass)pExtSrcPropRqst.RequestItem;
                 if (pDataItem != null)
                 {
-                    retVal = pExtSrcProp.CopyFrom(pDataItem.APIObject, BRADATOR.DataSourceTypes.SOURCE_DB);
+                    retVal = pExtSrcProp.CopyFrom(pDataItem.APIObject, BRADATOR.DataSourceTypes.ExtSourcePropData);
                 }
                 else
                 {
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Search scope property not found. Using default search scope: " + BRADATOR.LDAPSearchScopes.LDAPSEARCH_SCOPE_SUBTREE);
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Search scope property not found. Using default search scope: " + BRADATOR.LDAPSearchScopes.LDAPScopeSubTree);
                     pExtSrcProp.PropertyName = "SEARCH_SCOPE";
-                    pExtSrcProp.PropertyData = ((int)BRADATOR.LDAPSearchScopes.LDAPSEARCH_SCOPE_SUBTREE).ToString();
+                    pExtSrcProp.PropertyData = ((int)BRADATOR.LDAPSearchScopes.LDAPScopeSubTree).ToString();
                 }
 
                 runStatus = 700;
                 retVal = m_BRADATORRequestMgr.ExecuteRequest(pExtSrcPropRqst);
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
                     runStatus = 750;
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Connection test failed. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Connection test failed. RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtCommonMgrErrors();
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
                 else
                 {
@@ -1139,7 +1139,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10700, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -1243,12 +1243,12 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 pExtSrcProp.PropertyData = txtObjectClass.Text;
             }
 
-            retVal = BRADATOR.ReturnCodes.NoError;
+            retVal = BRADATOR.ReturnCodes.NoErrors;
         }
         catch (Exception exc)
         {
             this.GlobalLogException(10800, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -1280,7 +1280,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 ldapSysConfig = "NO";
             }
 
-            if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoError)
+            if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 120;
                 pMapManager = new LDAPFieldMappingCCM4(strDirPlatform, ldapSysConfig, m_BRADATORRequestMgr, strSourceUniqueRef);
@@ -1293,18 +1293,18 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
             runStatus = 140;
             ret = pMapManager.CreateSourceMapping();
-            if (ret != BRADATOR.ReturnCodes.NoError)
+            if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 runStatus = 150;
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + ret.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to load. RetCode: " + ret.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                 SetStatusTxtCommonMgrErrors();
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
         }
         catch (Exception exc)
         {
             this.GlobalLogException(10900, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            ret = BRADATOR.ReturnCodes.COMError;
+            ret = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 
@@ -1322,25 +1322,25 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             retVal = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retVal != BRADATOR.ReturnCodes.NoError)
+            if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
-                LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
+                LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 runStatus = 150;
-                if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoError)
+                if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoErrors)
                 {
                     pUpgradeMgr = new BRADATOR.CUCM4ExtSrcRuleItemsUpgMgrClass();
                 }
                 else
                 {
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "SHOULD NOT BE HERE. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "SHOULD NOT BE HERE. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + m_BRADATORRequestMgr.LastError.ToString());
                     SetStatusTxtAndError(CommonDefs.GetCommonErrorString(BRADATOR.ReturnCodes.ACMApplicationError), BRADATOR.ReturnCodes.ACMApplicationError, -1, string.Empty);
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 runStatus = 200;
@@ -1355,25 +1355,25 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
                 runStatus = 350;
                 retVal = ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).InitializeObject();
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to initialize rule items mgr. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString() + ", ErrorCode: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode.ToString() + ", ErrorString: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to initialize rule items mgr. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString() + ", ErrorCode: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode.ToString() + ", ErrorString: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
                     SetStatusTxtAndError(CommonDefs.GetCommonErrorString(retVal), retVal, ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode, ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
                 runStatus = 400;
                 retVal = pUpgradeMgr.StartUpgrade();
-                if (retVal != BRADATOR.ReturnCodes.NoError)
+                if (retVal != BRADATOR.ReturnCodes.NoErrors)
                 {
-                    LogEvent(BRADATOR.LogLevels.L_WARN, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to update rule items. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString() + ", ErrorCode: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode.ToString() + ", ErrorString: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
+                    LogEvent(BRADATOR.LogLevels.WarningsLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Failed to update rule items. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString() + ", ErrorCode: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode.ToString() + ", ErrorString: " + ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
                     SetStatusTxtAndError(CommonDefs.GetCommonErrorString(retVal), retVal, ((BRADATOR.IAPIError)pUpgradeMgr).ErrorCode, ((BRADATOR.IAPIError)pUpgradeMgr).ErrorString);
-                    return (BRADATOR.ReturnCodes)BRADATOR.BulkAdminErrorCodes.SERVICE_NOT_ACTIVE;
+                    return BRADATOR.ReturnCodes.ErrAlreadyReported;
                 }
 
-                LogEvent(BRADATOR.LogLevels.L_INFO, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Rule items updated. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString());
+                LogEvent(BRADATOR.LogLevels.GeneralLog, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, "Rule items updated. CiscoVersion: " + m_CiscoVersion + ", RetCode: " + retVal.ToString() + ", LastError: " + ((BRADATOR.IBaseAutoObject)(pUpgradeMgr)).LastError.ToString());
 
-                retVal = BRADATOR.ReturnCodes.NoError;
+                retVal = BRADATOR.ReturnCodes.NoErrors;
             }
              finally
             {
@@ -1389,7 +1389,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         catch (Exception exc)
         {
             this.GlobalLogException(10600, runStatus, m_ModuleID, ObjName, FUNCTION_NAME, exc.GetType().FullName, exc.ToString());
-            retVal = BRADATOR.ReturnCodes.COMError;
+            retVal = BRADATOR.ReturnCodes.ErrExceptions;
             base.HandlePageException(exc, false);
         }
 

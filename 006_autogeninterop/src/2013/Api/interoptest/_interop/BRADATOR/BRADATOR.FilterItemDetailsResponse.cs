@@ -59,6 +59,11 @@ namespace BRADATOR
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
+		extern int ICollection.Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
 		
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -111,5 +116,27 @@ namespace BRADATOR
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes AssignErrorsToAll([In] ReturnCodes LastError, [In] int ErrorCode, [In, MarshalAs(UnmanagedType.BStr)] string ErrorString);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern int ErrorCode
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string ErrorString
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern int CurrentIndex
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

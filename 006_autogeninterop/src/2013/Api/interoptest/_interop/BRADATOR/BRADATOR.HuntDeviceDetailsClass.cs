@@ -79,5 +79,31 @@ namespace BRADATOR
 		
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern ReturnCodes GetCollection([In, MarshalAs(UnmanagedType.BStr)] string KeyName, [MarshalAs(UnmanagedType.Interface)] out IKeyCollection CollectionObj);
+		public virtual extern ReturnCodes LastError
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern uint APIObject
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern string DeviceIdentifier
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern ICDDeviceType DeviceType
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
 	}
 }

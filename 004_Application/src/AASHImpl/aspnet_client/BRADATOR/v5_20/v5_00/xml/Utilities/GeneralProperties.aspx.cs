@@ -139,7 +139,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
             valRangeTimeToMins.ErrorMessage = CommonDefs.AppendBulletBeforeStr(stringconstants.VALIDATION_WORKINGTO_MINUTE);
             valRangeTimeToSec.ErrorMessage = CommonDefs.AppendBulletBeforeStr(stringconstants.VALIDATION_WORKINGTO_SECOND);
 
-            if (m_ProductEdition == BRADATOR.ProductEditions.edStandard)
+            if (m_ProductEdition == BRADATOR.ProductEditions.PelStandardVal)
             {
                 nightservice.Visible = false;
             }
@@ -195,7 +195,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
             try
             {
                 //check for working hours only if this spire mode
-                if (m_ProductEdition == BRADATOR.ProductEditions.edEnhanced)
+                if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                 {
 
                     if (!(txtFirstFromTime.Text.Equals(string.Empty) && txtSecondFromTime.Text.Equals(string.Empty) &&
@@ -266,7 +266,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
                 }
                 //update all the other field if standard spire mode
-                else if (m_ProductEdition == BRADATOR.ProductEditions.edStandard)
+                else if (m_ProductEdition == BRADATOR.ProductEditions.PelStandardVal)
                 {
                     if (lblError.Visible)
                         lblError.Visible = false;
@@ -291,7 +291,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
     private void GetGeneralProperties(Boolean Lock)
     {
         int iLocationId = 101;
-        BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.brcDEFAULTVALUE;
+        BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ConfigurationRequestClass pConfigurationRequest = null;
         BRADATOR.IEnumerator pQueueConfigItemEnumerator = null;
         BRADATOR.IEnumerator pEnvPropEnumerator = null;
@@ -307,7 +307,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
         try
         {
             retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retCode != BRADATOR.ReturnCodes.brcOK)
+            if (retCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iLocationId,
                         m_ModuleID, this.GetType().Name, "GeneralProperties.GetGeneralProperties: Lock failure",
@@ -323,13 +323,13 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                     //#1 Get System Wide Settings
                     iLocationId = 120;
                     pConfigurationRequest = new BRADATOR.ConfigurationRequestClass();
-                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.rsLIST;
+                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     pConfigurationRequest.RequestItem.CfgPReference = "";
-                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.cfgDEFAULT_DETAILS;
+                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.DefaultDetailsConfiguration;
                     pConfigurationRequest.RequestItem.MaxRecords = 100;
 
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pConfigurationRequest);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         if (string.IsNullOrEmpty(GetStatusTxt()))
                         {
@@ -360,12 +360,12 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                     iLocationId = 130;
                     pConfigurationRequest = null;
                     pConfigurationRequest = new BRADATOR.ConfigurationRequestClass();
-                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.rsLIST;
+                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     pConfigurationRequest.RequestItem.CfgPReference = string.Empty;
-                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.cfgQUEUE;
+                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.QueueConfiguration;
                     pConfigurationRequest.RequestItem.MaxRecords = 100;
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pConfigurationRequest);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         if (string.IsNullOrEmpty(GetStatusTxt()))
                         {
@@ -380,12 +380,12 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                     pQueueConfigItemEnumerator = (BRADATOR.IEnumerator)pQueueConfigItemResponse;
                     pQueueConfigItemEnumerator.Reset();
 
-                    while (pQueueConfigItemEnumerator.Next() == BRADATOR.ReturnCodes.brcOK)
+                    while (pQueueConfigItemEnumerator.Next() == BRADATOR.ReturnCodes.NoErrors)
                     {
                         pQueueConfigItem = (BRADATOR.QueueConfigurationItemsClass)pQueueConfigItemResponse.ResponseItem;
                         pQueueDetailItem = (BRADATOR.QueueDetailsClass)pQueueConfigItem.QueueDetailsItem;
 
-                        if (pQueueDetailItem.QueueType == BRADATOR.ICDQueueType.icdqSERVICE)
+                        if (pQueueDetailItem.QueueType == BRADATOR.ICDQueueType.ServiceQueue)
                         {
                             Session["ServiceQueue"] = pQueueDetailItem.QueueUniqueRef;
 
@@ -404,15 +404,15 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
                     //#3 Get The Night Service Configuration
                     //only needed for the enhanced edition
-                    if (m_ProductEdition == BRADATOR.ProductEditions.edEnhanced)
+                    if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                     {
                         pConfigurationRequest = new BRADATOR.ConfigurationRequestClass();
-                        pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.rsLIST;
+                        pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                         pConfigurationRequest.RequestItem.CfgPReference = string.Empty;
-                        pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.cfgENVIRONMENT_PROPERTY;
+                        pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.EnvironmentPropConfiguration;
                         pConfigurationRequest.RequestItem.MaxRecords = 100;
                         retCode = m_BRADATORRequestMgr.ExecuteRequest(pConfigurationRequest);
-                        if (retCode != BRADATOR.ReturnCodes.brcOK)
+                        if (retCode != BRADATOR.ReturnCodes.NoErrors)
                         {
                             if (string.IsNullOrEmpty(GetStatusTxt()))
                             {
@@ -425,7 +425,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                         pEnvPropResponse = (BRADATOR.EnvironmentPropertyResponse)(pConfigurationRequest.Response);
                         pEnvPropEnumerator = (BRADATOR.IEnumerator)pEnvPropResponse;
                         pEnvPropEnumerator.Reset();
-                        while (pEnvPropEnumerator.Next() == BRADATOR.ReturnCodes.brcOK)
+                        while (pEnvPropEnumerator.Next() == BRADATOR.ReturnCodes.NoErrors)
                         {
                             Item = (BRADATOR.EnvironmentPropertyClass)(pEnvPropResponse.ResponseItem);
 
@@ -546,7 +546,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
     private void SetGeneralProperties(Boolean Lock)
     {
         int iLocationId = 101;
-        BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.brcDEFAULTVALUE;
+        BRADATOR.ReturnCodes retCode = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ConfigurationRequestClass pConfigurationRequest = null;
         BRADATOR.QueueDetailsClass pQueueDetailItemQ = null;
         BRADATOR.QueueDetailsClass pQueueDetailItemQPut = null;
@@ -573,7 +573,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
         try
         {
             retCode = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (retCode != BRADATOR.ReturnCodes.brcOK)
+            if (retCode != BRADATOR.ReturnCodes.NoErrors)
             {
                 GlobalLogException(10200, iLocationId,
                         m_ModuleID, this.GetType().Name, "GeneralProperties.SetGeneralProperties: Lock failure",
@@ -588,12 +588,12 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                 {
                     // #1 Read the current default details and write the edited values back
                     pConfigurationRequest = new BRADATOR.ConfigurationRequestClass();
-                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.rsLIST;
-                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.cfgDEFAULT_DETAILS;
+                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
+                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.DefaultDetailsConfiguration;
                     pConfigurationRequest.RequestItem.MaxRecords = 1;
 
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pConfigurationRequest);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -610,11 +610,11 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                                         pDefaultDetailResponse.ResponseItem;
 
                     pDefaultDetailRequest = new BRADATOR.DefaultDetailsRequestClass();
-                    pDefaultDetailRequest.RequestSubType = BRADATOR.RequestSubTypes.rsSET;
+                    pDefaultDetailRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeDefaultDetailsUpdate;
 
                     pDefaultDetailItemPut = (BRADATOR.DefaultDetailsClass)pDefaultDetailRequest.RequestItem;
                     retCode = pDefaultDetailItemPut.CopyFrom(pDefaultDetailItem.NativeObject,
-                                                         BRADATOR.DataSourceTypes.dsGROUP);
+                                                         BRADATOR.DataSourceTypes.NativeDataItem);
 
                     pDefaultDetailItemPut.MinIntDeviceDigitSize = Convert.ToInt32(txtMinDeviceLength.Text);
                     pDefaultDetailItemPut.MaxIntDeviceDigitSize = Convert.ToInt32(txtMaxDeviceLength.Text);
@@ -626,7 +626,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
 
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pDefaultDetailRequest);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -637,13 +637,13 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                     iLocationId = 120;
                     pConfigurationRequest = null;
                     pConfigurationRequest = new BRADATOR.ConfigurationRequestClass();
-                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.rsLIST;
+                    pConfigurationRequest.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeCfgRead;
                     pConfigurationRequest.RequestItem.CfgPReference = Convert.ToString(Session["ServiceQueue"]);
-                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.cfgQUEUE;
+                    pConfigurationRequest.RequestItem.CfgType = BRADATOR.ICDConfigurationType.QueueConfiguration;
                     pConfigurationRequest.RequestItem.MaxRecords = 1;
 
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pConfigurationRequest);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -659,19 +659,19 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
                     iLocationId = 121;
                     pQueueDetailRequestPut = new BRADATOR.QueueDetailsRequestClass();
-                    pQueueDetailRequestPut.RequestSubType = BRADATOR.RequestSubTypes.rsMODIFY;
+                    pQueueDetailRequestPut.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeQueueDetailsUpdate;
 
                     pQueueDetailItemQPut = (BRADATOR.QueueDetailsClass)pQueueDetailRequestPut.RequestItem;
                     retCode = pQueueDetailItemQPut.CopyFrom(pQueueDetailItemQ.NativeObject,
-                                                         BRADATOR.DataSourceTypes.dsGROUP);
+                                                         BRADATOR.DataSourceTypes.NativeDataItem);
                     pQueueDetailItemQPut.QueueUniqueRef = Convert.ToString(Session["ServiceQueue"]);
-                    pQueueDetailItemQPut.QueueType = BRADATOR.ICDQueueType.icdqSERVICE;
+                    pQueueDetailItemQPut.QueueType = BRADATOR.ICDQueueType.ServiceQueue;
                     pQueueDetailItemQPut.HoldRecallTimer = Convert.ToInt32(txtHoldRecall.Text) * GenerateXml.GenerateXmlClass.MILISECSIN1SEC;
                     pQueueDetailItemQPut.ParkRecallTimer = Convert.ToInt32(txtParkRecall.Text) * GenerateXml.GenerateXmlClass.MILISECSIN1SEC;
                     pQueueDetailItemQPut.TransferRecallTimer = Convert.ToInt32(txtTransferRecall.Text) * GenerateXml.GenerateXmlClass.MILISECSIN1SEC;
 
                     retCode = m_BRADATORRequestMgr.ExecuteRequest(pQueueDetailRequestPut);
-                    if (retCode != BRADATOR.ReturnCodes.brcOK)
+                    if (retCode != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -681,11 +681,11 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
                     iLocationId = 130;
                     //Only allow sets and gets if enhanced spire is used
-                    if (m_ProductEdition == BRADATOR.ProductEditions.edEnhanced)
+                    if (m_ProductEdition == BRADATOR.ProductEditions.PelEnterpriseVal)
                     {
                         //3) Fill the Night Service Configuration
                         pEnvPropRequestPut = new BRADATOR.EnvironmentPropertyRequestClass();
-                        pEnvPropRequestPut.RequestSubType = BRADATOR.RequestSubTypes.rsUPDATE;
+                        pEnvPropRequestPut.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeEnvPropUpdate;
                         pEnvPropRequestPut.AddInfoItems(8);
 
                         // Reset to start filling the Info Items
@@ -770,7 +770,7 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                                                           txtSecondToTime.Text + ":" + txtThirdToTime.Text;
 
                         retCode = m_BRADATORRequestMgr.ExecuteRequest(pEnvPropRequestPut);
-                        if (retCode != BRADATOR.ReturnCodes.brcOK)
+                        if (retCode != BRADATOR.ReturnCodes.NoErrors)
                         {
                             SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR,
                                 m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
@@ -790,9 +790,9 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
                         retCode = NightServiceConfigMgrObj.UpdateNightServiceConfig();
                     }
                     else
-                        retCode = BRADATOR.ReturnCodes.brcOK;
+                        retCode = BRADATOR.ReturnCodes.NoErrors;
 
-                    if (retCode == BRADATOR.ReturnCodes.brcOK)
+                    if (retCode == BRADATOR.ReturnCodes.NoErrors)
                     {
                         if (string.IsNullOrEmpty(GetErrorText()))
                         {
