@@ -1,0 +1,50 @@
+// Stand-in for the BRADATOR server's licence part (see README). It always refuses: no licence is registered,
+// and it registers none.
+namespace BRADATOR
+{
+    public class ProductLicenseClass : DataItem, IProductLicense
+    {
+        public ProductEditions ProductEdition { get; set; }
+        public ProductEditionSources ProductEditionSource { get; set; }
+        public LicenseTypes LicenseType { get; set; }
+        public int ICDDaysLeft { get; set; }
+        public int NoDirectoryContacts { get; set; }
+        public string Product { get; set; }
+        public string SerialNo { get; set; }
+        public string Status { get; set; }
+        public string Information { get; set; }
+    }
+
+    public class ProductLicenseRequestClass : Request<ProductLicenseClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            if (RequestSubType == RequestSubTypes.ReqSTypeProductLicenseGet)
+            {
+                SetItems(new ProductLicenseClass[0]);
+                return ReturnCodes.NoErrors;
+            }
+            return SetError(ReturnCodes.ErrInvalidSerialNumber, -1, "The licence is not valid");
+        }
+    }
+
+    public class LicenseDetailsClass : DataItem, ILicenseDetails
+    {
+        public ProductEditions ProductEdition { get; set; }
+        public LicenseTypes LicenseType { get; set; }
+        public int EvaluationDays { get; set; }
+        public int Contacts { get; set; }
+        public int NoOfConsoleQueues { get; set; }
+        public int NoOfDirGroups { get; set; }
+    }
+
+    public class LicenseDetailsRequestClass : Request<LicenseDetailsClass>, IStandInRequest
+    {
+        // Nothing is registered: the details say so.
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            SetItems(new[] { new LicenseDetailsClass { LicenseType = LicenseTypes.LtNotRegisteredVal, ProductEdition = ProductEditions.PelNoneVal } });
+            return ReturnCodes.NoErrors;
+        }
+    }
+}

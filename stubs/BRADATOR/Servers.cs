@@ -1,0 +1,28 @@
+// Stand-in for the BRADATOR server (see README): the attendant server and the LDAP plug-in as services
+// (table Server), their control and statistics.
+namespace BRADATOR
+{
+    public class ServerControlClass : DataItem, IServerControl
+    {
+        public ServerControlActionType ServerControlAction { get; set; }
+        public bool Connected { get; set; }
+        public int ServerStatus { get; set; }
+        public ServiceStateType ServiceStatus { get; set; }
+    }
+
+    public class ServerControlRequestClass : Request<ServerControlClass>
+    {
+        public ServerTypes ServerType { get; set; }
+        public new IServerControl RequestItem { get { return Current; } }
+    }
+
+    public class ArcLDAPServerStatisticsClass : DataItem, IArcLDAPServerStatistics
+    {
+        public uint ActiveSynchSources { get; set; }
+    }
+
+    public class ArcLDAPServerStatisticsRequestClass : Request<ArcLDAPServerStatisticsClass>
+    {
+        public ServerTypes ServerType { get; set; }
+    }
+}

@@ -1,0 +1,100 @@
+// Stand-in for the BRADATOR server (see README): operators' team configuration, directory groups (teams)
+// and the external source's team profiles (rule headers, groups and items).
+using System.Collections.Generic;
+
+namespace BRADATOR
+{
+    public class AgentDetailsResponseClass : Response<AgentDetailsClass>, AgentDetailsResponse
+    {
+    }
+
+    public class DirectoryGroupDetailsClass : DataItem, IDirectoryGroupDetails
+    {
+        public string GroupName { get; set; }
+    }
+
+    public class DirectoryGroupDetailsResponseClass : Response<DirectoryGroupDetailsClass>, DirectoryGroupDetailsResponse
+    {
+    }
+
+    public class AgentTeamConfigurationClass : DataItem, IAgentTeamConfiguration
+    {
+        public object AgentDetails { get; set; }
+        public DirectoryGroupDetailsResponse DirectoryGroupDetails { get; set; }
+    }
+
+    public class AgentTeamConfigurationRequestClass : Request<AgentTeamConfigurationClass>
+    {
+        public new IAgentTeamConfiguration RequestItem { get { return Current; } }
+    }
+
+    public class ExtSourceRuleGroupClass : DataItem, IExtSourceRuleGroup
+    {
+        public string SourceRuleUniqueRef { get; set; }
+        public int MaxRecords { get; set; }
+    }
+
+    public class ExtSourceRuleHeaderClass : DataItem, IExtSourceRuleHeader
+    {
+        public string RuleName { get; set; }
+        public string SourceRuleUniqueRef { get; set; }
+        public string SourceUniqueRef { get; set; }
+    }
+
+    public class ExtSourceRuleItemClass : DataItem, IExtSourceRuleItem
+    {
+        public string SourceRuleUniqueRef { get; set; }
+        public string PropertyValue { get; set; }
+        public string RuleOperator { get; set; }
+    }
+
+    public class ExtSourceRuleGroupResponseClass : Response<ExtSourceRuleGroupClass>
+    {
+    }
+
+    public class ExtSourceRuleItemResponseClass : Response<ExtSourceRuleItemClass>
+    {
+    }
+
+    public class ExtSourceRuleHeaderResponseClass : Response<ExtSourceRuleHeaderClass>
+    {
+        // The headers whose property IndexKey holds one value each, as a key collection.
+        public ReturnCodes GetIndex(string IndexKey, out IKeyCollection KeyCollection)
+        {
+            KeyCollectionClass keys = new KeyCollectionClass();
+            var prop = typeof(ExtSourceRuleHeaderClass).GetProperty(IndexKey);
+            foreach (ExtSourceRuleHeaderClass h in m_Items)
+                keys.AddItem(prop.GetValue(h, null));
+            KeyCollection = keys;
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    public class KeyCollectionClass : AutoObject, IKeyCollection, ICollection
+    {
+        readonly List<object> m_Items = new List<object>();
+
+        public int Count { get { return m_Items.Count; } }
+        public ReturnCodes Clear() { m_Items.Clear(); return ReturnCodes.NoErrors; }
+        public ReturnCodes Add(ICollectionItem Item) { return AddItem(Item); }
+        public ReturnCodes Remove(ICollectionItem Item) { return m_Items.Remove(Item) ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData; }
+        public ReturnCodes AddItem(object Item) { m_Items.Add(Item); return ReturnCodes.NoErrors; }
+
+        public ReturnCodes GetItem(int Index, out object Item)
+        {
+            Item = Index >= 0 && Index < m_Items.Count ? m_Items[Index] : null;
+            return Item != null ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
+    }
+
+    public class ExtSourceTeamConfigClass : DataItem
+    {
+        public object ExtSourceRuleGroup { get; set; }
+        public object ExtSourceRuleHeader { get; set; }
+        public object ExtSourceRuleItem { get; set; }
+    }
+
+    public class ExtSourceTeamConfigRequestClass : Request<ExtSourceTeamConfigClass>
+    {
+    }
+}
