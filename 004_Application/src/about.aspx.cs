@@ -132,7 +132,7 @@ public class about : PageEx, System.Web.SessionState.IRequiresSessionState
 
                 //get application version info
                 error = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetStringEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_VERSION + CommonDefs.REG_VAL_SYSTEM, 
-                    ref sVersion);
+                    out sVersion);
 
                 if ((error == ReturnCodes.NoErrors) && (!string.IsNullOrEmpty(sVersion)))
                 {

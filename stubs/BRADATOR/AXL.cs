@@ -13,8 +13,20 @@ namespace BRADATOR
         public string MajorCCMVersion { get; set; }
     }
 
-    public class AXLConnectionDataRequestClass : Request<AXLConnectionDataClass>
+    // Tests a connection: it succeeds when server, port, user and password are those of the CUCM that the store
+    // describes (table CUCM), and tells that CUCM's major version.
+    public class AXLConnectionDataRequestClass : Request<AXLConnectionDataClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            AXLConnectionDataClass item = Current;
+            var cucm = Store.Rows("CUCM")[0];
+            if (!string.Equals(item.AXLServer, cucm["HOST_NAME"], System.StringComparison.OrdinalIgnoreCase) || item.AXLPort.ToString() != cucm["HOST_PORT"]
+                || item.AXLUserName != cucm["USER_DN"] || item.AXLPassword != cucm["PASSWORD"])
+                return SetError(ReturnCodes.ErrServerConnection, 401, "AXL connection to " + item.AXLServer + ":" + item.AXLPort + " refused");
+            item.MajorCCMVersion = cucm["MajorCCMVersion"];
+            return ReturnCodes.NoErrors;
+        }
     }
 
     public class AXLDeviceLinesPropsClass : DataItem, IAXLDeviceLinesProps

@@ -22,8 +22,10 @@ namespace BRADATOR
         {
             AutoObject req = RequestObj as AutoObject;
             IStandInRequest handler = RequestObj as IStandInRequest;
-            if (req == null || handler == null)
+            if (req == null)
                 return ReturnCodes.ErrRequestNotExecuted;
+            if (handler == null)
+                return req.SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Request not supported: " + req.GetType().Name);
             req.SetError(ReturnCodes.NoErrors, -1, string.Empty);
             if (Executor != null && !Executor.IsLoggedIn && !(RequestObj is AgentDetailsRequestClass))
                 return req.SetError(ReturnCodes.WinSystemError, (int)ICDErrorCode.NotLoggedInError, "Not logged in");

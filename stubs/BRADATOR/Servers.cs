@@ -26,3 +26,24 @@ namespace BRADATOR
         public ServerTypes ServerType { get; set; }
     }
 }
+
+namespace BRADATOR
+{
+    public class ArcServerStatisticsClass : DataItem
+    {
+        public string VersionInfo { get; set; }
+    }
+
+    public class ArcServerStatisticsRequestClass : Request<ArcServerStatisticsClass>, IStandInRequest
+    {
+        public ServerTypes ServerType { get; set; }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            if (RequestSubType != RequestSubTypes.ReqSTypeSystemVersionInfo)
+                return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
+            SetItems(new[] { new ArcServerStatisticsClass { VersionInfo = Store.Setting("CC_WEB_ADM_VER_System", string.Empty) } });
+            return ReturnCodes.NoErrors;
+        }
+    }
+}

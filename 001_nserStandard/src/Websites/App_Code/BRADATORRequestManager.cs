@@ -900,7 +900,7 @@ public class BRADATORRequestManager : IClientEventLogger, ILoginStatus
             objCookie = new Cookie();
 
             DbgCode = (int)DebugCodes.DebugBase + 20;
-            objCookie.Domain = m_LocalSite;
+            objCookie.Domain = objWebRequest.RequestUri.Host;
             objCookie.Expires = m_SessionCookie.Expires;
             objCookie.HttpOnly = m_SessionCookie.HttpOnly;
             objCookie.Name = m_SessionCookie.Name;
