@@ -52,6 +52,17 @@ public class StartTests
 	}
 
 	[Fact]
+	public void OnlyOneAdministratorSessionAtATime()
+	{
+		var first = LoggedIn();
+		var second = new Browser(m_Site).Login("administrator", "calranex");
+		Assert.EndsWith("/login.aspx", second.Url);
+		Assert.Contains("A user has already logged in with your credentials.", second.Text);
+		LogOff(first);
+		LogOff(LoggedIn());
+	}
+
+	[Fact]
 	public void PageWithoutSessionGoesToLogin()
 	{
 		Assert.EndsWith("/login.aspx", new Browser(m_Site).Get("about.aspx").Url);
