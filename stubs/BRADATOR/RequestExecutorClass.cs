@@ -27,7 +27,8 @@ namespace BRADATOR
             if (handler == null)
                 return req.SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Request not supported: " + req.GetType().Name);
             req.SetError(ReturnCodes.NoErrors, -1, string.Empty);
-            if (Executor != null && !Executor.IsLoggedIn && !(RequestObj is AgentDetailsRequestClass))
+            AgentDetailsRequestClass login = RequestObj as AgentDetailsRequestClass;
+            if (Executor != null && !Executor.IsLoggedIn && (login == null || login.RequestSubType != RequestSubTypes.ReqSTypeLogin))
                 return req.SetError(ReturnCodes.WinSystemError, (int)ICDErrorCode.NotLoggedInError, "Not logged in");
             lock (Store.Lock)
                 return handler.Execute(Executor);
