@@ -188,6 +188,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICUCMExtSrcPropsUpgMgr ExtSrcPropsUpgMgr
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [ComImport()]

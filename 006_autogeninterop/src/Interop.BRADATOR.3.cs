@@ -331,5 +331,10 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern ICUCMExtSrcPropsUpgMgr ExtSrcPropsUpgMgr
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

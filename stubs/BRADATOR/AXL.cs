@@ -4,6 +4,13 @@ namespace BRADATOR
 {
     public class AXLConnectionDataClass : DataItem, IAXLConnectionData
     {
+        // A new item's timeout and page size are negative: the caller applies its defaults.
+        public AXLConnectionDataClass()
+        {
+            AXLTimeout = -1;
+            AXLSearchCount = -1;
+        }
+
         public string AXLServer { get; set; }
         public int AXLPort { get; set; }
         public string AXLUserName { get; set; }
@@ -13,16 +20,24 @@ namespace BRADATOR
         public string MajorCCMVersion { get; set; }
     }
 
-    // Tests a connection: it succeeds when server, port, user and password are those of the CUCM that the store
+    // Tests a connection: it succeeds when server, port, user and password are those of a CUCM that the store
     // describes (table CUCM), and tells that CUCM's major version.
     public class AXLConnectionDataRequestClass : Request<AXLConnectionDataClass>, IStandInRequest
     {
+        public new IAXLConnectionData RequestItem { get { return Current; } }
+
+        // The CUCM row with these connection data, or null. Callers hold Store.Lock.
+        public static System.Collections.Generic.Dictionary<string, string> FindCUCM(string Server, string Port, string UserName, string Password)
+        {
+            return Store.Rows("CUCM").Find(cucm => string.Equals(Server, cucm["HOST_NAME"], System.StringComparison.OrdinalIgnoreCase) && Port == cucm["HOST_PORT"]
+                && UserName == cucm["USER_DN"] && Password == cucm["PASSWORD"]);
+        }
+
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
             AXLConnectionDataClass item = Current;
-            var cucm = Store.Rows("CUCM")[0];
-            if (!string.Equals(item.AXLServer, cucm["HOST_NAME"], System.StringComparison.OrdinalIgnoreCase) || item.AXLPort.ToString() != cucm["HOST_PORT"]
-                || item.AXLUserName != cucm["USER_DN"] || item.AXLPassword != cucm["PASSWORD"])
+            var cucm = FindCUCM(item.AXLServer, item.AXLPort.ToString(), item.AXLUserName, item.AXLPassword);
+            if (cucm == null)
                 return SetError(ReturnCodes.ErrServerConnection, 401, "AXL connection to " + item.AXLServer + ":" + item.AXLPort + " refused");
             item.MajorCCMVersion = cucm["MajorCCMVersion"];
             return ReturnCodes.NoErrors;

@@ -25,6 +25,8 @@ namespace BRADATOR
         };
         IStandInResponse m_Response;
 
+        public new IConfiguration RequestItem { get { return Current; } }
+
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
         // The response object that fits the configuration type asked for, made before the request runs.
@@ -74,8 +76,9 @@ namespace BRADATOR
         public string PropertyData { get; set; }
     }
 
-    public class ExtSourcePropResponseClass : Response<ExtSourcePropClass>
+    public class ExtSourcePropResponseClass : Response<ExtSourcePropClass>, ExtSourcePropResponse
     {
+        public new IExtSourceProp ResponseItem { get { return Current; } }
     }
 
     public class ExtSourceDetailsClass : DataItem, IExtSourceDetails
@@ -85,11 +88,7 @@ namespace BRADATOR
         public string SourceActive { get; set; }
     }
 
-    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, IExtSourceDetailsResponse
-    {
-    }
-
-    public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>
+    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, ExtSourceDetailsResponse
     {
     }
 

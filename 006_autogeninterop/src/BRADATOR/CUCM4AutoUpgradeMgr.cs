@@ -164,7 +164,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object ExtSourceUpgradeMgr
+        public virtual extern ICUCMExtSourceUpgradeMgr ExtSourceUpgradeMgr
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
@@ -188,6 +188,18 @@ namespace BRADATOR
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
+        }
+        public virtual extern string CUCMVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int UpgradeState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
         }
     }
 }

@@ -180,5 +180,10 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICUCMExtSrcPropsUpgMgr ExtSrcPropsUpgMgr
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

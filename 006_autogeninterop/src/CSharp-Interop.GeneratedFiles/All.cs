@@ -203,7 +203,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
-        public virtual extern object RequestItem
+        public virtual extern IAXLConnectionData RequestItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

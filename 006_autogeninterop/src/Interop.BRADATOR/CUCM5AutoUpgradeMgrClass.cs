@@ -132,7 +132,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object ExtSourceUpgradeMgr
+        public virtual extern ICUCMExtSourceUpgradeMgr ExtSourceUpgradeMgr
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
@@ -156,6 +156,18 @@ namespace BRADATOR
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
+        }
+        public virtual extern string CUCMVersion
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern int UpgradeState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
         }
     }
 }

@@ -9,7 +9,8 @@ namespace BRADATOR
     [ComImport]
     public interface ICUCMExtSrcPropsUpgMgr
     {
-
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes GetPropertyData([In, MarshalAs(UnmanagedType.BStr)] string PropertyName, [MarshalAs(UnmanagedType.BStr)] out string PropertyData);
     }
 
 }

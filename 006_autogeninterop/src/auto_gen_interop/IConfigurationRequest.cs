@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IConfigurationRequest
     {
-
+        IConfiguration RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

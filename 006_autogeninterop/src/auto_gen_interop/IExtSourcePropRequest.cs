@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IExtSourcePropRequest
     {
-
+        object RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        int Count
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

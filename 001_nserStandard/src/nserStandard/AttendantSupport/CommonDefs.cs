@@ -57,6 +57,10 @@ public class CommonDefs
     public static string CCM_SOURCE_TYPE                          = "CCM";
     public static string CCMH_SOURCE_TYPE                         = "CCMH";
 
+    // Configuration types of the external source header and properties (ICDConfigurationType values)
+    public static int CD_EXT_SOURCE_DETAILS                       = 40;
+    public static int CD_EXT_SOURCE_PROP                          = 72;
+
 
     // Call Connect info
     public static string WEB_ADMIN                                = "WEB_ADM_";    // In tag

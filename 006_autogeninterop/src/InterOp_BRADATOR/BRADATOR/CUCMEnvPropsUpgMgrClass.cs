@@ -149,6 +149,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICUCMExtSrcPropsUpgMgr ExtSrcPropsUpgMgr
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("4CEB3B15-7CC1-475E-AEFD-953B5352D863")]

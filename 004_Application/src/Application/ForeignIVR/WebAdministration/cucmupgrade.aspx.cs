@@ -22,7 +22,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
     protected override void InitializePage(object sender, System.EventArgs e)
     {
         int CodeLocation = 101;
-        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.E_FAIL;
+        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.WinSystemError;
         ICUCMAutoUpgradeMgr objCUCMAutoUpgradeMgr = null;
         bool DestroyObject = false;
         try
@@ -43,7 +43,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
                     if (objCUCMAutoUpgradeMgr.IsIncomplete)
                     {
                         CodeLocation = 130;
-                        if ((Result = StartUpgrade(true, objCUCMAutoUpgradeMgr)) == BRADATORReq.ReturnCodes.S_OK)
+                        if ((Result = StartUpgrade(true, objCUCMAutoUpgradeMgr)) == BRADATORReq.ReturnCodes.NoErrors)
                         {
                             DestroyObject = true;
                         }
@@ -143,7 +143,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
             GlobalLogException((int)BRADATORConstants.AdvanceArchitectureEventLogCategory.AlarmsEvents, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.ResetUI", ex.GetType().FullName, ex.ToString());
             HandlePageException(ex, false);
         }
-        return BRADATORReq.ReturnCodes.S_OK;
+        return BRADATORReq.ReturnCodes.NoErrors;
     }
 
     protected override string GetCommonErrorString(BRADATORReq.ReturnCodes Error, out bool HideDetails)
@@ -161,7 +161,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
         lbl_Post4.Text = CommonDefs.AppendBulletBeforeStr(stringconstants.TEXT_CUCMUPGRADE_POST4);
         HplCiscoTSP.Text = "Download";
         string hostName = string.Empty;
-        objCUCMAutoUpgradeMgr.ExtSourceUpgradeMgr.ExtSrcPropsUpgMgr.GetPropertyData("HOST_NAME", ref hostName);
+        objCUCMAutoUpgradeMgr.ExtSourceUpgradeMgr.ExtSrcPropsUpgMgr.GetPropertyData("HOST_NAME", out hostName);
         if (objCUCMAutoUpgradeMgr.CUCMVersion == "4")
         {
             HplCiscoTSP.NavigateUrl = @"https://" + hostName + "/ccmpluginsserver/CiscoTSP.exe";
@@ -193,7 +193,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
             {
                 CodeLocation = 120;
                 objCUCMAutoUpgradeMgr = (ICUCMAutoUpgradeMgr)Session["objCUCMAutoUpgradeMgr"];
-                if (StartUpgrade(true, objCUCMAutoUpgradeMgr) == BRADATORReq.ReturnCodes.S_OK)
+                if (StartUpgrade(true, objCUCMAutoUpgradeMgr) == BRADATORReq.ReturnCodes.NoErrors)
                 {
                     DestroyObject = true;
                 }
@@ -226,17 +226,17 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
 
     protected BRADATORReq.ReturnCodes LoadUpgradeStatus(bool Lock, ICUCMAutoUpgradeMgr objCUCMAutoUpgradeMgr, bool addColumns, bool isUpgraded)
     {
-        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.E_FAIL;
+        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.WinSystemError;
         int CodeLocation = 101;
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATORReq.ReturnCodes.S_OK)
+            if (Result != BRADATORReq.ReturnCodes.NoErrors)
             {
                 CodeLocation = 110;
-                LogEvent(BRADATORReq.LogLevels.LOG_ERROR, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.LoadUpgradeStatus", "Lock failure");
+                LogEvent(BRADATORReq.LogLevels.FailuresLog, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.LoadUpgradeStatus", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATORReq.ReturnCodes.E_AUTOUPGRADE_FAILED;
+                return BRADATORReq.ReturnCodes.ErrAlreadyReported;
             }
 
             try
@@ -245,10 +245,10 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
                 PopulateAutoUpgradeGrid objAutoUpgradeRowsAdder = new PopulateAutoUpgradeGrid(ref m_BRADATORRequestMgr, true);
 
                 Result = objAutoUpgradeRowsAdder.RefreshGrid(ref GridView_Activities, objCUCMAutoUpgradeMgr, addColumns, isUpgraded);
-                if (Result != BRADATORReq.ReturnCodes.S_OK)
+                if (Result != BRADATORReq.ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);
-                    return BRADATORReq.ReturnCodes.E_AUTOUPGRADE_FAILED;
+                    return BRADATORReq.ReturnCodes.ErrAlreadyReported;
                 }
 
                 if (objCUCMAutoUpgradeMgr.ExtSourceUpgradeMgr.LDAPPluginStatus != BRADATOR.ServiceStateType.SubSystemStopped)
@@ -287,26 +287,26 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
 
     protected BRADATORReq.ReturnCodes StartUpgrade(bool Lock, ICUCMAutoUpgradeMgr objCUCMAutoUpgradeMgr)
     {
-        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.E_FAIL;
+        BRADATORReq.ReturnCodes Result = BRADATORReq.ReturnCodes.WinSystemError;
         int CodeLocation = 101;
         try
         {
             Result = LockWrite(Lock, CommonDefs.LOCK_TIMEOUT, true);
-            if (Result != BRADATORReq.ReturnCodes.S_OK)
+            if (Result != BRADATORReq.ReturnCodes.NoErrors)
             {
                 CodeLocation = 110;
-                LogEvent(BRADATORReq.LogLevels.LOG_ERROR, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.StartUpgrade", "Lock failure");
+                LogEvent(BRADATORReq.LogLevels.FailuresLog, CodeLocation, m_ModuleID, this.ObjName, "cucmupgrade.StartUpgrade", "Lock failure");
                 SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, stringconstants.TEXT_LOCK_FAILURE);
-                return BRADATORReq.ReturnCodes.E_AUTOUPGRADE_FAILED;
+                return BRADATORReq.ReturnCodes.ErrAlreadyReported;
             }
 
             try
             {
                 Result = objCUCMAutoUpgradeMgr.StartUpgrade();
-                if (Result != BRADATORReq.ReturnCodes.S_OK)
+                if (Result != BRADATORReq.ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, objCUCMAutoUpgradeMgr.ErrorCode, objCUCMAutoUpgradeMgr.ErrorString);
-                    Result = BRADATORReq.ReturnCodes.E_AUTOUPGRADE_FAILED;
+                    Result = BRADATORReq.ReturnCodes.ErrAlreadyReported;
                     return Result;
                 }
                 btnUpgrade.Enabled = false;
@@ -321,7 +321,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
                     m_CiscoVersion = objCUCMAutoUpgradeMgr.CUCMVersion;
                     m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.SetStringEnvSetting(CommonDefs.WEB_ADMIN_ARC_DATABASE_ENVIRONMENT_PROPERTIES + CommonDefs.VAL_CISCO_VERSION, m_CiscoVersion);
                 }
-                if (Result == BRADATORReq.ReturnCodes.S_OK)
+                if (Result == BRADATORReq.ReturnCodes.NoErrors)
                 {
                     objCUCMAutoUpgradeMgr.UpgradeState = -1;
                     Result = objCUCMAutoUpgradeMgr.SaveUpgradeState();

@@ -398,7 +398,7 @@ public class ccmconnectivity : PageEx
                     extSourcePropRequest.Clear();
 
                     //CM Gateway
-                    configuration.GetItemFromIndex("PropertyName", "HOST_NAME", ref dataItem);
+                    configuration.GetItemFromIndex("PropertyName", "HOST_NAME", out dataItem);
                     if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtMachineName.Text))
                     {
                         extSourcePropRequest.AddInfoItems(1);
@@ -410,7 +410,7 @@ public class ccmconnectivity : PageEx
                     }
 
                     //CM Port
-                    configuration.GetItemFromIndex("PropertyName", "HOST_PORT", ref dataItem);
+                    configuration.GetItemFromIndex("PropertyName", "HOST_PORT", out dataItem);
                     if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtPort.Text))
                     {
                         extSourcePropRequest.AddInfoItems(1);
@@ -422,7 +422,7 @@ public class ccmconnectivity : PageEx
                     }
 
                     //CM Username
-                    configuration.GetItemFromIndex("PropertyName", "USER_DN", ref dataItem);
+                    configuration.GetItemFromIndex("PropertyName", "USER_DN", out dataItem);
                     if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtUserName.Text))
                     {
                         extSourcePropRequest.AddInfoItems(1);
@@ -434,7 +434,7 @@ public class ccmconnectivity : PageEx
                     }
 
                     //CM Password
-                    configuration.GetItemFromIndex("PropertyName", "PASSWORD", ref dataItem);
+                    configuration.GetItemFromIndex("PropertyName", "PASSWORD", out dataItem);
                     if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtPassword.Text) && !(txtPassword.Text.Equals(CONST_PASSWORD_MASK)))
                     {
                         extSourcePropRequest.AddInfoItems(1);
@@ -490,7 +490,7 @@ public class ccmconnectivity : PageEx
                     }
 
 
-                    hr = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, ref retryCount);
+                    hr = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, out retryCount);
                     
 
                     CUCMAutoUpgradeMgr.RetryCount = Convert.ToInt32(retryCount);

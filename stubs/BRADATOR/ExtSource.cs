@@ -1,0 +1,36 @@
+// Stand-in for the BRADATOR server (see README): updates of the external (CUCM) source: its header
+// (table ExtSourceDetails) and its properties (table ExtSourceProp).
+namespace BRADATOR
+{
+    // Upserts each item's property row of its source, by PropertyName.
+    public class ExtSourcePropRequestClass : Request<ExtSourcePropClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            foreach (ExtSourcePropClass item in m_Items)
+            {
+                var row = Store.Rows("ExtSourceProp").Find(r => r["SourceUniqueRef"] == item.SourceUniqueRef && r["PropertyName"] == item.PropertyName);
+                if (row == null)
+                    Store.Rows("ExtSourceProp").Add(row = new System.Collections.Generic.Dictionary<string, string>());
+                Store.FromItem(item, row, "SourceUniqueRef", "PropertyName", "PropertyData");
+            }
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    // Updates the header of each item's source (its type and whether its contact sync is active).
+    public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            foreach (ExtSourceDetailsClass item in m_Items)
+            {
+                var row = Store.Find("ExtSourceDetails", "SourceUniqueRef", item.SourceUniqueRef);
+                if (row == null)
+                    return SetError(ReturnCodes.ErrNoData, -1, "No external source " + item.SourceUniqueRef);
+                Store.FromItem(item, row, "SourceType", "SourceActive");
+            }
+            return ReturnCodes.NoErrors;
+        }
+    }
+}
