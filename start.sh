@@ -23,7 +23,7 @@ stop
 
 dotnet build -nologo -v q site/BRADATORWebAdmin.csproj -p:StandIn=true
 rm -rf "$SITE"; mkdir -p "$SITE/bin" "$RUN/nginx"
-cp site/*.aspx site/*.master site/web.config site/PrecompiledApp.config "$SITE/"
+cp site/*.aspx site/*.ascx site/*.master site/web.config site/PrecompiledApp.config "$SITE/"
 cp site/bin/standin/*.dll "$SITE/bin/"
 cp site/App_global.asax.compiled "$SITE/bin/"
 

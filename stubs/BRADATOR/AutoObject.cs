@@ -78,6 +78,12 @@ namespace BRADATOR
     {
     }
 
+    // The item an enumerator stands on, as IEnumerator.CurrentItem hands it out.
+    public class CollectionItem : ICollectionItem
+    {
+        public object Item { get; set; }
+    }
+
     public class InfoObject<T> : AutoObject, IEnumerator, ICollection where T : class, new()
     {
         protected readonly List<T> m_Items = new List<T>();
@@ -93,6 +99,7 @@ namespace BRADATOR
         public int Count { get { return m_Items.Count; } }
         public int CurrentIndex { get { return m_Index; } }
         public T Current { get { return m_Index >= 0 && m_Index < m_Items.Count ? m_Items[m_Index] : null; } }
+        public ICollectionItem CurrentItem { get { return Current == null ? null : new CollectionItem { Item = Current }; } }
 
         public ReturnCodes Reset() { m_Index = -1; return ReturnCodes.NoErrors; }
         public ReturnCodes First() { m_Index = 0; return m_Items.Count > 0 ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData; }

@@ -208,6 +208,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ComImport, TypeLibType((short) TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("C4F8507E-2E42-4272-BEAB-2200BA91A4AE")]

@@ -111,5 +111,10 @@ namespace BRADATOR
     public virtual extern ReturnCodes SetKeys([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, MarshalAs(UnmanagedType.Interface)] IKeyManager KeyManager);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern ReturnCodes GetLeafIndex([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.Interface)] ref IMultiKeyCollection Leaf);
+    public virtual extern ICollectionItem CurrentItem
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
     }
 }

@@ -144,6 +144,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
 

@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface ICollectionItem
     {
-
+        object Item
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IProperty
     {
-
+        DataTypes PropertyType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        string PropertyName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

@@ -12,7 +12,6 @@ using System.Web.Profile;
 
 using System.Threading;
 
-using Pelmevio.ArcStudio.SCM;
 
 using BRADATOR;
 

@@ -203,6 +203,11 @@ namespace BRADATOR {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [TypeLibType(((short)(2)))]
@@ -254,6 +259,26 @@ namespace BRADATOR {
             get;
         }
         public virtual extern uint ActiveSynchSources
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern CTStateType PrimaryMSIState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool DynamicDBStatus
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern bool StaticDBStatus
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint ActiveSources
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
@@ -400,6 +425,11 @@ namespace BRADATOR {
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

@@ -125,6 +125,11 @@ namespace BRADATOR
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6924C95B-097C-487D-9D35-C9216A4D0CF6"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class EnvironmentPropertyResponseClass : BRADATOR.IEnvironmentPropertyResponse, BRADATOR.EnvironmentPropertyResponse, BRADATOR.IResponse, BRADATOR.IBaseAutoObject, BRADATOR.ICollection, BRADATOR.IArrayCollection, BRADATOR.IEnumerator, BRADATOR.IInfoObject, BRADATOR.IAPIError, BRADATOR.IMultiIndexInfoObject
@@ -293,6 +298,11 @@ namespace BRADATOR
             get;
         }
         public virtual extern IEnvironmentProperty ResponseItem
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern ICollectionItem CurrentItem
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;

@@ -123,6 +123,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("42C91483-4586-419A-AFE2-92E046762CB7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -217,6 +222,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern ICollectionItem CurrentItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 

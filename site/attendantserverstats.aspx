@@ -1,0 +1,19 @@
+<%@ Page Language="C#" MasterPageFile="~/MasterPage.master" Inherits="attendantserverstats" AutoEventWireup="true" %>
+<%@ Register TagPrefix="uc" TagName="Progressbar" Src="~/Progressbar.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        function closewindow(name, url) {
+            if (url == "") { window.close(); } else { window.name = name; }
+        }
+    </script>
+    <table>
+        <tr><td id="one" runat="server">CUCM link</td><td><asp:Label ID="lblCallManagerLink" runat="server" /></td></tr>
+        <tr><td>Configuration database</td><td><asp:Label ID="lblConfigDB" runat="server" /></td></tr>
+        <tr><td>Log database</td><td><asp:Label ID="lblLogDB" runat="server" /></td></tr>
+        <tr><td>Network</td><td><asp:Label ID="lblNetwork" runat="server" /></td></tr>
+        <tr><td>Active calls</td><td id="currcalls" runat="server"></td><td><uc:Progressbar ID="pbarActiveCalls" runat="server" /></td><td id="maxval1" runat="server"></td></tr>
+        <tr><td>Active users</td><td id="currusers" runat="server"></td><td><uc:Progressbar ID="pbarActiveUsers" runat="server" /></td><td id="maxval2" runat="server"></td></tr>
+    </table>
+    <input type="button" id="btnRefresh" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+</asp:Content>
