@@ -34,14 +34,17 @@ namespace BRADATOR
                     item.Connected = running;
                     item.ServiceStatus = Store.ToItem<ServerControlClass>(row).ServiceStatus;
                     item.ServerStatus = Store.ToItem<ServerControlClass>(row).ServerStatus;
+                    // A starting attendant server has come up by the next look.
+                    if (item.ServerStatus == (int)ArcServerStatusType.ArcServerStatusStartup)
+                        row["ServerStatus"] = ((int)ArcServerStatusType.ArcServerStatusActive).ToString();
                     return ReturnCodes.NoErrors;
                 case ServerControlActionType.Start:
                 case ServerControlActionType.Stop:
                     bool start = item.ServerControlAction == ServerControlActionType.Start;
                     row["ServiceStatus"] = (start ? ServiceStateType.SubSystemRunning : ServiceStateType.SubSystemStopped).ToString();
-                    // A running attendant server is active; the LDAP plug-in reports 4 while it runs, which
-                    // serverservicemgt shows as active for the plug-in.
-                    row["ServerStatus"] = ((int)(start && ServerType == ServerTypes.ServerTypeAttendant ? ArcServerStatusType.ArcServerStatusActive : ArcServerStatusType.ArcServerStatusInactive)).ToString();
+                    // A started attendant server starts up, then is active; the LDAP plug-in reports 4 (inactive as a
+                    // CT server) while it runs, which serverservicemgt shows as active for the plug-in.
+                    row["ServerStatus"] = ((int)(start && ServerType == ServerTypes.ServerTypeAttendant ? ArcServerStatusType.ArcServerStatusStartup : ArcServerStatusType.ArcServerStatusInactive)).ToString();
                     Store.Log("ServerControl: " + item.ServerControlAction + " " + ServerType);
                     return ReturnCodes.NoErrors;
             }
