@@ -22,7 +22,7 @@ if [ "${1:-}" = stop ]; then stop; exit 0; fi
 stop
 
 dotnet build -nologo -v q site/BRADATORWebAdmin.csproj -p:StandIn=true
-rm -rf "$SITE"; mkdir -p "$SITE/bin" "$RUN/nginx"
+rm -rf "$SITE"; mkdir -p "$SITE/bin" "$SITE/lic" "$RUN/nginx"
 cp site/*.aspx site/*.master site/web.config site/PrecompiledApp.config "$SITE/"
 cp site/bin/standin/*.dll "$SITE/bin/"
 cp site/App_global.asax.compiled "$SITE/bin/"

@@ -246,7 +246,7 @@ public partial class adminmgt : PageEx
                     if (rc == BRADATOR.ReturnCodes.NoErrors)
                     {
                         traceID = 210;
-                        rc = (BRADATOR.ReturnCodes)requestCfgEdit.GetItemFromIndex("AgentUniqueRef", m_BRADATORRequestMgr.LoggedInAgent.AgentUniqueRef, ref bradaTor_DataItem);
+                        rc = (BRADATOR.ReturnCodes)requestCfgEdit.GetItemFromIndex("AgentUniqueRef", m_BRADATORRequestMgr.LoggedInAgent.AgentUniqueRef, out bradaTor_DataItem);
                         if (rc != BRADATOR.ReturnCodes.NoErrors)
                         {
                             base.SetStatusTxtAndError(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString);

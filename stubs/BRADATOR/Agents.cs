@@ -28,8 +28,21 @@ namespace BRADATOR
                     if (Executor != null)
                         Executor.IsLoggedIn = false;
                     return ReturnCodes.NoErrors;
+                case RequestSubTypes.ReqSTypeAgentUpdate:
+                    return Update(item);
             }
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
+        }
+
+        // Writes the agent's details (as the page copied and changed them) into its row.
+        ReturnCodes Update(AgentDetailsClass item)
+        {
+            Dictionary<string, string> row = Store.Find("Agent", "AgentUniqueRef", item.AgentUniqueRef);
+            if (row == null)
+                return SetError(ReturnCodes.ErrNoData, (int)ICDErrorCode.InvalidParamError, "Unknown agent " + item.AgentUniqueRef);
+            Store.FromItem(item, row, "LoginName", "Password", "LoginType", "FullName", "DDI", "DeviceOptions");
+            Store.Log("agent " + item.LoginName + " updated");
+            return ReturnCodes.NoErrors;
         }
 
         ReturnCodes Login(AgentDetailsClass item, RequestExecutorClass Executor)

@@ -13,17 +13,22 @@ namespace BRADATOR
         public string SerialNo { get; set; }
         public string Status { get; set; }
         public string Information { get; set; }
+        public string RegistrationKey { get; set; }
+        public string RegistrationCode { get; set; }
     }
 
     public class ProductLicenseRequestClass : Request<ProductLicenseClass>, IStandInRequest
     {
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
+            // Nothing registered: one blank item (not registered, no edition) that carries this machine's registration code.
             if (RequestSubType == RequestSubTypes.ReqSTypeProductLicenseGet)
             {
-                SetItems(new ProductLicenseClass[0]);
+                SetItems(new[] { new ProductLicenseClass { LicenseType = LicenseTypes.LtNotRegisteredVal, ProductEdition = ProductEditions.PelNoneVal, RegistrationCode = Store.Setting("RegistrationCode", string.Empty) } });
                 return ReturnCodes.NoErrors;
             }
+            foreach (ProductLicenseClass item in m_Items)
+                Store.Log("licence registration refused: serial " + item.SerialNo);
             return SetError(ReturnCodes.ErrInvalidSerialNumber, -1, "The licence is not valid");
         }
     }

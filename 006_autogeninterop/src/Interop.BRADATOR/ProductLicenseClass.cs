@@ -82,6 +82,8 @@ namespace BRADATOR
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
         }
         public virtual extern string Status
         {
@@ -89,6 +91,18 @@ namespace BRADATOR
             get;
         }
         public virtual extern string Information
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern string RegistrationKey
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string RegistrationCode
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

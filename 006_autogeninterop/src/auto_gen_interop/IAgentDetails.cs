@@ -9,7 +9,13 @@ namespace BRADATOR
     [ComImport]
     public interface IAgentDetails
     {
-
+        string Password
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
     }
 
 }
