@@ -64,6 +64,8 @@ public class Browser
 	readonly CookieContainer m_Cookies = new CookieContainer();
 	public string Url;
 	public string Html;
+	// A browser's name: with a known one (e.g. Firefox) ASP.NET renders client script such as the validators'.
+	public string UserAgent;
 
 	public Browser(SiteFixture site)
 	{
@@ -87,6 +89,22 @@ public class Browser
 		foreach (var f in form)
 			body.Append(body.Length > 0 ? "&" : "").Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
 		return Send(new Uri(Url).Segments[new Uri(Url).Segments.Length - 1], body.ToString());
+	}
+
+	// Posts the current page's form as multipart/form-data (as a page with a FileUpload posts), with one file.
+	public Browser PostFile(string fileField, string fileName, string content, params string[] fields)
+	{
+		var form = new Dictionary<string, string>();
+		foreach (Match m in Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\"(?: id=\"[^\"]*\")? value=\"([^\"]*)\""))
+			form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+		for (int i = 0; i < fields.Length; i += 2)
+			form[fields[i]] = fields[i + 1];
+		string boundary = "----BradatorTest" + Guid.NewGuid().ToString("N");
+		var body = new StringBuilder();
+		foreach (var f in form)
+			body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+		body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n" + content + "\r\n--" + boundary + "--\r\n");
+		return Send(new Uri(Url).Segments[new Uri(Url).Segments.Length - 1], body.ToString(), "multipart/form-data; boundary=" + boundary);
 	}
 
 	// The master page's script: a heartbeat (or another act) posted to heartbeat.aspx.
@@ -114,14 +132,15 @@ public class Browser
 		get { return WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<script.*?</script>", " ", RegexOptions.Singleline), "<[^>]+>", " ")); }
 	}
 
-	Browser Send(string page, string body)
+	Browser Send(string page, string body, string contentType = "application/x-www-form-urlencoded")
 	{
 		var req = (HttpWebRequest)WebRequest.Create(m_BaseUrl + page);
 		req.CookieContainer = m_Cookies;
+		req.UserAgent = UserAgent;
 		if (body != null)
 		{
 			req.Method = "POST";
-			req.ContentType = "application/x-www-form-urlencoded";
+			req.ContentType = contentType;
 			byte[] data = Encoding.UTF8.GetBytes(body);
 			using (Stream s = req.GetRequestStream())
 				s.Write(data, 0, data.Length);
