@@ -1258,7 +1258,7 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     //Look through the devices and compare with system devices if devices of 
                     iMethodID = 180;
                     EmptyObj = null;
-                    SystemDevsKeyCollection.GetItem(NewDevicesReq.RequestItem.DeviceIdentifier, ref EmptyObj);
+                    SystemDevsKeyCollection.GetItem(NewDevicesReq.RequestItem.DeviceIdentifier, out EmptyObj);
                     iMethodID = 190;
                     if (EmptyObj != null)
                     {
@@ -1657,36 +1657,36 @@ public class ctgatewaydevicemgt : PageEx, System.Web.SessionState.IRequiresSessi
                     HuntDevs.RefreshIndex("DeviceIdentifier");
                 }
                 iMethodID = 200;
-                HuntDevs.GetIndex("DeviceType", ref IndexCltn);
+                HuntDevs.GetIndex("DeviceType", out IndexCltn);
                 IndexCol = (BRADATOR.ICollection)IndexCltn;
 
-                HuntDevs.GetIndex("DeviceIdentifier", ref DvcIdxCltn);
+                HuntDevs.GetIndex("DeviceIdentifier", out DvcIdxCltn);
                 DvcIdxCol = (BRADATOR.ICollection)DvcIdxCltn;
 
                 strTypeIdx = ((int)DeviceType).ToString();
 
                 iMethodID = 210;
-                IndexCltn.IndexOfItem(strTypeIdx, ref indexofitem);
+                IndexCltn.IndexOfItem(strTypeIdx, out indexofitem);
                 iMethodID = 220;
-                IndexCltn.CountOfItem(strTypeIdx, false, ref ItemCnts);
+                IndexCltn.CountOfItem(strTypeIdx, false, out ItemCnts);
 
                 iMethodID = 230;
                 for (i = indexofitem; i < (indexofitem + ItemCnts); i++)
                 {
-                    IndexCol.GetItem(i, ref EmptyObj);
+                    IndexCol.GetItem(i, out EmptyObj);
                     HudtDevDetailsObj = (BRADATOR.IHuntDeviceDetails)EmptyObj;
 
-                    DvcIdxCltn.CountOfItem(HudtDevDetailsObj.DeviceIdentifier, false, ref count);
+                    DvcIdxCltn.CountOfItem(HudtDevDetailsObj.DeviceIdentifier, false, out count);
                     iMethodID = 240;
                     if (count > 1)
                     {
 
                         //Get index of the DeviceIdentifier
-                        DvcIdxCltn.IndexOfItem(HudtDevDetailsObj.DeviceIdentifier, ref index);
+                        DvcIdxCltn.IndexOfItem(HudtDevDetailsObj.DeviceIdentifier, out index);
                         //Loop through all the items
                         for (j = index; j < (index + count); j++)
                         {
-                            DvcIdxCol.GetItem(j, ref EmptyObj);
+                            DvcIdxCol.GetItem(j, out EmptyObj);
                             HuntDvcDetlsObj = (BRADATOR.IHuntDeviceDetails)EmptyObj;
 
                             iMethodID = 250;

@@ -187,7 +187,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     RetCode = workrequest.ResetObject();
                     loc = 170;
                     kmanagerProvider = (IKeyManagerProvider)workrequest.Response;
-                    RetCode = kmanagerProvider.GetKeyManager(ref keymanager);
+                    RetCode = kmanagerProvider.GetKeyManager(out keymanager);
                     loc = 180;
                     RetCode = AllDevIndex.SetKeys("DeviceType", "DeviceIdentifier", keymanager);
                     RetCode = ((IBaseAutoObject)AllDevIndex).InitializeObject(); 
@@ -287,7 +287,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                 {
                     //disable the user or Source
                     loc = 150;
-                    RetCode = DisableCUCMSource(true, ref BeActive, false);
+                    RetCode = DisableCUCMSource(true, out BeActive, false);
                     if (RetCode != ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
@@ -308,7 +308,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
 
                     loc = 260;
                    
-                    RetCode = ((IKeyManagerProvider)workrequest.Response).GetKeyManager(ref KeyManager);
+                    RetCode = ((IKeyManagerProvider)workrequest.Response).GetKeyManager(out KeyManager);
                     
                     loc = 265;
                     RetCode = AllDevIndex.SetKeys("DeviceType", "DeviceIdentifier", KeyManager);
@@ -365,7 +365,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                             DevInfo.SyncID = "";
 
                         loc = 650;
-                        AXLCUCMreq.ProcessNewInfo(((IBaseAutoObject)DevInfo).NativeObject, DataSourceTypes.HuntDeviceDetailsNativeDataItem); //sync is caused by save, ARC_DATA_SOURCE_DATABASE signifies sync request
+                        AXLCUCMreq.ProcessNewInfo(((HuntDeviceDetailsClass)DevInfo).NativeObject, DataSourceTypes.HuntDeviceDetailsNativeDataItem); //sync is caused by save, ARC_DATA_SOURCE_DATABASE signifies sync request
                     }// end while
                     
                     loc = 700;
@@ -477,7 +477,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                             if (RetCode == ReturnCodes.NoErrors)
                             {
                                 loc = 300;
-                                AXLTDreq.GetItemFromIndex("PKID", TemplateDev, ref Item);
+                                AXLTDreq.GetItemFromIndex("PKID", TemplateDev, out Item);
                                 if (Item != null)
                                 {
                                     loc = 350;
@@ -571,7 +571,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     for (int j = 0; j < AgentDevs2.Count; j++)
                     {
                         loc = 400;
-                        RetCode = AgentDevs2.GetItem(j, ref Item);
+                        RetCode = AgentDevs2.GetItem(j, out Item);
                         loc = 450;
                         RetCode = AXLDevLinesProps.ProcessNewInfo(((IDataItem)Item).APIObject, DataSourceTypes.HuntDeviceDetailsData);
                     }
@@ -599,10 +599,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     {
                         loc = 700;
                         DLProp = null;
-                        RetCode = AgentDevs2.GetItem(j, ref Item);
+                        RetCode = AgentDevs2.GetItem(j, out Item);
                         AgentDev = (IHuntDeviceDetails)Item;
                         loc = 750;
-                        RetCode = AXLDevLinesProps.GetItemFromIndex("DirectoryNumber", AgentDev.DeviceIdentifier, ref DLProp);
+                        RetCode = AXLDevLinesProps.GetItemFromIndex("DirectoryNumber", AgentDev.DeviceIdentifier, out DLProp);
                         if (DLProp == null)
                         {
                             loc = 800;

@@ -100,6 +100,13 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern string AXLTemplateDevice
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
     }
 
     [ComImport, TypeLibType((short) TypeLibTypeFlags.FCanCreate), Guid("1289BCB5-60AE-41A3-B20C-B8671D25D585"), ClassInterface(ClassInterfaceType.None)]

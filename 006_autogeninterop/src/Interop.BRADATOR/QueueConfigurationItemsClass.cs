@@ -42,12 +42,12 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object QueueDetailsItem
+        public virtual extern IQueueDetails QueueDetailsItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object QueueOverflowDetailsItems
+        public virtual extern QueueOverflowDetailsResponse QueueOverflowDetailsItems
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

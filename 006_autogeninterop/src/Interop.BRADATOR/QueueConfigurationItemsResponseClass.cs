@@ -112,7 +112,7 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;
 		}
-		public virtual extern object ResponseItem
+		public virtual extern IQueueConfigurationItems ResponseItem
 		{
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;

@@ -243,6 +243,11 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern object ResponseItem
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.TypeLibType((short)2)]

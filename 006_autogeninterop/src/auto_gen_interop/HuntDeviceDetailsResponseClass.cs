@@ -144,6 +144,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern IHuntDeviceDetails ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
 

@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IAXLSyncReport
     {
-
+        string SyncReportXML
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        bool SyncInProgress
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

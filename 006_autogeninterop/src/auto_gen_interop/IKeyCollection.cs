@@ -9,7 +9,12 @@ namespace BRADATOR
     [ComImport]
     public interface IKeyCollection
     {
-
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes IndexOfItem([In, MarshalAs(UnmanagedType.BStr)] string KeyValue, out int Index);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes CountOfItem([In, MarshalAs(UnmanagedType.BStr)] string KeyValue, [In] bool CompCaseSensitive, out int ItemCount);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes GetItem([In, MarshalAs(UnmanagedType.BStr)] string KeyValue, [MarshalAs(UnmanagedType.IUnknown)] out object Item);
     }
 
 }

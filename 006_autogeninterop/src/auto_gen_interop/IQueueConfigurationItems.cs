@@ -9,12 +9,12 @@ namespace BRADATOR
     [ComImport]
     public interface IQueueConfigurationItems
     {
-        object QueueDetailsItem
+        IQueueDetails QueueDetailsItem
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
-        object QueueOverflowDetailsItems
+        QueueOverflowDetailsResponse QueueOverflowDetailsItems
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;

@@ -9,7 +9,7 @@ namespace BRADATOR
     [ComImport]
     public interface IQueueConfigurationItemsResponse
     {
-        object ResponseItem
+        IQueueConfigurationItems ResponseItem
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;

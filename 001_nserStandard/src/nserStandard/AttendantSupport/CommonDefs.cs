@@ -8,7 +8,9 @@ public class CommonDefs
     public static int LOCK_TIMEOUT = 5000;
 
     // COM result and boolean values
-    public static int S_OK = 0;
+    public const int S_OK = 0;
+    public static BRADATOR.ReturnCodes FAIL = BRADATOR.ReturnCodes.WinSystemError;
+    public static BRADATOR.ReturnCodes ECUNEXPECTED = BRADATOR.ReturnCodes.ErrExceptions;
     public static int TRUE = 1;
 
     public static string ATTENDANT_SERVER_STATS_PAGE_WINDOW_NAME  = "attendant_server_stats_wind";

@@ -273,12 +273,12 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
-        public virtual extern object RequestItem
+        public virtual extern IConfiguration RequestItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object Response
+        public virtual extern IResponse Response
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
@@ -415,6 +415,27 @@ namespace BRADATOR
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
+        }
+        public virtual extern int MinIntDeviceDigitSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern int MaxIntDeviceDigitSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string ResourceGroupUnique
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
         }
     }
 
