@@ -1,5 +1,11 @@
 // Stand-in for the BRADATOR server (see README): the CUCM AXL connection, device lines and the device
 // synchronisation report. No CUCM is contacted: the answers come from the store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
+
 namespace BRADATOR
 {
     public class AXLConnectionDataClass : DataItem, IAXLConnectionData
@@ -11,6 +17,7 @@ namespace BRADATOR
         public int AXLTimeout { get; set; }
         public int AXLSearchCount { get; set; }
         public string MajorCCMVersion { get; set; }
+        public string AXLTemplateDevice { get; set; }
     }
 
     // Tests a connection: it succeeds when server, port, user and password are those of the CUCM that the store
@@ -38,17 +45,227 @@ namespace BRADATOR
         public int LineIndex { get; set; }
     }
 
-    public class AXLDeviceLinesPropsRequestClass : Request<AXLDeviceLinesPropsClass>, IAXLDeviceLinesPropsRequest
+    // The CUCM's lines (store table CUCMLine: DirectoryNumber, DeviceName, DeviceDescription, PartitionName).
+    public class AXLDeviceLinesPropsRequestClass : Request<AXLDeviceLinesPropsClass>, IAXLDeviceLinesPropsRequest, IStandInRequest
     {
         public new IAXLDeviceLinesProps RequestItem { get { return Current; } }
+
+        // A hunt device given as source becomes a line item with its identifier as directory number.
+        public ReturnCodes ProcessNewInfo(uint Source, DataSourceTypes SourceType)
+        {
+            object src = FromHandle(Source);
+            if (src == null)
+                return SetError(ReturnCodes.ErrNoData, -1, "No source object");
+            AXLDeviceLinesPropsClass item = new AXLDeviceLinesPropsClass();
+            IHuntDeviceDetails dev = src as IHuntDeviceDetails;
+            if (dev != null)
+                item.DirectoryNumber = dev.DeviceIdentifier;
+            else
+                CopyProperties(src, item);
+            m_Items.Add(item);
+            return ReturnCodes.NoErrors;
+        }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeAXLDeviceLinesByDevice:
+                    return LinesOfDevices();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "AXL lines request not supported: " + RequestSubType);
+        }
+
+        // Fills each item from the CUCM line of its directory number; an item whose line CUCM lacks gets ErrNoData.
+        ReturnCodes LinesOfDevices()
+        {
+            int found = 0;
+            foreach (AXLDeviceLinesPropsClass item in m_Items)
+            {
+                var line = Store.Find("CUCMLine", "DirectoryNumber", item.DirectoryNumber);
+                if (line == null)
+                {
+                    item.SetError(ReturnCodes.ErrNoData, -1, "Device not found on CUCM");
+                    continue;
+                }
+                AXLDeviceLinesPropsClass cucm = Store.ToItem<AXLDeviceLinesPropsClass>(line);
+                item.DeviceName = cucm.DeviceName;
+                item.DeviceDescription = cucm.DeviceDescription;
+                item.PartitionName = cucm.PartitionName;
+                item.LineIndex = 1;
+                found++;
+            }
+            return found > 0 || m_Items.Count == 0 ? ReturnCodes.NoErrors : SetError(ReturnCodes.ErrNoData, -1, "No lines found on CUCM");
+        }
     }
 
-    public class AXLSyncReportClass : DataItem
+    public class AXLTemplateDeviceClass : DataItem, IAXLTemplateDevice
+    {
+        public string Name { get; set; }
+        public string PKID { get; set; }
+    }
+
+    // The CUCM's devices that new devices may be cloned from (store table AXLTemplateDevice).
+    public class AXLTemplateDeviceRequestClass : Request<AXLTemplateDeviceClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            SetItems(Store.Rows("AXLTemplateDevice").Select(r => Store.ToItem<AXLTemplateDeviceClass>(r)).ToList());
+            Reset();
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    public class AXLSyncReportClass : DataItem, IAXLSyncReport
     {
         public string SyncReportXML { get; set; }
+        public bool SyncInProgress { get; set; }
     }
 
-    public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>
+    // The report of the last device synchronisation (store table AXLSyncReport, one row).
+    public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            SetItems(Store.Rows("AXLSyncReport").Select(r => Store.ToItem<AXLSyncReportClass>(r)).ToList());
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    public class AXLDeviceSyncDataClass : DataItem, IAXLDeviceSyncData
+    {
+        readonly HuntDeviceDetailsResponseClass m_NewDevices = new HuntDeviceDetailsResponseClass();
+        readonly HuntDeviceDetailsResponseClass m_ExistingDevices = new HuntDeviceDetailsResponseClass();
+
+        public AXLDeviceSyncDataClass()
+        {
+            AXLConnectionData = new AXLConnectionDataClass();
+        }
+
+        public object AXLConnectionData { get; set; }
+        public bool ReActivateSource { get; set; }
+        public HuntDeviceDetailsResponse NewDevices { get { return m_NewDevices; } }
+        public HuntDeviceDetailsResponse ExistingDevices { get { return m_ExistingDevices; } }
+        public List<HuntDeviceDetailsClass> Devices { get { return m_ExistingDevices.Items; } }
+    }
+
+    // Synchronises the system devices with the CUCM. It runs in the background for a moment (SyncSeconds); the
+    // report (AXLSyncReport) tells its progress. Devices that CUCM lacks are created there from the template
+    // device, except operator devices, which CUCM must already have ("Device not found on CUCM" otherwise).
+    // Re-activating the CUCM contact source starts a contact synchronisation (ContactSyncSeconds), during
+    // which a device synchronisation is refused.
+    public class AXLDeviceSyncRequestClass : Request<AXLDeviceSyncDataClass>, IStandInRequest
+    {
+        public static double SyncSeconds = 1.5;
+        public static double ContactSyncSeconds = 4;
+        static Timer s_Timer;
+
+        // A device given as source joins the devices to synchronise.
+        public ReturnCodes ProcessNewInfo(uint Source, DataSourceTypes SourceType)
+        {
+            object src = FromHandle(Source);
+            if (src == null)
+                return SetError(ReturnCodes.ErrNoData, -1, "No source object");
+            HuntDeviceDetailsClass dev = new HuntDeviceDetailsClass();
+            CopyProperties(src, dev);
+            Current.Devices.Add(dev);
+            return ReturnCodes.NoErrors;
+        }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeAXLDeviceSync:
+                    return StartSync();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "AXL device sync request not supported: " + RequestSubType);
+        }
+
+        static DateTime ContactSyncEnd
+        {
+            get { return new DateTime(long.Parse(Store.Setting("ContactSyncEnd", "0"))); }
+        }
+
+        static Dictionary<string, string> Report
+        {
+            get
+            {
+                var rows = Store.Rows("AXLSyncReport");
+                if (rows.Count == 0)
+                    rows.Add(new Dictionary<string, string>());
+                return rows[0];
+            }
+        }
+
+        ReturnCodes StartSync()
+        {
+            if (DateTime.Now < ContactSyncEnd)
+                return SetError(ReturnCodes.ErrTextSyncInProgress, -1, "A contact synchronisation is in progress");
+            if (Report.ContainsKey("SyncInProgress") && Report["SyncInProgress"] == "True")
+                return SetError(ReturnCodes.ErrDeviceSyncInProgress, -1, "A device synchronisation is in progress");
+            var cucm = Store.Rows("CUCM").FirstOrDefault();
+            if (cucm == null || string.IsNullOrEmpty(cucm["HOST_NAME"]))
+                return SetError(ReturnCodes.ErrAXLDataMissing, -1, "CUCM connection data missing");
+            AXLDeviceSyncDataClass data = Current;
+            string pkid = ((IAXLConnectionData)data.AXLConnectionData).AXLTemplateDevice;
+            var template = string.IsNullOrEmpty(pkid) ? null : Store.Find("AXLTemplateDevice", "PKID", pkid);
+            string start = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            XElement doc = new XElement("AXLSync",
+                new XElement("SyncStatus", new XAttribute("Status", "Device sync in progress"), new XAttribute("StartTDS", start), new XAttribute("EndTDS", "")),
+                new XElement("TemplateDevice", new XElement("Name", template != null ? template["Name"] : "")),
+                new XElement("UserValidation", new XAttribute("Status", "Validated"), new XAttribute("ErrorCode", "0"), new XAttribute("ErrorDescription", ""),
+                    new XElement("User", cucm["USER_DN"])));
+            Report["SyncReportXML"] = doc.ToString();
+            Report["SyncInProgress"] = "True";
+            List<HuntDeviceDetailsClass> devices = data.Devices.ToList();
+            bool reActivate = data.ReActivateSource;
+            Store.Log("AXL device sync started: " + devices.Count + " device(s), template '" + pkid + "'");
+            s_Timer = new Timer(_ => Finish(doc, devices, template, reActivate), null, TimeSpan.FromSeconds(SyncSeconds), TimeSpan.FromMilliseconds(-1));
+            return ReturnCodes.NoErrors;
+        }
+
+        static readonly Dictionary<ICDDeviceType, string> s_TypeNames = new Dictionary<ICDDeviceType, string>
+        {
+            { ICDDeviceType.PrequeueDevice, "Queue Location" }, { ICDDeviceType.GatewayDevice, "CT Gateway Device" },
+            { ICDDeviceType.ServiceDevice, "Service Device" }, { ICDDeviceType.ParkDevice, "Park Device" },
+            { ICDDeviceType.UnknownDevice, "Attendant Console Device" }, { ICDDeviceType.UserDevice, "Operator Device" },
+        };
+
+        static void Finish(XElement Doc, List<HuntDeviceDetailsClass> Devices, Dictionary<string, string> Template, bool ReActivate)
+        {
+            lock (Store.Lock)
+            {
+                foreach (HuntDeviceDetailsClass dev in Devices)
+                {
+                    string type;
+                    if (!s_TypeNames.TryGetValue(dev.DeviceType, out type))
+                        continue;
+                    bool onCucm = Store.Find("CUCMLine", "DirectoryNumber", dev.DeviceIdentifier) != null;
+                    if (!onCucm && dev.DeviceType != ICDDeviceType.UserDevice)
+                    {
+                        Store.Rows("CUCMLine").Add(new Dictionary<string, string> { { "DirectoryNumber", dev.DeviceIdentifier },
+                            { "DeviceName", "BRA" + dev.DeviceIdentifier.TrimStart('*', '#') }, { "DeviceDescription", type + " " + dev.DeviceIdentifier },
+                            { "PartitionName", Template != null && Template.ContainsKey("PartitionName") ? Template["PartitionName"] : "" } });
+                        onCucm = true;
+                    }
+                    Doc.Add(new XElement("DeviceSync", new XAttribute("Status", onCucm ? "Synched" : "Not synched"),
+                        new XAttribute("ErrorCode", onCucm ? "0" : "1"), new XAttribute("ErrorDescription", onCucm ? "" : "Device not found on CUCM"),
+                        new XElement("DN", dev.DeviceIdentifier), new XElement("Type", type)));
+                }
+                XElement status = Doc.Element("SyncStatus");
+                status.SetAttributeValue("Status", "Completed");
+                status.SetAttributeValue("EndTDS", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                Report["SyncReportXML"] = Doc.ToString();
+                Report["SyncInProgress"] = "False";
+                if (ReActivate)
+                {
+                    foreach (var src in Store.Rows("ExtSourceDetails").Where(r => r["SourceType"] == "CCM" || r["SourceType"] == "CCMH"))
+                        src["SourceActive"] = "Y";
+                    Store.SetSetting("ContactSyncEnd", DateTime.Now.AddSeconds(ContactSyncSeconds).Ticks.ToString());
+                }
+            }
+            Store.Log("AXL device sync completed: " + Devices.Count + " device(s)" + (ReActivate ? "; CUCM source re-activated, contact sync running" : ""));
+        }
     }
 }

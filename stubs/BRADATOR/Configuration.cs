@@ -2,6 +2,7 @@
 // external (CUCM) source: its details, properties and field mappings.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRADATOR
 {
@@ -22,20 +23,25 @@ namespace BRADATOR
             { ICDConfigurationType.ExtSourceDetailsConfiguration, typeof(ExtSourceDetailsResponseClass) },
             { ICDConfigurationType.ExtSourceMappingConfiguration, typeof(ExtSourceMappingResponseClass) },
             { ICDConfigurationType.AgentConfiguration, typeof(AgentDetailsResponseClass) },
+            { ICDConfigurationType.HuntDeviceConfiguration, typeof(HuntDeviceDetailsResponseClass) },
+            { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
+            { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
         };
         IStandInResponse m_Response;
 
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
+        public new IConfiguration RequestItem { get { return Current; } }
+
         // The response object that fits the configuration type asked for, made before the request runs.
-        public object Response
+        public IResponse Response
         {
             get
             {
                 Type t;
                 if (m_Response == null && Cfg != null && s_Responses.TryGetValue(Cfg.CfgType, out t))
                     m_Response = (IStandInResponse)Activator.CreateInstance(t);
-                return m_Response;
+                return (IResponse)m_Response;
             }
         }
 
@@ -62,7 +68,7 @@ namespace BRADATOR
         public string PropertyData { get; set; }
     }
 
-    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, IEnvironmentPropertyResponse
+    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, EnvironmentPropertyResponse
     {
         public new IEnvironmentProperty ResponseItem { get { return Current; } }
     }
@@ -89,8 +95,27 @@ namespace BRADATOR
     {
     }
 
-    public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>
+    public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeExtSourceDetailsUpdate:
+                    return UpdateSource();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "External source request not supported: " + RequestSubType);
+        }
+
+        // Writes the item's active flag into the source it names (PageEx.DisableCUCMSource/EnableCUCMSource).
+        ReturnCodes UpdateSource()
+        {
+            var row = Store.Find("ExtSourceDetails", "SourceUniqueRef", Current.SourceUniqueRef);
+            if (row == null)
+                return SetError(ReturnCodes.ErrNoData, -1, "No external source " + Current.SourceUniqueRef);
+            Store.FromItem(Current, row, "SourceActive");
+            return ReturnCodes.NoErrors;
+        }
     }
 
     public class ExtSourceMappingClass : DataItem, IExtSourceMapping
@@ -112,7 +137,27 @@ namespace BRADATOR
     {
     }
 
-    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>
+    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeEnvPropUpdate:
+                    return UpdateProperty();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Environment property request not supported: " + RequestSubType);
+        }
+
+        // Sets the property named by PropertyUnique and PropertyName (added when the store has none).
+        ReturnCodes UpdateProperty()
+        {
+            var rows = Store.Rows("EnvironmentProperty");
+            var row = rows.FirstOrDefault(r => r["PropertyUnique"] == Current.PropertyUnique && r["PropertyName"] == Current.PropertyName);
+            if (row == null)
+                rows.Add(row = new Dictionary<string, string> { { "PropertyUnique", Current.PropertyUnique }, { "PropertyName", Current.PropertyName } });
+            Store.FromItem(Current, row, "PropertyData");
+            return ReturnCodes.NoErrors;
+        }
     }
 }

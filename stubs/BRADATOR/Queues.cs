@@ -10,7 +10,7 @@ namespace BRADATOR
         public int OverflowData { get; set; }
     }
 
-    public class QueueOverflowDetailsResponseClass : Response<QueueOverflowDetailsClass>, IQueueOverflowDetailsResponse
+    public class QueueOverflowDetailsResponseClass : Response<QueueOverflowDetailsClass>, QueueOverflowDetailsResponse
     {
         public new QueueOverflowDetails ResponseItem { get { return Current; } }
     }
@@ -25,11 +25,12 @@ namespace BRADATOR
 
     public class QueueConfigurationItemsClass : DataItem, IQueueConfigurationItems
     {
-        public object QueueDetailsItem { get; set; }
-        public object QueueOverflowDetailsItems { get; set; }
+        public IQueueDetails QueueDetailsItem { get; set; }
+        public QueueOverflowDetailsResponse QueueOverflowDetailsItems { get; set; }
     }
 
     public class QueueConfigurationItemsResponseClass : Response<QueueConfigurationItemsClass>, QueueConfigurationItemsResponse
     {
+        public new IQueueConfigurationItems ResponseItem { get { return Current; } }
     }
 }

@@ -21,9 +21,26 @@ namespace BRADATOR
         public uint ActiveSynchSources { get; set; }
     }
 
-    public class ArcLDAPServerStatisticsRequestClass : Request<ArcLDAPServerStatisticsClass>
+    public class ArcLDAPServerStatisticsRequestClass : Request<ArcLDAPServerStatisticsClass>, IStandInRequest
     {
         public ServerTypes ServerType { get; set; }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeLDAPServerStatistics:
+                    return ActiveSyncs();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "LDAP statistics request not supported: " + RequestSubType);
+        }
+
+        // The LDAP plug-in's active synchronisations (setting LDAPActiveSyncSources, none by default).
+        ReturnCodes ActiveSyncs()
+        {
+            Current.ActiveSynchSources = uint.Parse(Store.Setting("LDAPActiveSyncSources", "0"));
+            return Current.ActiveSynchSources == 0 ? SetError(ReturnCodes.NoLDAPSyncsActive, -1, string.Empty) : ReturnCodes.NoErrors;
+        }
     }
 }
 

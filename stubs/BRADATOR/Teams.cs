@@ -85,6 +85,26 @@ namespace BRADATOR
             Item = Index >= 0 && Index < m_Items.Count ? m_Items[Index] : null;
             return Item != null ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
         }
+
+        // IKeyCollection by value (the items are the key values themselves).
+        public ReturnCodes IndexOfItem(string KeyValue, out int Index)
+        {
+            Index = m_Items.FindIndex(i => string.Equals(System.Convert.ToString(i), KeyValue, System.StringComparison.OrdinalIgnoreCase));
+            return Index >= 0 ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
+
+        public ReturnCodes CountOfItem(string KeyValue, bool CompCaseSensitive, out int ItemCount)
+        {
+            ItemCount = m_Items.FindAll(i => string.Equals(System.Convert.ToString(i), KeyValue, CompCaseSensitive ? System.StringComparison.Ordinal : System.StringComparison.OrdinalIgnoreCase)).Count;
+            return ItemCount > 0 ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
+
+        public ReturnCodes GetItem(string KeyValue, out object Item)
+        {
+            int i;
+            IndexOfItem(KeyValue, out i);
+            return GetItem(i, out Item);
+        }
     }
 
     public class ExtSourceTeamConfigClass : DataItem
