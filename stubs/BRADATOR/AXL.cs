@@ -153,7 +153,7 @@ namespace BRADATOR
     // report (AXLSyncReport) tells its progress. Devices that CUCM lacks are created there from the template
     // device, except operator devices, which CUCM must already have ("Device not found on CUCM" otherwise).
     // Re-activating the CUCM contact source starts a contact synchronisation (ContactSyncSeconds), during
-    // which a device synchronisation is refused.
+    // which a device synchronisation, and a change of the source's active flag, are refused.
     public class AXLDeviceSyncRequestClass : Request<AXLDeviceSyncDataClass>, IStandInRequest
     {
         public static double SyncSeconds = 1.5;
@@ -182,9 +182,9 @@ namespace BRADATOR
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "AXL device sync request not supported: " + RequestSubType);
         }
 
-        static DateTime ContactSyncEnd
+        public static bool ContactSyncRunning
         {
-            get { return new DateTime(long.Parse(Store.Setting("ContactSyncEnd", "0"))); }
+            get { return DateTime.Now.Ticks < long.Parse(Store.Setting("ContactSyncEnd", "0")); }
         }
 
         static Dictionary<string, string> Report
@@ -200,7 +200,7 @@ namespace BRADATOR
 
         ReturnCodes StartSync()
         {
-            if (DateTime.Now < ContactSyncEnd)
+            if (ContactSyncRunning)
                 return SetError(ReturnCodes.ErrTextSyncInProgress, -1, "A contact synchronisation is in progress");
             if (Report.ContainsKey("SyncInProgress") && Report["SyncInProgress"] == "True")
                 return SetError(ReturnCodes.ErrDeviceSyncInProgress, -1, "A device synchronisation is in progress");

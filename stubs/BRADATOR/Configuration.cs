@@ -107,12 +107,15 @@ namespace BRADATOR
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "External source request not supported: " + RequestSubType);
         }
 
-        // Writes the item's active flag into the source it names (PageEx.DisableCUCMSource/EnableCUCMSource).
+        // Writes the item's active flag into the source it names (PageEx.DisableCUCMSource/EnableCUCMSource);
+        // refused while the source's contact synchronisation runs (see AXLDeviceSyncRequestClass).
         ReturnCodes UpdateSource()
         {
             var row = Store.Find("ExtSourceDetails", "SourceUniqueRef", Current.SourceUniqueRef);
             if (row == null)
                 return SetError(ReturnCodes.ErrNoData, -1, "No external source " + Current.SourceUniqueRef);
+            if (AXLDeviceSyncRequestClass.ContactSyncRunning && row["SourceActive"] != Current.SourceActive)
+                return SetError(ReturnCodes.ErrTextSyncInProgress, -1, "A contact synchronisation is in progress");
             Store.FromItem(Current, row, "SourceActive");
             return ReturnCodes.NoErrors;
         }
