@@ -2,6 +2,7 @@
 // external (CUCM) source: its details, properties and field mappings.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRADATOR
 {
@@ -22,6 +23,9 @@ namespace BRADATOR
             { ICDConfigurationType.ExtSourceDetailsConfiguration, typeof(ExtSourceDetailsResponseClass) },
             { ICDConfigurationType.ExtSourceMappingConfiguration, typeof(ExtSourceMappingResponseClass) },
             { ICDConfigurationType.AgentConfiguration, typeof(AgentDetailsResponseClass) },
+            { ICDConfigurationType.HuntDeviceConfiguration, typeof(HuntDeviceDetailsResponseClass) },
+            { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
+            { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
         };
         IStandInResponse m_Response;
 
@@ -30,14 +34,14 @@ namespace BRADATOR
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
         // The response object that fits the configuration type asked for, made before the request runs.
-        public object Response
+        public IResponse Response
         {
             get
             {
                 Type t;
                 if (m_Response == null && Cfg != null && s_Responses.TryGetValue(Cfg.CfgType, out t))
                     m_Response = (IStandInResponse)Activator.CreateInstance(t);
-                return m_Response;
+                return (IResponse)m_Response;
             }
         }
 
@@ -64,7 +68,7 @@ namespace BRADATOR
         public string PropertyData { get; set; }
     }
 
-    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, IEnvironmentPropertyResponse
+    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, EnvironmentPropertyResponse
     {
         public new IEnvironmentProperty ResponseItem { get { return Current; } }
     }
@@ -111,7 +115,27 @@ namespace BRADATOR
     {
     }
 
-    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>
+    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeEnvPropUpdate:
+                    return UpdateProperty();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Environment property request not supported: " + RequestSubType);
+        }
+
+        // Sets the property named by PropertyUnique and PropertyName (added when the store has none).
+        ReturnCodes UpdateProperty()
+        {
+            var rows = Store.Rows("EnvironmentProperty");
+            var row = rows.FirstOrDefault(r => r["PropertyUnique"] == Current.PropertyUnique && r["PropertyName"] == Current.PropertyName);
+            if (row == null)
+                rows.Add(row = new Dictionary<string, string> { { "PropertyUnique", Current.PropertyUnique }, { "PropertyName", Current.PropertyName } });
+            Store.FromItem(Current, row, "PropertyData");
+            return ReturnCodes.NoErrors;
+        }
     }
 }

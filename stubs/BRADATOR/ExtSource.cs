@@ -18,7 +18,8 @@ namespace BRADATOR
         }
     }
 
-    // Updates the header of each item's source (its type and whether its contact sync is active).
+    // Updates the header of each item's source (its type and whether its contact sync is active); a change of the
+    // active flag is refused while the source's contact synchronisation runs (see AXLDeviceSyncRequestClass).
     public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>, IStandInRequest
     {
         public ReturnCodes Execute(RequestExecutorClass Executor)
@@ -28,6 +29,8 @@ namespace BRADATOR
                 var row = Store.Find("ExtSourceDetails", "SourceUniqueRef", item.SourceUniqueRef);
                 if (row == null)
                     return SetError(ReturnCodes.ErrNoData, -1, "No external source " + item.SourceUniqueRef);
+                if (AXLDeviceSyncRequestClass.ContactSyncRunning && row["SourceActive"] != item.SourceActive)
+                    return SetError(ReturnCodes.ErrTextSyncInProgress, -1, "A contact synchronisation is in progress");
                 Store.FromItem(item, row, "SourceType", "SourceActive");
             }
             return ReturnCodes.NoErrors;

@@ -10,6 +10,8 @@ public class CommonDefs
     // COM result and boolean values
     public const int S_OK = 0;
     public static BRADATOR.ReturnCodes S_FALSE = BRADATOR.ReturnCodes.WinSystemError;
+    public static BRADATOR.ReturnCodes FAIL = BRADATOR.ReturnCodes.WinSystemError;
+    public static BRADATOR.ReturnCodes ECUNEXPECTED = BRADATOR.ReturnCodes.ErrExceptions;
     public static int TRUE = 1;
 
     public static string ATTENDANT_SERVER_STATS_PAGE_WINDOW_NAME  = "attendant_server_stats_wind";
