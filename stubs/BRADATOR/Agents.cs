@@ -28,8 +28,20 @@ namespace BRADATOR
                     if (Executor != null)
                         Executor.IsLoggedIn = false;
                     return ReturnCodes.NoErrors;
+                case RequestSubTypes.ReqSTypeAgentUpdate:
+                    return AgentUpdate(item);
             }
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
+        }
+
+        // The Agent row whose AgentUniqueRef matches the item takes the fields the pages set.
+        ReturnCodes AgentUpdate(AgentDetailsClass item)
+        {
+            Dictionary<string, string> row = Store.Find("Agent", "AgentUniqueRef", item.AgentUniqueRef);
+            if (row == null)
+                return SetError(ReturnCodes.ErrNoData, (int)ICDErrorCode.InvalidParamError, "Unknown agent");
+            Store.FromItem(item, row, "LoginName", "FullName", "Password");
+            return ReturnCodes.NoErrors;
         }
 
         ReturnCodes Login(AgentDetailsClass item, RequestExecutorClass Executor)

@@ -22,10 +22,13 @@ namespace BRADATOR
             { ICDConfigurationType.ExtSourceDetailsConfiguration, typeof(ExtSourceDetailsResponseClass) },
             { ICDConfigurationType.ExtSourceMappingConfiguration, typeof(ExtSourceMappingResponseClass) },
             { ICDConfigurationType.AgentConfiguration, typeof(AgentDetailsResponseClass) },
+            { ICDConfigurationType.ExtSourceRuleGroupConfiguration, typeof(ExtSourceRuleGroupResponseClass) },
         };
         IStandInResponse m_Response;
 
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
+
+        public new IConfiguration RequestItem { get { return Cfg; } }
 
         // The response object that fits the configuration type asked for, made before the request runs.
         public object Response

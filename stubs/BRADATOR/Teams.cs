@@ -6,6 +6,15 @@ namespace BRADATOR
 {
     public class AgentDetailsResponseClass : Response<AgentDetailsClass>, AgentDetailsResponse
     {
+        // The agents are in table Agent; CfgPReference names one agent by its AgentUniqueRef.
+        public override void Load(ConfigurationClass Cfg)
+        {
+            var found = new List<AgentDetailsClass>();
+            foreach (var row in Store.Rows("Agent"))
+                if (string.IsNullOrEmpty(Cfg.CfgPReference) || row["AgentUniqueRef"] == Cfg.CfgPReference)
+                    found.Add(Store.ToItem<AgentDetailsClass>(row));
+            SetItems(found);
+        }
     }
 
     public class DirectoryGroupDetailsClass : DataItem, IDirectoryGroupDetails
@@ -17,20 +26,60 @@ namespace BRADATOR
     {
     }
 
+    public class DirectoryGroupAllocationClass : DataItem
+    {
+        public string AgentUniqueRef { get; set; }
+        public string GroupUniqueRef { get; set; }
+    }
+
+    public class DirectoryGroupAllocationResponseClass : Response<DirectoryGroupAllocationClass>
+    {
+    }
+
     public class AgentTeamConfigurationClass : DataItem, IAgentTeamConfiguration
     {
         public object AgentDetails { get; set; }
         public DirectoryGroupDetailsResponse DirectoryGroupDetails { get; set; }
+        public object DirectoryGroupAllocation { get; set; }
     }
 
-    public class AgentTeamConfigurationRequestClass : Request<AgentTeamConfigurationClass>
+    // Every agent with the directory groups (teams) allocated to it (table DirectoryGroupAllocation by
+    // AgentUniqueRef, table DirectoryGroupDetails by GroupUniqueRef); the same for each edition's sub-type.
+    public class AgentTeamConfigurationRequestClass : Request<AgentTeamConfigurationClass>, IStandInRequest
     {
         public new IAgentTeamConfiguration RequestItem { get { return Current; } }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            var found = new List<AgentTeamConfigurationClass>();
+            foreach (var row in Store.Rows("Agent"))
+            {
+                var alloc = new DirectoryGroupAllocationResponseClass();
+                var groups = new DirectoryGroupDetailsResponseClass();
+                var allocs = new List<DirectoryGroupAllocationClass>();
+                var details = new List<DirectoryGroupDetailsClass>();
+                foreach (var a in Store.Rows("DirectoryGroupAllocation"))
+                {
+                    if (a["AgentUniqueRef"] != row["AgentUniqueRef"])
+                        continue;
+                    allocs.Add(Store.ToItem<DirectoryGroupAllocationClass>(a));
+                    var g = Store.Find("DirectoryGroupDetails", "GroupUniqueRef", a["GroupUniqueRef"]);
+                    if (g != null)
+                        details.Add(Store.ToItem<DirectoryGroupDetailsClass>(g));
+                }
+                alloc.SetItems(allocs);
+                groups.SetItems(details);
+                found.Add(new AgentTeamConfigurationClass { AgentDetails = Store.ToItem<AgentDetailsClass>(row), DirectoryGroupDetails = groups, DirectoryGroupAllocation = alloc });
+            }
+            SetItems(found);
+            return ReturnCodes.NoErrors;
+        }
     }
 
     public class ExtSourceRuleGroupClass : DataItem, IExtSourceRuleGroup
     {
         public string SourceRuleUniqueRef { get; set; }
+        public string SourceUniqueRef { get; set; }
         public int MaxRecords { get; set; }
     }
 
@@ -44,12 +93,14 @@ namespace BRADATOR
     public class ExtSourceRuleItemClass : DataItem, IExtSourceRuleItem
     {
         public string SourceRuleUniqueRef { get; set; }
+        public string SourceUniqueRef { get; set; }
         public string PropertyValue { get; set; }
         public string RuleOperator { get; set; }
     }
 
-    public class ExtSourceRuleGroupResponseClass : Response<ExtSourceRuleGroupClass>
+    public class ExtSourceRuleGroupResponseClass : Response<ExtSourceRuleGroupClass>, IExtSourceRuleGroupResponse
     {
+        public new IExtSourceRuleGroup ResponseItem { get { return Current; } }
     }
 
     public class ExtSourceRuleItemResponseClass : Response<ExtSourceRuleItemClass>
@@ -94,7 +145,51 @@ namespace BRADATOR
         public object ExtSourceRuleItem { get; set; }
     }
 
-    public class ExtSourceTeamConfigRequestClass : Request<ExtSourceTeamConfigClass>
+    // The team profiles: the rule headers, groups and items of the external source (tables ExtSourceRuleHeader,
+    // ExtSourceRuleGroup, ExtSourceRuleItem, one row each per SourceRuleUniqueRef), as one item.
+    public class ExtSourceTeamConfigRequestClass : Request<ExtSourceTeamConfigClass>, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            var all = new ConfigurationClass();
+            var header = new ExtSourceRuleHeaderResponseClass();
+            var group = new ExtSourceRuleGroupResponseClass();
+            var item = new ExtSourceRuleItemResponseClass();
+            header.Load(all);
+            group.Load(all);
+            item.Load(all);
+            SetItems(new[] { new ExtSourceTeamConfigClass { ExtSourceRuleHeader = header, ExtSourceRuleGroup = group, ExtSourceRuleItem = item } });
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    // A team's max imported records (rsFORCEModifyTeamMaxRecords).
+    public class ExtSourceRuleGroupRequestClass : Request<ExtSourceRuleGroupClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            return UpdateRule(this, RequestSubTypes.ReqSTypeExtSourceRuleGroupUpdate, "ExtSourceRuleGroup", Current.SourceRuleUniqueRef, Current, "MaxRecords");
+        }
+
+        // Writes the field of the item into the row of the table with the item's SourceRuleUniqueRef.
+        internal static ReturnCodes UpdateRule(AutoObject Req, RequestSubTypes SubType, string Table, string RuleRef, object Item, string Field)
+        {
+            if (((IRequest)Req).RequestSubType != SubType)
+                return Req.SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + ((IRequest)Req).RequestSubType);
+            var row = Store.Find(Table, "SourceRuleUniqueRef", RuleRef);
+            if (row == null)
+                return Req.SetError(ReturnCodes.ErrNoData, (int)ICDErrorCode.InvalidParamError, "No team rule " + RuleRef);
+            Store.FromItem(Item, row, Field);
+            return ReturnCodes.NoErrors;
+        }
+    }
+
+    // A team's department filter (rsFORCEModifyTeamDepartment).
+    public class ExtSourceRuleItemRequestClass : Request<ExtSourceRuleItemClass>, IStandInRequest
+    {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            return ExtSourceRuleGroupRequestClass.UpdateRule(this, RequestSubTypes.ReqSTypeExtSourceRuleItemUpdate, "ExtSourceRuleItem", Current.SourceRuleUniqueRef, Current, "PropertyValue");
+        }
     }
 }

@@ -374,7 +374,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                         errorLoc = 180;
 
                         // Get and extract the details for this agent.
-                        enumAgent = rspAgentDetails;
+                        enumAgent = (BRADATOR.IEnumerator)rspAgentDetails;
 
                         enumAgent.Reset();
                         errorLoc = 190;
@@ -586,7 +586,7 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                     //From the GetAgentTeams request item, retreive the agent details class
                     agentDetailsReqItem = (AgentDetailsClass)(agentTConfigReqItem.AgentDetails);
                     agentUniqueRef = agentDetailsReqItem.AgentUniqueRef;
-                    rcode = reqGetAgentTeams.GetItemFromIndex("AgentUniqueRef", agentUniqueRef, ref dataItem);
+                    rcode = reqGetAgentTeams.GetItemFromIndex("AgentUniqueRef", agentUniqueRef, out dataItem);
                     agentDetailsReqItem = (AgentDetailsClass)((dataItem as AgentTeamConfigurationClass).AgentDetails);
                     //Get the directory group allocation and iterate it
                     dirGroupAllResponse = (DirectoryGroupAllocationResponseClass)(agentTConfigReqItem.DirectoryGroupAllocation);

@@ -589,7 +589,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                     stepNo = 210;
                     //Get Required Item From List
                     retStat = objExtSrcRuleGrpResponse.GetItemFromIndex("SourceRuleUniqueRef",
-                        Convert.ToString(Session["RuleUniqueRef"]), ref objItem);
+                        Convert.ToString(Session["RuleUniqueRef"]), out objItem);
 
                     stepNo = 220;
                     objIExtSrcRuleGrp = (IExtSourceRuleGroup)objItem;
@@ -636,7 +636,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
                     //Check if department filter has been changed
                     stepNo = 310;
                     retStat = objExtSrcRuleItemResponse.GetItemFromIndex("SourceRuleUniqueRef",
-                        Convert.ToString(Session["RuleUniqueRef"]), ref objItem);
+                        Convert.ToString(Session["RuleUniqueRef"]), out objItem);
 
                     stepNo = 320;
                     objIExtSrcRuleItem = (IExtSourceRuleItem)objItem;
@@ -999,7 +999,7 @@ public partial class teamfiltering : PageEx, System.Web.SessionState.IRequiresSe
             try
             {
                 stepNo = 120;
-                retStat = GetLicenseDetails(ref lDetails, false);
+                retStat = GetLicenseDetails(out lDetails, false);
                 if (retStat != ReturnCodes.NoErrors)
                 {
                     return retStat;

@@ -218,6 +218,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern object RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("0CD7DE5E-3E4E-407C-8833-842E029471E7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -256,6 +261,20 @@ namespace BRADATOR
             get;
         }
         public virtual extern int MaxRecords
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string SourceRuleUniqueRef
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string SourceUniqueRef
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
