@@ -1,6 +1,7 @@
 // Stand-in for the BRADATOR server (see README): operators' team configuration, directory groups (teams)
 // and the external source's team profiles (rule headers, groups and items).
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BRADATOR
 {
@@ -109,13 +110,13 @@ namespace BRADATOR
 
     public class ExtSourceRuleHeaderResponseClass : Response<ExtSourceRuleHeaderClass>
     {
-        // The headers whose property IndexKey holds one value each, as a key collection.
+        // The headers in the order of their property IndexKey, as a key collection.
         public ReturnCodes GetIndex(string IndexKey, out IKeyCollection KeyCollection)
         {
             KeyCollectionClass keys = new KeyCollectionClass();
             var prop = typeof(ExtSourceRuleHeaderClass).GetProperty(IndexKey);
-            foreach (ExtSourceRuleHeaderClass h in m_Items)
-                keys.AddItem(prop.GetValue(h, null));
+            foreach (ExtSourceRuleHeaderClass h in m_Items.OrderBy(h => (string)prop.GetValue(h, null), System.StringComparer.OrdinalIgnoreCase))
+                keys.AddItem(h);
             KeyCollection = keys;
             return ReturnCodes.NoErrors;
         }

@@ -1,0 +1,292 @@
+using System;
+using System.Collections;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using BRADATOR;
+using Xunit;
+
+// operatormgt: list operators, select one, change its login name and password, reset its password, back to list.
+[Collection("site")]
+public class OperatorMgtTests
+{
+	const string P = "ctl00$ContentPlaceHolder1$";
+	const string Mask = "***************";
+	readonly SiteFixture m_Site;
+
+	public OperatorMgtTests(SiteFixture site)
+	{
+		m_Site = site;
+	}
+
+	Browser Operators()
+	{
+		var b = new Browser(m_Site).Login("administrator", "calranex");
+		Assert.EndsWith("/about.aspx", b.Url);
+		b.Get("operatormgt.aspx");
+		Assert.EndsWith("/operatormgt.aspx", b.Url);
+		return b;
+	}
+
+	static Browser Select(Browser b, int row)
+	{
+		return b.Post("__EVENTTARGET", P + "grvOperator", "__EVENTARGUMENT", "Select$" + row);
+	}
+
+	static Browser Update(Browser b, string login, string password)
+	{
+		return b.Post(P + "txtLoginName", login, P + "txtPassword", password, P + "txtConfirmPassword", password, P + "btnUpdate", "Submit");
+	}
+
+	static void LogOff(Browser b)
+	{
+		b.Post("ctl00$btnLogoff", "Log Off");
+		Assert.EndsWith("/login.aspx", b.Url);
+	}
+
+	static string LoginName(Browser b)
+	{
+		return Regex.Match(b.Html, "<input type=\"text\" value=\"([^\"]*)\" name=\"" + Regex.Escape(P) + "txtLoginName\"").Groups[1].Value;
+	}
+
+	// Whether the operator's password is right, as the login page tells it (an operator may not log in here).
+	bool PasswordIs(string login, string password)
+	{
+		string text = new Browser(m_Site).Login(login, password).Text;
+		Assert.Contains(text.Contains("not an administrator") ? "not an administrator" : "password is incorrect", text);
+		return text.Contains("not an administrator");
+	}
+
+	[Fact]
+	public void ListShowsTheSeededOperatorsWithoutTeamColumnUnlicensed()
+	{
+		var b = Operators();
+		Assert.Contains("Select OPERATOR1", b.Text);
+		Assert.Contains("Select OPERATOR2", b.Text);
+		Assert.DoesNotContain("Select ADMINISTRATOR", b.Text);
+		Assert.DoesNotContain(">" + stringconstants.TEXT_TEAM + "<", b.Html);
+		LogOff(b);
+	}
+
+	[Fact]
+	public void SelectFillsTheFormWithTheOperatorAndMaskedPassword()
+	{
+		var b = Select(Operators(), 0);
+		Assert.Equal("OPERATOR1", LoginName(b));
+		Assert.Contains("name=\"" + P + "txtPassword\"", b.Html);
+		Assert.Contains("Value=\"" + Mask + "\"", b.Html);
+		Assert.DoesNotContain("Select OPERATOR2", b.Text);
+		LogOff(b);
+	}
+
+	[Fact]
+	public void ChangeLoginNameAndPasswordShowsInTheListAndALaterRead()
+	{
+		var b = Update(Select(Operators(), 1), "operator2b", "secret");
+		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, b.Text);
+		b.Get("operatormgt.aspx");
+		Assert.Contains("Select OPERATOR2B", b.Text);
+		// the mask kept as it is keeps the password
+		b = Update(Select(b, 1), "operator2", Mask);
+		LogOff(b);
+		Assert.True(PasswordIs("operator2", "secret"));
+		b = Update(Select(Operators(), 1), "operator2", "operator2");
+		Assert.Contains("Select OPERATOR2", b.Get("operatormgt.aspx").Text);
+		LogOff(b);
+		Assert.True(PasswordIs("operator2", "operator2"));
+	}
+
+	[Fact]
+	public void ResetPasswordSetsItToTheLoginName()
+	{
+		LogOff(Update(Select(Operators(), 0), "operator1", "temporary"));
+		Assert.True(PasswordIs("operator1", "temporary"));
+		var b = Select(Operators(), 0).Post(P + "txtLoginName", "operator1", P + "txtPassword", Mask, P + "txtConfirmPassword", Mask, P + "btnResetPassword", "Reset Password");
+		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, b.Text);
+		LogOff(b);
+		Assert.False(PasswordIs("operator1", "temporary"));
+		Assert.True(PasswordIs("operator1", "operator1"));
+	}
+
+	[Fact]
+	public void EmptyLoginNameIsStoppedByTheBrowsersValidation()
+	{
+		var b = new Browser(m_Site) { UserAgent = "Mozilla/5.0 (X11; Linux x86_64; rv:120.0) Gecko/20100101 Firefox/120.0" };
+		b.Login("administrator", "calranex").Get("operatormgt.aspx");
+		Select(b, 0);
+		// the form is not posted while a validator fails; the login name's validator requires a value
+		Assert.Contains("if (!window.ValidatorOnSubmit()) return false;", b.Html);
+		string v = "ctl00_ContentPlaceHolder1_RequiredFieldValidator2";
+		Assert.Contains(v + ".controltovalidate = \"ctl00_ContentPlaceHolder1_txtLoginName\";", b.Html);
+		Assert.Contains(v + ".evaluationfunction = \"RequiredFieldValidatorEvaluateIsValid\";", b.Html);
+		Assert.Contains(v + ".initialvalue = \"\";", b.Html);
+		Assert.Contains(stringconstants.VALIDATION_VALID_OPERATOR_LOGIN, b.Html);
+		Assert.Matches("name=\"" + Regex.Escape(P) + "btnUpdate\"[^>]*onclick=\"WebForm_DoPostback\\([^)]*true", b.Html);
+		Assert.Contains("Select OPERATOR1", b.Get("operatormgt.aspx").Text);
+		LogOff(b);
+	}
+
+	[Fact]
+	public void BackToListShowsTheListAgain()
+	{
+		var b = Select(Operators(), 0);
+		Assert.DoesNotContain("Select OPERATOR2", b.Text);
+		b.Post("ctl00$Button1", "Go");
+		Assert.EndsWith("/operatormgt.aspx", b.Url);
+		Assert.Contains("Select OPERATOR2", b.Text);
+		LogOff(b);
+	}
+}
+
+// teamfiltering: the page lets in only the licensed edition, which the licence never grants; the jobs behind that
+// check are run through the page's own methods (LoadTeams, the grid's selection, SaveTeams) against the stand-in.
+[Collection("site")]
+public class TeamFilteringTests
+{
+	readonly SiteFixture m_Site;
+
+	public TeamFilteringTests(SiteFixture site)
+	{
+		m_Site = site;
+	}
+
+	[Fact]
+	public void UnlicensedSessionIsSentToLogin()
+	{
+		var b = new Browser(m_Site).Login("administrator", "calranex");
+		Assert.EndsWith("/login.aspx", b.Get("teamfiltering.aspx").Url);
+		Assert.EndsWith("/about.aspx", b.Get("about.aspx").Url);
+		b.Post("ctl00$btnLogoff", "Log Off");
+		Assert.EndsWith("/login.aspx", b.Url);
+	}
+
+	// The page with its declared controls, logged in as the administrator, in a request with a session.
+	class Page : teamfiltering
+	{
+		public Page()
+		{
+			HttpContext.Current = new HttpContext(new HttpRequest("teamfiltering.aspx", "http://127.0.0.1/teamfiltering.aspx", ""), new HttpResponse(System.IO.TextWriter.Null));
+			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("teamfiltering-test", new SessionStateItemCollection(),
+				new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+			var app = (HttpApplicationState)Activator.CreateInstance(typeof(HttpApplicationState), true);
+			var init = new BRADATORInitializer(ref app);
+			init.InitializeObject();
+			HttpSessionState session = HttpContext.Current.Session;
+			m_BRADATORRequestMgr = new BRADATORRequestManager(ref init, ref session);
+			m_BRADATORRequestMgr.InitializeObject();
+			Assert.Equal(ReturnCodes.ReturnValueSet, m_BRADATORRequestMgr.LoginAgent("ADMINISTRATOR", "CALRANEX", ICDClientType.Agent));
+			lblError = new Label();
+			gridTeamProfile = new GridView { AutoGenerateColumns = false, AutoGenerateSelectButton = true };
+			txtTeam = new TextBox();
+			lblDepartment = new HtmlTableCell();
+			txtDepartment = new TextBox();
+			reqFldDepartment = new RequiredFieldValidator();
+			lblDepttFormat = new Label();
+			txtMaxImportedRecs = new TextBox();
+			reqFldMaxRecords = new RequiredFieldValidator();
+			valRangeMaxRecords = new RangeValidator();
+			lblMaxRecords = new Label();
+		}
+
+		public void Close()
+		{
+			m_BRADATORRequestMgr.FinalizeObject();
+		}
+
+		public ReturnCodes Load() { return LoadTeams(true); }
+		public ReturnCodes Save() { return SaveTeams(true); }
+
+		public void Select(int row)
+		{
+			gridTeamProfile.SelectedIndex = row;
+			gridTeamProfile_SelectedIndexChanged(gridTeamProfile, EventArgs.Empty);
+		}
+
+		public DirectoryTeams Team(string name)
+		{
+			foreach (DirectoryTeams t in (ArrayList)Session["Teams"])
+				if (t.Team == name)
+					return t;
+			return null;
+		}
+
+		public int Row(string name) { return ((ArrayList)Session["Teams"]).IndexOf(Team(name)); }
+		public string Error { get { return lblError.Text; } }
+		public string Range { get { return valRangeMaxRecords.MinimumValue + ".." + valRangeMaxRecords.MaximumValue; } }
+		public string MaxLabel { get { return lblMaxRecords.Text; } }
+		public TextBox Department { get { return txtDepartment; } }
+		public TextBox MaxRecords { get { return txtMaxImportedRecs; } }
+		public string TeamText { get { return txtTeam.Text; } }
+		public GridView Grid { get { return gridTeamProfile; } }
+	}
+
+	static Page Loaded()
+	{
+		HttpContext.Current = null;	// System.Web.UI.Page reads its configuration through a current request, if any
+		var page = new Page();
+		Assert.Equal(ReturnCodes.NoErrors, page.Load());
+		return page;
+	}
+
+	[Fact]
+	public void ListsTheTeamProfilesWithDepartmentInCucmWildcards()
+	{
+		var page = Loaded();
+		Assert.Equal(2, page.Grid.Rows.Count);
+		Assert.Equal("SALES", page.Grid.Rows[0].Cells[1].Text);
+		Assert.Equal("SALES*", page.Grid.Rows[0].Cells[2].Text);
+		Assert.Equal("0", page.Grid.Rows[0].Cells[3].Text);
+		Assert.Equal("SUPPORT", page.Grid.Rows[1].Cells[1].Text);
+		Assert.Equal("31", page.Team("SALES").RuleUniqueRef);
+		page.Close();
+	}
+
+	[Fact]
+	public void SelectShowsTheTeamAndTheRemainingContactLicencesAsTheRange()
+	{
+		var page = Loaded();
+		page.Select(page.Row("SALES"));
+		Assert.Equal("SALES", page.TeamText);
+		Assert.Equal("SALES*", page.Department.Text);
+		Assert.Equal("0", page.MaxRecords.Text);
+		// no contact licence is registered: 0 minus what the other teams hold
+		Assert.Equal("0.." + (0 - page.Team("SUPPORT").MaxImportedRecords), page.Range);
+		Assert.Equal(stringconstants.LBL_ZERO_DISABLE, page.MaxLabel);
+		page.Close();
+	}
+
+	[Fact]
+	public void SaveMaxRecordsAndDepartmentAndALaterReadShowsThem()
+	{
+		var page = Loaded();
+		page.Select(page.Row("SUPPORT"));
+		page.MaxRecords.Text = "0";
+		page.Department.Text = "HELP*DESK?";
+		Assert.Equal(ReturnCodes.NoErrors, page.Save());
+		Assert.Equal("", page.Error);
+		page.Close();
+		page = Loaded();
+		Assert.Equal(0, page.Team("SUPPORT").MaxImportedRecords);
+		Assert.Equal("HELP%DESK_", page.Team("SUPPORT").Department);
+		Assert.Equal("HELP*DESK?", page.Grid.Rows[page.Row("SUPPORT")].Cells[2].Text);
+		page.Close();
+	}
+
+	[Fact]
+	public void MaxAboveTheRemainingLicencesIsRefusedAndNothingIsSaved()
+	{
+		var page = Loaded();
+		page.Select(page.Row("SALES"));
+		page.MaxRecords.Text = "5";
+		page.Department.Text = "EAST*";
+		Assert.Equal(ReturnCodes.ErrAlreadyReported, page.Save());
+		Assert.Contains(stringconstants.VALIDATION_CONTACT_LICENSE_LIMIT, page.Error);
+		page.Close();
+		page = Loaded();
+		Assert.Equal(0, page.Team("SALES").MaxImportedRecords);
+		Assert.Equal("SALES%", page.Team("SALES").Department);
+		page.Close();
+	}
+}
