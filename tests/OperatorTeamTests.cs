@@ -46,6 +46,12 @@ public class OperatorMgtTests
 		Assert.EndsWith("/login.aspx", b.Url);
 	}
 
+	// The page's text with its white space run together.
+	static string Words(Browser b)
+	{
+		return Regex.Replace(b.Text, "\\s+", " ");
+	}
+
 	static string LoginName(Browser b)
 	{
 		return Regex.Match(b.Html, "<input type=\"text\" value=\"([^\"]*)\" name=\"" + Regex.Escape(P) + "txtLoginName\"").Groups[1].Value;
@@ -54,7 +60,7 @@ public class OperatorMgtTests
 	// Whether the operator's password is right, as the login page tells it (an operator may not log in here).
 	bool PasswordIs(string login, string password)
 	{
-		string text = new Browser(m_Site).Login(login, password).Text;
+		string text = Words(new Browser(m_Site).Login(login, password));
 		Assert.Contains(text.Contains("not an administrator") ? "not an administrator" : "password is incorrect", text);
 		return text.Contains("not an administrator");
 	}
@@ -63,9 +69,9 @@ public class OperatorMgtTests
 	public void ListShowsTheSeededOperatorsWithoutTeamColumnUnlicensed()
 	{
 		var b = Operators();
-		Assert.Contains("Select OPERATOR1", b.Text);
-		Assert.Contains("Select OPERATOR2", b.Text);
-		Assert.DoesNotContain("Select ADMINISTRATOR", b.Text);
+		Assert.Contains("Select OPERATOR1", Words(b));
+		Assert.Contains("Select OPERATOR2", Words(b));
+		Assert.DoesNotContain("Select ADMINISTRATOR", Words(b));
 		Assert.DoesNotContain(">" + stringconstants.TEXT_TEAM + "<", b.Html);
 		LogOff(b);
 	}
@@ -77,7 +83,7 @@ public class OperatorMgtTests
 		Assert.Equal("OPERATOR1", LoginName(b));
 		Assert.Contains("name=\"" + P + "txtPassword\"", b.Html);
 		Assert.Contains("Value=\"" + Mask + "\"", b.Html);
-		Assert.DoesNotContain("Select OPERATOR2", b.Text);
+		Assert.DoesNotContain("Select OPERATOR2", Words(b));
 		LogOff(b);
 	}
 
@@ -85,15 +91,15 @@ public class OperatorMgtTests
 	public void ChangeLoginNameAndPasswordShowsInTheListAndALaterRead()
 	{
 		var b = Update(Select(Operators(), 1), "operator2b", "secret");
-		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, b.Text);
+		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, Words(b));
 		b.Get("operatormgt.aspx");
-		Assert.Contains("Select OPERATOR2B", b.Text);
+		Assert.Contains("Select OPERATOR2B", Words(b));
 		// the mask kept as it is keeps the password
 		b = Update(Select(b, 1), "operator2", Mask);
 		LogOff(b);
 		Assert.True(PasswordIs("operator2", "secret"));
 		b = Update(Select(Operators(), 1), "operator2", "operator2");
-		Assert.Contains("Select OPERATOR2", b.Get("operatormgt.aspx").Text);
+		Assert.Contains("Select OPERATOR2", Words(b.Get("operatormgt.aspx")));
 		LogOff(b);
 		Assert.True(PasswordIs("operator2", "operator2"));
 	}
@@ -104,7 +110,7 @@ public class OperatorMgtTests
 		LogOff(Update(Select(Operators(), 0), "operator1", "temporary"));
 		Assert.True(PasswordIs("operator1", "temporary"));
 		var b = Select(Operators(), 0).Post(P + "txtLoginName", "operator1", P + "txtPassword", Mask, P + "txtConfirmPassword", Mask, P + "btnResetPassword", "Reset Password");
-		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, b.Text);
+		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, Words(b));
 		LogOff(b);
 		Assert.False(PasswordIs("operator1", "temporary"));
 		Assert.True(PasswordIs("operator1", "operator1"));
@@ -124,7 +130,7 @@ public class OperatorMgtTests
 		Assert.Contains(v + ".initialvalue = \"\";", b.Html);
 		Assert.Contains(stringconstants.VALIDATION_VALID_OPERATOR_LOGIN, b.Html);
 		Assert.Matches("name=\"" + Regex.Escape(P) + "btnUpdate\"[^>]*onclick=\"WebForm_DoPostback\\([^)]*true", b.Html);
-		Assert.Contains("Select OPERATOR1", b.Get("operatormgt.aspx").Text);
+		Assert.Contains("Select OPERATOR1", Words(b.Get("operatormgt.aspx")));
 		LogOff(b);
 	}
 
@@ -132,10 +138,10 @@ public class OperatorMgtTests
 	public void BackToListShowsTheListAgain()
 	{
 		var b = Select(Operators(), 0);
-		Assert.DoesNotContain("Select OPERATOR2", b.Text);
+		Assert.DoesNotContain("Select OPERATOR2", Words(b));
 		b.Post("ctl00$Button1", "Go");
 		Assert.EndsWith("/operatormgt.aspx", b.Url);
-		Assert.Contains("Select OPERATOR2", b.Text);
+		Assert.Contains("Select OPERATOR2", Words(b));
 		LogOff(b);
 	}
 }
