@@ -26,12 +26,13 @@ namespace BRADATOR
             { ICDConfigurationType.HuntDeviceConfiguration, typeof(HuntDeviceDetailsResponseClass) },
             { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
             { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
+            { ICDConfigurationType.ExtSourceRuleGroupConfiguration, typeof(ExtSourceRuleGroupResponseClass) },
         };
         IStandInResponse m_Response;
 
-        public new IConfiguration RequestItem { get { return Current; } }
-
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
+
+        public new IConfiguration RequestItem { get { return Cfg; } }
 
         // The response object that fits the configuration type asked for, made before the request runs.
         public IResponse Response

@@ -188,5 +188,10 @@ namespace BRADATOR {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern IExtSourceRuleGroup ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }
