@@ -1191,7 +1191,7 @@ public partial class queuemgt :  PageEx
 					if (!String.IsNullOrEmpty(QueueFilterItem.FilterItemData))
 					{
 						retCode = HuntDevConfig.GetItemFromIndex("DeviceIdentifier",
-							QueueFilterItem.FilterItemData, ref HuntDevConfigItem);
+							QueueFilterItem.FilterItemData, out HuntDevConfigItem);
 					
 						if (HuntDevConfigItem != null)
 						{
@@ -1241,7 +1241,7 @@ public partial class queuemgt :  PageEx
                     if (!string.IsNullOrEmpty(NewQueueLocation))
 					{
 						retCode = HuntDevConfig.GetItemFromIndex("DeviceIdentifier",
-							NewQueueLocation, ref HuntDevConfigItem);
+							NewQueueLocation, out HuntDevConfigItem);
 						if (HuntDevConfigItem != null)
 						{
 							// We have a conflict - a device group with that name exists already
@@ -1359,7 +1359,7 @@ public partial class queuemgt :  PageEx
                     DvcValidationItem = (DeviceValidationData)DvcValidationList[i];
                     if (!string.IsNullOrEmpty(DvcValidationItem.m_DeviceIdentifier))
                     {
-                        retCode = HuntDevConfig.GetItemFromIndex("DeviceIdentifier", DvcValidationItem.m_DeviceIdentifier, ref HuntDevConfigItem);
+                        retCode = HuntDevConfig.GetItemFromIndex("DeviceIdentifier", DvcValidationItem.m_DeviceIdentifier, out HuntDevConfigItem);
                         if (HuntDevConfigItem != null)
                         {
                             HuntDeviceItem = (IHuntDeviceDetails)HuntDevConfigItem;

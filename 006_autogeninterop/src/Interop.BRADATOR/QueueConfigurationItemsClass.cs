@@ -47,7 +47,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object QueueOverflowDetailsItems
+        public virtual extern QueueOverflowDetailsResponse QueueOverflowDetailsItems
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

@@ -132,6 +132,11 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    set;
 		}
+		public virtual extern object RequestItem
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.Guid("05E5799A-C699-48AB-B285-3C4292F15865")]
@@ -239,6 +244,11 @@ namespace BRADATOR
 		    get;
 		}
 		public virtual extern int CurrentIndex
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern object ResponseItem
 		{
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;

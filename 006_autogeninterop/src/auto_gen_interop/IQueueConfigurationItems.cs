@@ -14,7 +14,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
         }
-        object QueueOverflowDetailsItems
+        QueueOverflowDetailsResponse QueueOverflowDetailsItems
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;

@@ -138,5 +138,10 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern object ResponseItem
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }

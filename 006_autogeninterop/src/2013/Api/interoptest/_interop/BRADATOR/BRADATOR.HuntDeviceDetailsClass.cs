@@ -105,5 +105,19 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    set;
 		}
+		public virtual extern string ResourceGroupUnique
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern string DeviceUniqueRef
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
 	}
 }
