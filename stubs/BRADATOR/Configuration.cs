@@ -13,7 +13,7 @@ namespace BRADATOR
         public string CfgSReference { get; set; }
     }
 
-    public class ConfigurationRequestClass : Request<ConfigurationClass>, IStandInRequest
+    public class ConfigurationRequestClass : Request<ConfigurationClass>, ConfigurationRequest, IStandInRequest
     {
         static readonly Dictionary<ICDConfigurationType, Type> s_Responses = new Dictionary<ICDConfigurationType, Type>
         {
@@ -22,20 +22,26 @@ namespace BRADATOR
             { ICDConfigurationType.ExtSourceDetailsConfiguration, typeof(ExtSourceDetailsResponseClass) },
             { ICDConfigurationType.ExtSourceMappingConfiguration, typeof(ExtSourceMappingResponseClass) },
             { ICDConfigurationType.AgentConfiguration, typeof(AgentDetailsResponseClass) },
+            { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
+            { ICDConfigurationType.FilterItemConfiguration, typeof(FilterItemDetailsResponseClass) },
+            { ICDConfigurationType.HuntDeviceConfiguration, typeof(HuntDeviceDetailsResponseClass) },
+            { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
         };
         IStandInResponse m_Response;
 
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
+        public new IConfiguration RequestItem { get { return Current; } }
+
         // The response object that fits the configuration type asked for, made before the request runs.
-        public object Response
+        public IResponse Response
         {
             get
             {
                 Type t;
                 if (m_Response == null && Cfg != null && s_Responses.TryGetValue(Cfg.CfgType, out t))
                     m_Response = (IStandInResponse)Activator.CreateInstance(t);
-                return m_Response;
+                return (IResponse)m_Response;
             }
         }
 
@@ -62,7 +68,7 @@ namespace BRADATOR
         public string PropertyData { get; set; }
     }
 
-    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, IEnvironmentPropertyResponse
+    public class EnvironmentPropertyResponseClass : Response<EnvironmentPropertyClass>, EnvironmentPropertyResponse
     {
         public new IEnvironmentProperty ResponseItem { get { return Current; } }
     }
@@ -112,7 +118,30 @@ namespace BRADATOR
     {
     }
 
-    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>
+    // Sets (creates) or deletes environment properties by name and owner (PropertyUnique). Items without a name
+    // (one added and not filled in) are left out.
+    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>, EnvironmentPropertyRequest, IStandInRequest
     {
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            if (RequestSubType != RequestSubTypes.ReqSTypeEnvPropUpdate && RequestSubType != RequestSubTypes.ReqSTypeEnvPropDelete)
+                return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
+            var rows = Store.Rows("EnvironmentProperty");
+            foreach (EnvironmentPropertyClass item in m_Items)
+            {
+                if (string.IsNullOrEmpty(item.PropertyName))
+                    continue;
+                var row = rows.Find(r => r.ContainsKey("PropertyUnique") && r["PropertyName"] == item.PropertyName && r["PropertyUnique"] == item.PropertyUnique);
+                if (RequestSubType == RequestSubTypes.ReqSTypeEnvPropDelete)
+                {
+                    rows.Remove(row);
+                    continue;
+                }
+                if (row == null)
+                    rows.Add(row = new Dictionary<string, string>());
+                Store.FromItem(item, row, "PropertyName", "PropertyUnique", "PropertyValue", "PropertyData");
+            }
+            return ReturnCodes.NoErrors;
+        }
     }
 }
