@@ -191,7 +191,7 @@ public class QueuesAndGeneralPropertiesTests
 		Submit(b, P + "txtPriority", "5", P + "txtOverFlowNumber", "4001", P + "btnUpdate", "Submit");
 		Assert.Contains("Cannot be same as a system device.", b.Text);
 		// a DDI that is a device's (the queue's own details are written before that check: put them back)
-		Submit(b, P + "txtPriority", "5", P + "txtOverFlowNumber", "3000", P + "txtLocation", "4001", P + "btnUpdate", "Submit");
+		Submit(b, P + "txtPriority", "5", P + "txtOverFlowNumber", "3000", P + "txtMaximumNumber", "5", P + "txtLocation", "4001", P + "btnUpdate", "Submit");
 		Assert.Contains("DDI not available.", b.Text);
 		Submit(b, P + "txtPriority", "5", P + "txtLocation", "2000", P + "btnUpdate", "Submit");
 		Assert.Contains("Update complete.", b.Text);
