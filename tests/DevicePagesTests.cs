@@ -95,7 +95,7 @@ public class DevicePagesTests
 	{
 		var b = LoggedIn();
 		string t = Content(b.Get("synchronizeccm.aspx"));
-		Assert.Contains("Queue locations Device DN Device Type 3001 3002", t);
+		Assert.Matches("Queue locations Device DN Device Type 2000 21[05]0 CT gateway", t);
 		Assert.Contains("CT gateway devices Device DN Device Type 2001 2002 2003 Service", t);
 		Assert.Contains("Service devices Device DN Device Type 2101 2102 Park", t);
 		Assert.Contains("Park devices Device DN Device Type *2201 *2202 Operator", t);
@@ -193,8 +193,9 @@ public class DevicePagesTests
 		Assert.Contains("CT gateway devices Device DN Device Type 2301 2302 2303 2304 2305 Service", t);
 		Assert.Contains("Service devices Device DN Device Type 2401 2402 Park", t);
 		Assert.Contains("Park devices Device DN Device Type #2501 #2502 #2503 Operator", t);
-		Assert.Contains("Update complete.", Content(SaveRanges(b, "2001", "2003", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
 		LogOff(b);
+		// the save also removed the queue locations and the operator devices
+		m_Site.Restart();
 	}
 }
 

@@ -29,6 +29,12 @@ public class SiteFixture : IDisposable
 		Run("start.sh", "stop");
 	}
 
+	// Starts the site again, with the stand-in's store as seeded, after a test whose changes can't be undone.
+	public void Restart()
+	{
+		Run("start.sh", "");
+	}
+
 	static string FindRoot()
 	{
 		string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -122,9 +128,32 @@ public class Browser
 		}
 	}
 
-	public Browser Login(string user, string password)
+	static readonly List<Browser> s_LoggedIn = new List<Browser>();
+
+	public Browser SubmitLogin(string user, string password)
 	{
 		return Get("login.aspx").Post("txtUserName", user, "txtPassword", password, "btnSubmit", "Submit");
+	}
+
+	// Logs in; a session that an earlier (failed) test left holding the one administrator slot is ended first,
+	// through the same abandon post that the request manager's heartbeat watchdog sends.
+	public Browser Login(string user, string password)
+	{
+		SubmitLogin(user, password);
+		if (Url.EndsWith("/login.aspx") && Text.Contains("already logged in"))
+		{
+			lock (s_LoggedIn)
+			{
+				foreach (Browser b in s_LoggedIn)
+					b.Heartbeat("abandon");
+				s_LoggedIn.Clear();
+			}
+			SubmitLogin(user, password);
+		}
+		if (Url.EndsWith("/about.aspx"))
+			lock (s_LoggedIn)
+				s_LoggedIn.Add(this);
+		return this;
 	}
 
 	public string Text

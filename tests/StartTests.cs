@@ -55,7 +55,7 @@ public class StartTests
 	public void OnlyOneAdministratorSessionAtATime()
 	{
 		var first = LoggedIn();
-		var second = new Browser(m_Site).Login("administrator", "calranex");
+		var second = new Browser(m_Site).SubmitLogin("administrator", "calranex");
 		Assert.EndsWith("/login.aspx", second.Url);
 		Assert.Contains("A user has already logged in with your credentials.", second.Text);
 		LogOff(first);

@@ -14,7 +14,7 @@ namespace BRADATOR
         public string CfgSReference { get; set; }
     }
 
-    public class ConfigurationRequestClass : Request<ConfigurationClass>, IStandInRequest
+    public class ConfigurationRequestClass : Request<ConfigurationClass>, ConfigurationRequest, IStandInRequest
     {
         static readonly Dictionary<ICDConfigurationType, Type> s_Responses = new Dictionary<ICDConfigurationType, Type>
         {
@@ -27,6 +27,7 @@ namespace BRADATOR
             { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
             { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
             { ICDConfigurationType.ExtSourceRuleGroupConfiguration, typeof(ExtSourceRuleGroupResponseClass) },
+            { ICDConfigurationType.FilterItemConfiguration, typeof(FilterItemDetailsResponseClass) },
         };
         IStandInResponse m_Response;
 
@@ -116,26 +117,29 @@ namespace BRADATOR
     {
     }
 
-    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>, IStandInRequest
+    // Sets (creates) or deletes environment properties by name and owner (PropertyUnique). Items without a name
+    // (one added and not filled in) are left out.
+    public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>, EnvironmentPropertyRequest, IStandInRequest
     {
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
-            switch (RequestSubType)
-            {
-                case RequestSubTypes.ReqSTypeEnvPropUpdate:
-                    return UpdateProperty();
-            }
-            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Environment property request not supported: " + RequestSubType);
-        }
-
-        // Sets the property named by PropertyUnique and PropertyName (added when the store has none).
-        ReturnCodes UpdateProperty()
-        {
+            if (RequestSubType != RequestSubTypes.ReqSTypeEnvPropUpdate && RequestSubType != RequestSubTypes.ReqSTypeEnvPropDelete)
+                return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
             var rows = Store.Rows("EnvironmentProperty");
-            var row = rows.FirstOrDefault(r => r["PropertyUnique"] == Current.PropertyUnique && r["PropertyName"] == Current.PropertyName);
-            if (row == null)
-                rows.Add(row = new Dictionary<string, string> { { "PropertyUnique", Current.PropertyUnique }, { "PropertyName", Current.PropertyName } });
-            Store.FromItem(Current, row, "PropertyData");
+            foreach (EnvironmentPropertyClass item in m_Items)
+            {
+                if (string.IsNullOrEmpty(item.PropertyName))
+                    continue;
+                var row = rows.Find(r => r.ContainsKey("PropertyUnique") && r["PropertyName"] == item.PropertyName && r["PropertyUnique"] == item.PropertyUnique);
+                if (RequestSubType == RequestSubTypes.ReqSTypeEnvPropDelete)
+                {
+                    rows.Remove(row);
+                    continue;
+                }
+                if (row == null)
+                    rows.Add(row = new Dictionary<string, string>());
+                Store.FromItem(item, row, "PropertyName", "PropertyUnique", "PropertyValue", "PropertyData");
+            }
             return ReturnCodes.NoErrors;
         }
     }

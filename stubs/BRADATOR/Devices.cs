@@ -45,7 +45,7 @@ namespace BRADATOR
     }
 
     // Hunt device changes: one method per request sub type.
-    public class HuntDeviceDetailsRequestClass : Request<HuntDeviceDetailsClass>, IStandInRequest
+    public class HuntDeviceDetailsRequestClass : Request<HuntDeviceDetailsClass>, HuntDeviceDetailsRequest, IStandInRequest
     {
         static readonly string[] s_Fields = { "DeviceUniqueRef", "DeviceIdentifier", "DeviceType", "ResourceGroupUnique", "SyncID", "PartitionID" };
 
@@ -184,17 +184,5 @@ namespace BRADATOR
             Leaf = leaf;
             return ReturnCodes.NoErrors;
         }
-    }
-
-    public class DefaultDetailsClass : DataItem, IDefaultDetails
-    {
-        public int MinIntDeviceDigitSize { get; set; }
-        public int MaxIntDeviceDigitSize { get; set; }
-        public string ResourceGroupUnique { get; set; }
-    }
-
-    public class DefaultDetailsResponseClass : Response<DefaultDetailsClass>, DefaultDetailsResponse
-    {
-        public new object ResponseItem { get { return Current; } }
     }
 }
