@@ -153,6 +153,11 @@ namespace BRADATOR {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [System.Runtime.InteropServices.ComImport()]
@@ -306,6 +311,11 @@ namespace BRADATOR {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [System.Runtime.InteropServices.ComImport()]
@@ -352,6 +362,11 @@ namespace BRADATOR {
             set;
         }
         public virtual extern uint APIObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint NativeObject
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;

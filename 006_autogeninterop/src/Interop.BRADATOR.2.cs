@@ -188,6 +188,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [ComImport()]
@@ -330,6 +335,11 @@ namespace BRADATOR
             get;
         }
         public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint NativeObject
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

@@ -147,6 +147,11 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[ComImport]
 	[Guid("2D3DC00E-EC8C-43CA-8A4C-14A3C7A63430")]
@@ -327,6 +332,11 @@ namespace BRADATOR
 		    get;
 		}
 		public virtual extern ServiceStateType LDAPPluginStatus
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern uint NativeObject
 		{
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;

@@ -154,6 +154,11 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
     }
+    public virtual extern uint NativeObject
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
   }
 
   [Guid("4B7B667E-175F-437B-89DE-FC263F8013EC")]
@@ -256,6 +261,11 @@ namespace BRADATOR
         set;
     }
     public virtual extern int CurrentIndex
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+    public virtual extern uint NativeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;

@@ -22,6 +22,8 @@ namespace BRADATOR
             { ICDConfigurationType.ExtSourceDetailsConfiguration, typeof(ExtSourceDetailsResponseClass) },
             { ICDConfigurationType.ExtSourceMappingConfiguration, typeof(ExtSourceMappingResponseClass) },
             { ICDConfigurationType.AgentConfiguration, typeof(AgentDetailsResponseClass) },
+            { ICDConfigurationType.HuntDeviceConfiguration, typeof(HuntDeviceDetailsResponseClass) },
+            { ICDConfigurationType.DefaultDetailsConfiguration, typeof(DefaultDetailsResponseClass) },
         };
         IStandInResponse m_Response;
 
@@ -113,6 +115,16 @@ namespace BRADATOR
     }
 
     public class EnvironmentPropertyRequestClass : Request<EnvironmentPropertyClass>
+    {
+    }
+
+    // The server's defaults (store table DefaultDetails, one row).
+    public class DefaultDetailsClass : DataItem, IDefaultDetails
+    {
+        public string ResourceGroupUnique { get; set; }
+    }
+
+    public class DefaultDetailsResponseClass : Response<DefaultDetailsClass>, IDefaultDetailsResponse, DefaultDetailsResponse
     {
     }
 }

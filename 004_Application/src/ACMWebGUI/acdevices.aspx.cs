@@ -440,7 +440,7 @@ public class acdevices : PageEx, IRequiresSessionState
         new_device_fld.Visible = true;
 
         //submit the form when enter key is pressed
-        Form.DefaultButton = btnFindLines.UniqueID;
+        Form.DefaultButton = btnFindLines.UniqueID.Substring(Master.UniqueID.Length + 1);
 
         //Rule device and lines UI visibility.
         if (string.IsNullOrEmpty(GetStatusTxt()))
@@ -504,7 +504,7 @@ public class acdevices : PageEx, IRequiresSessionState
         new_device_fld.Visible = true;
 
         //submit the form when enter key is pressed
-        Form.DefaultButton = btnFindLines.UniqueID;
+        Form.DefaultButton = btnFindLines.UniqueID.Substring(Master.UniqueID.Length + 1);
 
         //place the mouse cursor at device_name_txt text box
         device_dn_txt.Focus();
@@ -1035,7 +1035,7 @@ public class acdevices : PageEx, IRequiresSessionState
                     }
 
                     iStepNo = 180;
-                    Result = ACDevsLinesReq.GetItem(iCount, ref ACDevLineObj);
+                    Result = ACDevsLinesReq.GetItem(iCount, out ACDevLineObj);
                     ACDevsLinesItem = (IAXLDeviceLinesProps)ACDevLineObj;
                     AutoActInfoObj = (IBaseAutoObject)ACDevLineObj;
 
@@ -1386,7 +1386,7 @@ public class acdevices : PageEx, IRequiresSessionState
                             if (CheckBoxDelete.Checked == true)
                             {
                                 iStepNo = 230;
-                                Result = ACReq.GetItem(iCount, ref ACObj);
+                                Result = ACReq.GetItem(iCount, out ACObj);
                                 if (Result != ReturnCodes.NoErrors)
                                 {
                                     SetStatusTxtCommonMgrErrors();
@@ -1616,7 +1616,7 @@ public class acdevices : PageEx, IRequiresSessionState
                         for (iCount = 0; iCount < ACDevicesList.Count; iCount++)
                         {
                             iStepNo = 180;
-                            Result = ACDevicesList.GetItem(iCount, ref LineDataItem);
+                            Result = ACDevicesList.GetItem(iCount, out LineDataItem);
 
                             iStepNo = 190;
                             DataItem = (IDataItem)LineDataItem;
@@ -1899,7 +1899,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
 
                 iStepNo = 140;
-                Result = ACDevicesGridSrcDevObj.GetGridDataItem(int.Parse(selectedIndex.Value), ref objItem);
+                Result = ACDevicesGridSrcDevObj.GetGridDataItem(int.Parse(selectedIndex.Value), out objItem);
                 if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);
@@ -1977,7 +1977,7 @@ public class acdevices : PageEx, IRequiresSessionState
                 }
 
                 iStepNo = 170;
-                Result = tmpRefreshedData.GetItemFromIndex("DirectoryNumber", DirectoryNumber, ref objItem);
+                Result = tmpRefreshedData.GetItemFromIndex("DirectoryNumber", DirectoryNumber, out objItem);
                 if (objItem != null)
                 {
                     iStepNo = 180;
@@ -2067,7 +2067,7 @@ public class acdevices : PageEx, IRequiresSessionState
 
                 //we are editing a SysDev
                 iStepNo = 150;
-                Result = SysDevicesGridSrcDevObj.GetItemIndexByDN(DirectoryNumber, ref selIndex);
+                Result = SysDevicesGridSrcDevObj.GetItemIndexByDN(DirectoryNumber, out selIndex);
                 if (Result != ReturnCodes.NoErrors)
                 {
                     SetStatusTxtCommonError(Result, -1, string.Empty);

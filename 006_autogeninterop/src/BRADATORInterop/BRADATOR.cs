@@ -27,6 +27,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("D8A133E0-A4D2-4580-B8F1-ADDADE993FDA"), TypeLibType((short) 2)]
@@ -71,6 +76,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ComImport, Guid("A0AF7376-9148-4CA4-98B5-FBDEAE143552"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
@@ -93,6 +103,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 
@@ -164,6 +179,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ClassInterface(ClassInterfaceType.None), Guid("BE274864-F933-4A40-8747-DEB3EAE2B736"), ComImport, TypeLibType((short) 2)]
@@ -186,6 +206,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 

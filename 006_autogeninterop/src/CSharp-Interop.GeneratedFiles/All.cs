@@ -100,6 +100,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ComImport, TypeLibType((short) TypeLibTypeFlags.FCanCreate), Guid("1289BCB5-60AE-41A3-B20C-B8671D25D585"), ClassInterface(ClassInterfaceType.None)]
@@ -208,6 +213,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ComImport, TypeLibType((short) TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("C4F8507E-2E42-4272-BEAB-2200BA91A4AE")]
@@ -297,6 +307,32 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern string DeviceUniqueRef
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string DeviceID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern string PartitionID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

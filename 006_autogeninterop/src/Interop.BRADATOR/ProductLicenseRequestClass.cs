@@ -119,6 +119,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
 

@@ -51,6 +51,11 @@ namespace BRADATOR
         public virtual extern void LogException([In] int DebugCode, [In, MarshalAs(UnmanagedType.BStr)] string ModuleID, [In, MarshalAs(UnmanagedType.BStr)] string ClassName, [In, MarshalAs(UnmanagedType.BStr)] string FunctionName, [In, MarshalAs(UnmanagedType.BStr)] string ExceptionClass, [In, MarshalAs(UnmanagedType.BStr)] string ExceptionDescription);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GlobalLogException([In] int ErrorCode, [In] int DebugCode, [In, MarshalAs(UnmanagedType.BStr)] string ModuleID, [In, MarshalAs(UnmanagedType.BStr)] string ClassName, [In, MarshalAs(UnmanagedType.BStr)] string FunctionName, [In, MarshalAs(UnmanagedType.BStr)] string ExceptionClass, [In, MarshalAs(UnmanagedType.BStr)] string ExceptionDescription);
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
 

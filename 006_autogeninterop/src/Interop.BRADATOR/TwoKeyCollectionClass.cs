@@ -111,5 +111,12 @@ namespace BRADATOR
     public virtual extern ReturnCodes SetKeys([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, MarshalAs(UnmanagedType.Interface)] IKeyManager KeyManager);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern ReturnCodes GetLeafIndex([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.Interface)] ref IMultiKeyCollection Leaf);
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern ReturnCodes GetItem([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.IUnknown)] ref object Item);
+    public virtual extern uint NativeObject
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
     }
 }

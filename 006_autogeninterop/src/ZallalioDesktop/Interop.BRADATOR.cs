@@ -132,6 +132,11 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    set;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.Guid("05E5799A-C699-48AB-B285-3C4292F15865")]
@@ -243,6 +248,16 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern object ResponseItem
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.TypeLibType((short)2)]
@@ -288,6 +303,11 @@ namespace BRADATOR
 		    set;
 		}
 		public virtual extern uint APIObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern uint NativeObject
 		{
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;

@@ -144,6 +144,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
 

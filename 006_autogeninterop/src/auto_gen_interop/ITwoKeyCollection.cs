@@ -13,6 +13,8 @@ namespace BRADATOR
         ReturnCodes SetKeys([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, MarshalAs(UnmanagedType.Interface)] IKeyManager KeyManager);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         ReturnCodes GetLeafIndex([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.Interface)] ref IMultiKeyCollection Leaf);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        ReturnCodes GetItem([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.IUnknown)] ref object Item);
     }
 
 

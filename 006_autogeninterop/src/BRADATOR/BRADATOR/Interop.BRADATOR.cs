@@ -137,6 +137,11 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[ComImport]
 	[Guid("B6BB90CD-30AE-45CB-A82E-2726A6D0E894")]
@@ -188,6 +193,11 @@ namespace BRADATOR
 		    get;
 		}
 		public virtual extern object ExtSourceRuleItem
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern uint NativeObject
 		{
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;

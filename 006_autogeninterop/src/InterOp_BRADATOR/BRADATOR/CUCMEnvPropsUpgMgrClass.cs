@@ -149,6 +149,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("4CEB3B15-7CC1-475E-AEFD-953B5352D863")]
@@ -246,6 +251,11 @@ namespace BRADATOR
             get;
         }
         public virtual extern string ErrorString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint NativeObject
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

@@ -125,6 +125,11 @@ namespace BRADATOR
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6924C95B-097C-487D-9D35-C9216A4D0CF6"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class EnvironmentPropertyResponseClass : BRADATOR.IEnvironmentPropertyResponse, BRADATOR.EnvironmentPropertyResponse, BRADATOR.IResponse, BRADATOR.IBaseAutoObject, BRADATOR.ICollection, BRADATOR.IArrayCollection, BRADATOR.IEnumerator, BRADATOR.IInfoObject, BRADATOR.IAPIError, BRADATOR.IMultiIndexInfoObject
@@ -297,6 +302,11 @@ namespace BRADATOR
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("44FC80FA-65A3-49EC-8FA2-75AC722E245D")]
     public class EnvironmentSettingsMgrClass : BRADATOR.IEnvironmentSettingsMgr, BRADATOR.EnvironmentSettingsMgr, BRADATOR.IBaseAutoObject
@@ -358,6 +368,11 @@ namespace BRADATOR
             get;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

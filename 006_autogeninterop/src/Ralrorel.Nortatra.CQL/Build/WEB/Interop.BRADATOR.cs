@@ -123,6 +123,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("42C91483-4586-419A-AFE2-92E046762CB7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -218,6 +223,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("0CD7DE5E-3E4E-407C-8833-842E029471E7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]
@@ -261,6 +271,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

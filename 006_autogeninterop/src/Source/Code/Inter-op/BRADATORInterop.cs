@@ -188,6 +188,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -326,6 +331,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -404,6 +414,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

@@ -148,6 +148,11 @@ namespace BRADATOR {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     /// <remarks>
@@ -300,6 +305,11 @@ namespace BRADATOR {
             get;
         }
         public virtual extern string ErrorString
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint NativeObject
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;

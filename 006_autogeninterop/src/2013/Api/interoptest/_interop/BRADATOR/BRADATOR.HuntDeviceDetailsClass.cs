@@ -105,5 +105,38 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    set;
 		}
+		public virtual extern string DeviceUniqueRef
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern string SyncID
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern string ResourceGroupUnique
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern string PartitionID
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    set;
+		}
+		public virtual extern uint NativeObject
+		{
+		    [MethodImpl(MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 }
