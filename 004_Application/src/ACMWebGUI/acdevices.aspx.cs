@@ -2163,6 +2163,7 @@ public class acdevices : PageEx, IRequiresSessionState
                         ACReq.Reset();
                         while (DevDelReq.Next() == ReturnCodes.NoErrors)
                         {
+                            ACReq.Reset();
                             while (ACReq.Next() == ReturnCodes.NoErrors)
                             {
                                 iStepNo = 500;
