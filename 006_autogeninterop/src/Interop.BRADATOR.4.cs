@@ -159,6 +159,11 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
     }
+    public virtual extern uint NativeObject
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
   }
 
   [Guid("4B7B667E-175F-437B-89DE-FC263F8013EC")]
@@ -266,6 +271,11 @@ namespace BRADATOR
         get;
     }
     public virtual extern ICollectionItem CurrentItem
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+    public virtual extern uint NativeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;

@@ -58,25 +58,28 @@ namespace BRADATOR
         public string DirectoryNumber { get; set; }
         public string PartitionName { get; set; }
         public int LineIndex { get; set; }
+        public string DeviceUniqueRef { get; set; }
+        public string DeviceID { get; set; }
+        public string PartitionID { get; set; }
     }
 
-    // The CUCM's lines (store table CUCMLine: DirectoryNumber, DeviceName, DeviceDescription, PartitionName).
-    public class AXLDeviceLinesPropsRequestClass : Request<AXLDeviceLinesPropsClass>, IAXLDeviceLinesPropsRequest, IStandInRequest
+    // The lines of CUCM (store table CUCMLine: DirectoryNumber, DeviceID, DeviceName, DeviceDescription, PartitionID,
+    // PartitionName, LineIndex, InUse = a call is up on it).
+    public class AXLDeviceLinesPropsRequestClass : Request<AXLDeviceLinesPropsClass>, IAXLDeviceLinesPropsRequest, IMultiIndexInfoObject, IStandInRequest
     {
         public new IAXLDeviceLinesProps RequestItem { get { return Current; } }
 
-        // A hunt device given as source becomes a line item with its identifier as directory number.
+        // A new item made from a data item: from a hunt device (HuntDeviceDetailsClass) the line's DN is the device's identifier.
         public ReturnCodes ProcessNewInfo(uint Source, DataSourceTypes SourceType)
         {
             object src = FromHandle(Source);
             if (src == null)
-                return SetError(ReturnCodes.ErrNoData, -1, "No source object");
+                return SetError(ReturnCodes.ErrNoData, -1, "No such object: " + Source);
             AXLDeviceLinesPropsClass item = new AXLDeviceLinesPropsClass();
-            IHuntDeviceDetails dev = src as IHuntDeviceDetails;
-            if (dev != null)
-                item.DirectoryNumber = dev.DeviceIdentifier;
-            else
-                CopyProperties(src, item);
+            CopyProperties(src, item);
+            HuntDeviceDetailsClass device = src as HuntDeviceDetailsClass;
+            if (device != null)
+                item.DirectoryNumber = device.DeviceIdentifier;
             m_Items.Add(item);
             return ReturnCodes.NoErrors;
         }
@@ -85,32 +88,51 @@ namespace BRADATOR
         {
             switch (RequestSubType)
             {
+                case RequestSubTypes.ReqSTypeAXLDeviceLinesByDN:
+                    return LinesByDN();
                 case RequestSubTypes.ReqSTypeAXLDeviceLinesByDevice:
-                    return LinesOfDevices();
+                    return LinesByDevice();
+                default:
+                    return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Request sub type not supported: " + RequestSubType);
             }
-            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "AXL lines request not supported: " + RequestSubType);
         }
 
-        // Fills each item from the CUCM line of its directory number; an item whose line CUCM lacks gets ErrNoData.
-        ReturnCodes LinesOfDevices()
+        // Every CUCM line with the first item's directory number (none found: no items, no error).
+        ReturnCodes LinesByDN()
         {
-            int found = 0;
+            string dn = Current != null ? Current.DirectoryNumber : (m_Items.Count > 0 ? m_Items[0].DirectoryNumber : null);
+            var found = new List<AXLDeviceLinesPropsClass>();
+            foreach (var line in Store.Rows("CUCMLine"))
+                if (line["DirectoryNumber"] == dn)
+                    found.Add(Store.ToItem<AXLDeviceLinesPropsClass>(line));
+            SetItems(found);
+            return ReturnCodes.NoErrors;
+        }
+
+        // Fills each item (a hunt device's line) from CUCM: the line with its DN on the device the store keeps for it
+        // (table HuntDeviceDetails, field DeviceID; a device without one: the line with its DN). A line CUCM lacks gets
+        // ErrNoData on its item. No items: ErrNoData.
+        ReturnCodes LinesByDevice()
+        {
+            if (m_Items.Count == 0)
+                return SetError(ReturnCodes.ErrNoData, -1, "No devices");
             foreach (AXLDeviceLinesPropsClass item in m_Items)
             {
-                var line = Store.Find("CUCMLine", "DirectoryNumber", item.DirectoryNumber);
+                var device = Store.Find("HuntDeviceDetails", "DeviceUniqueRef", item.DeviceUniqueRef);
+                string deviceID = device != null && device.ContainsKey("DeviceID") ? device["DeviceID"] : null;
+                string lineDevice;
+                var line = Store.Rows("CUCMLine").Find(l => l["DirectoryNumber"] == item.DirectoryNumber && (deviceID == null || l.TryGetValue("DeviceID", out lineDevice) && lineDevice == deviceID));
                 if (line == null)
                 {
-                    item.SetError(ReturnCodes.ErrNoData, -1, "Device not found on CUCM");
+                    item.SetError(ReturnCodes.ErrNoData, -1, "Line " + item.DirectoryNumber + " not found on CUCM");
                     continue;
                 }
-                AXLDeviceLinesPropsClass cucm = Store.ToItem<AXLDeviceLinesPropsClass>(line);
-                item.DeviceName = cucm.DeviceName;
-                item.DeviceDescription = cucm.DeviceDescription;
-                item.PartitionName = cucm.PartitionName;
-                item.LineIndex = 1;
-                found++;
+                AXLDeviceLinesPropsClass found = Store.ToItem<AXLDeviceLinesPropsClass>(line);
+                found.DeviceUniqueRef = item.DeviceUniqueRef;
+                CopyProperties(found, item);
             }
-            return found > 0 || m_Items.Count == 0 ? ReturnCodes.NoErrors : SetError(ReturnCodes.ErrNoData, -1, "No lines found on CUCM");
+            m_Index = 0;
+            return ReturnCodes.NoErrors;
         }
     }
 

@@ -21,6 +21,8 @@ namespace BRADATOR
         public string SyncID { get; set; }
         public bool ValidDevice { get; set; }
         public string PartitionID { get; set; }
+        // The CUCM device whose line an attendant-console device is (kept by the server, not shown by the interop).
+        internal string DeviceID { get; set; }
     }
 
     public class HuntDeviceDetailsResponseClass : Response<HuntDeviceDetailsClass>, HuntDeviceDetailsResponse, IKeyManagerProvider, IMultiKeyInfoObject
@@ -49,7 +51,31 @@ namespace BRADATOR
     {
         static readonly string[] s_Fields = { "DeviceUniqueRef", "DeviceIdentifier", "DeviceType", "ResourceGroupUnique", "SyncID", "PartitionID" };
 
+        public const int ErrCodeLineInUse = 56;
+
         public new IHuntDeviceDetails RequestItem { get { return Current; } }
+        public bool UpdateCurrent { get; set; }
+        public bool ProcessNextOnErr { get; set; }
+        public ReturnCodes LastErrorAllowed { get; set; }
+        public int ErrorCodeAllowed { get; set; }
+
+        // A new item made from a data item: from a CUCM line (AXLDeviceLinesPropsClass) the device is that line's DN.
+        public ReturnCodes ProcessNewInfo(uint Source, DataSourceTypes SourceType)
+        {
+            object src = FromHandle(Source);
+            if (src == null)
+                return SetError(ReturnCodes.ErrNoData, -1, "No such object: " + Source);
+            HuntDeviceDetailsClass item = new HuntDeviceDetailsClass();
+            CopyProperties(src, item);
+            AXLDeviceLinesPropsClass line = src as AXLDeviceLinesPropsClass;
+            if (line != null)
+            {
+                item.DeviceIdentifier = line.DirectoryNumber;
+                item.DeviceID = line.DeviceID;
+            }
+            m_Items.Add(item);
+            return ReturnCodes.NoErrors;
+        }
 
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
@@ -59,25 +85,32 @@ namespace BRADATOR
                     return AddDevices();
                 case RequestSubTypes.ReqSTypeHuntDeviceDelete:
                     return DeleteDevices();
+                case RequestSubTypes.ReqSTypeHuntDeviceSync:
+                    return SyncDevices();
             }
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidTypeError, "Hunt device request not supported: " + RequestSubType);
         }
 
-        // Adds every item; an identifier that a device of the store already has refuses the whole request (code 55).
+        // Adds every item, or changes the device its DeviceUniqueRef names; an identifier that another device of the
+        // store already has refuses the whole request (code 55).
         ReturnCodes AddDevices()
         {
             var rows = Store.Rows("HuntDeviceDetails");
             foreach (HuntDeviceDetailsClass dev in m_Items)
-                if (rows.Any(r => string.Equals(r["DeviceIdentifier"], dev.DeviceIdentifier, StringComparison.OrdinalIgnoreCase)))
+                if (rows.Any(r => string.Equals(r["DeviceIdentifier"], dev.DeviceIdentifier, StringComparison.OrdinalIgnoreCase) && r["DeviceUniqueRef"] != dev.DeviceUniqueRef))
                     return SetError(ReturnCodes.ErrDuplicateKey, 55, "Device already exists: " + dev.DeviceIdentifier);
             int next = rows.Select(r => { int n; return int.TryParse(r["DeviceUniqueRef"], out n) ? n : 0; }).DefaultIfEmpty(0).Max();
             foreach (HuntDeviceDetailsClass dev in m_Items)
             {
-                if (string.IsNullOrEmpty(dev.DeviceUniqueRef))
-                    dev.DeviceUniqueRef = (++next).ToString();
-                var row = new Dictionary<string, string>();
+                var row = string.IsNullOrEmpty(dev.DeviceUniqueRef) ? null : Store.Find("HuntDeviceDetails", "DeviceUniqueRef", dev.DeviceUniqueRef);
+                if (row == null)
+                {
+                    if (string.IsNullOrEmpty(dev.DeviceUniqueRef))
+                        dev.DeviceUniqueRef = (++next).ToString();
+                    rows.Add(row = new Dictionary<string, string>());
+                }
                 Store.FromItem(dev, row, s_Fields);
-                rows.Add(row);
+                row["DeviceID"] = dev.DeviceID ?? string.Empty;
             }
             Store.Log("HuntDeviceDetails: added " + m_Items.Count + " device(s)");
             return ReturnCodes.NoErrors;
@@ -93,6 +126,32 @@ namespace BRADATOR
                     : r["DeviceType"] == dev.DeviceType.ToString() && string.Equals(r["DeviceIdentifier"], dev.DeviceIdentifier, StringComparison.OrdinalIgnoreCase));
             Store.Log("HuntDeviceDetails: deleted " + removed + " device(s)");
             return ReturnCodes.NoErrors;
+        }
+
+        // Removes the devices the items name by DeviceUniqueRef. A device whose CUCM line has a call up (CUCMLine
+        // InUse="Y") is in use: E_FAIL, 56 for the item; with ProcessNextOnErr the others are still removed, and
+        // the request then answers ErrDevicesInUse.
+        ReturnCodes SyncDevices()
+        {
+            bool inUse = false;
+            foreach (HuntDeviceDetailsClass item in m_Items)
+            {
+                var row = Store.Find("HuntDeviceDetails", "DeviceUniqueRef", item.DeviceUniqueRef);
+                if (row == null)
+                    continue;
+                var line = Store.Rows("CUCMLine").Find(l => l["DirectoryNumber"] == row["DeviceIdentifier"] && row.ContainsKey("DeviceID") && l["DeviceID"] == row["DeviceID"]);
+                if (line != null && line.ContainsKey("InUse") && line["InUse"] == "Y")
+                {
+                    item.SetError(ReturnCodes.WinSystemError, ErrCodeLineInUse, "Device " + row["DeviceIdentifier"] + " is in use");
+                    if (!ProcessNextOnErr || item.LastError != LastErrorAllowed || item.ErrorCode != ErrorCodeAllowed)
+                        return SetError(item.LastError, item.ErrorCode, item.ErrorString);
+                    inUse = true;
+                    continue;
+                }
+                Store.Rows("HuntDeviceDetails").Remove(row);
+                Store.Log("HuntDeviceDetails: removed " + row["DeviceIdentifier"] + " (" + item.DeviceUniqueRef + ")");
+            }
+            return inUse ? SetError(ReturnCodes.ErrDevicesInUse, ErrCodeLineInUse, "One or more devices are in use") : ReturnCodes.NoErrors;
         }
 
         // The page's own index over the items it is about to add.
@@ -183,6 +242,13 @@ namespace BRADATOR
             leaf.Fill(items, m_SecondKey);
             Leaf = leaf;
             return ReturnCodes.NoErrors;
+        }
+
+        public ReturnCodes GetItem(string FirstKey, string SecondKey, ref object Item)
+        {
+            Item = m_Items.Where(p => string.Equals(p.Key, FirstKey, StringComparison.OrdinalIgnoreCase)).Select(p => p.Value)
+                .FirstOrDefault(i => string.IsNullOrEmpty(SecondKey) || string.Equals(KeyOf(i, m_SecondKey), SecondKey, StringComparison.OrdinalIgnoreCase));
+            return Item != null ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
         }
     }
 }

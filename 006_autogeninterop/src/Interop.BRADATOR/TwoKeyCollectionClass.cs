@@ -116,5 +116,12 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
     }
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern ReturnCodes GetItem([In, MarshalAs(UnmanagedType.BStr)] string FirstKey, [In, MarshalAs(UnmanagedType.BStr)] string SecondKey, [In, Out, MarshalAs(UnmanagedType.IUnknown)] ref object Item);
+    public virtual extern uint NativeObject
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
     }
 }

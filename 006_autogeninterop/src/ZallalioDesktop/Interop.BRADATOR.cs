@@ -142,6 +142,11 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.Guid("05E5799A-C699-48AB-B285-3C4292F15865")]
@@ -263,6 +268,11 @@ namespace BRADATOR
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;
 		}
+		public virtual extern uint NativeObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
 	}
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.TypeLibType((short)2)]
@@ -308,6 +318,11 @@ namespace BRADATOR
 		    set;
 		}
 		public virtual extern uint APIObject
+		{
+		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		    get;
+		}
+		public virtual extern uint NativeObject
 		{
 		    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		    get;

@@ -193,6 +193,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -331,6 +336,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -409,6 +419,11 @@ namespace BRADATOR
             get;
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
         }
     }
 }

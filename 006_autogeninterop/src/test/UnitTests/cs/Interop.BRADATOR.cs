@@ -288,6 +288,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern uint NativeObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [ComImport]
@@ -353,6 +358,11 @@ namespace BRADATOR
             set;
         }
         public virtual extern uint APIObject
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        public virtual extern uint NativeObject
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
