@@ -43,12 +43,32 @@ namespace BRADATOR
         public new IAXLDeviceLinesProps RequestItem { get { return Current; } }
     }
 
-    public class AXLSyncReportClass : DataItem
+    public class AXLSyncReportClass : DataItem, IAXLSyncReport
     {
         public string SyncReportXML { get; set; }
+        public bool SyncInProgress { get; set; }
     }
 
-    public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>
+    public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>, IStandInRequest
     {
+        public new IAXLSyncReport RequestItem { get { return Current; } }
+
+        public ReturnCodes Execute(RequestExecutorClass Executor)
+        {
+            switch (RequestSubType)
+            {
+                case RequestSubTypes.ReqSTypeAXLSyncInProgress:
+                    return SyncInProgressState();
+            }
+            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
+        }
+
+        // Whether a device synchronisation runs: the SyncInProgress field of the store's AXLSync row (none: no sync runs).
+        ReturnCodes SyncInProgressState()
+        {
+            var sync = Store.Rows("AXLSync");
+            SetItems(new[] { new AXLSyncReportClass { SyncInProgress = sync.Count > 0 && sync[0].ContainsKey("SyncInProgress") && bool.Parse(sync[0]["SyncInProgress"]) } });
+            return ReturnCodes.NoErrors;
+        }
     }
 }

@@ -27,6 +27,8 @@ namespace BRADATOR
 
         ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
+        public new IConfiguration RequestItem { get { return Current; } }
+
         // The response object that fits the configuration type asked for, made before the request runs.
         public object Response
         {
@@ -74,7 +76,7 @@ namespace BRADATOR
         public string PropertyData { get; set; }
     }
 
-    public class ExtSourcePropResponseClass : Response<ExtSourcePropClass>
+    public class ExtSourcePropResponseClass : Response<ExtSourcePropClass>, ExtSourcePropResponse
     {
     }
 
@@ -83,13 +85,11 @@ namespace BRADATOR
         public string SourceUniqueRef { get; set; }
         public string SourceType { get; set; }
         public string SourceActive { get; set; }
+        public string SourceDescription { get; set; }
+        public string SourceDataAccess { get; set; }
     }
 
-    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, IExtSourceDetailsResponse
-    {
-    }
-
-    public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>
+    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, IExtSourceDetailsResponse, ExtSourceDetailsResponse
     {
     }
 
@@ -102,13 +102,19 @@ namespace BRADATOR
         public string DestinationTable { get; set; }
         public string DestinationProperty { get; set; }
         public string DirectionType { get; set; }
+        public string DefaultValue { get; set; }
+        public string SourceMappingDescription { get; set; }
+
+        // NoErrors when the other mapping holds the same source and destination (the unique reference aside).
+        public ReturnCodes CompareTo(uint Item, DataSourceTypes ItemType, bool IgnoreUnique)
+        {
+            var other = FromHandle(Item) as ExtSourceMappingClass;
+            return other != null && other.SourceProperty == SourceProperty && other.DestinationTable == DestinationTable && other.DestinationProperty == DestinationProperty
+                ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
     }
 
     public class ExtSourceMappingResponseClass : Response<ExtSourceMappingClass>, IExtSourceMappingResponse
-    {
-    }
-
-    public class ExtSourceMappingRequestClass : Request<ExtSourceMappingClass>
     {
     }
 

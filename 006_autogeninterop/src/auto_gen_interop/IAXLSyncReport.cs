@@ -9,7 +9,13 @@ namespace BRADATOR
     [ComImport]
     public interface IAXLSyncReport
     {
-
+        bool SyncInProgress
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            set;
+        }
     }
 
 }

@@ -1141,7 +1141,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     DataItem = null;
                     ICUCMRoutePartitionObj = null;
 
-                    ret = ReqData.GetItemByIndex("Name", index, ref DataItem);
+                    ret = ReqData.GetItemByIndex("Name", index, out DataItem);
 
                     iStep = 180;
                     ICUCMRoutePartitionObj = (BRADATOR.ICUCMRoutePartition)DataItem;
@@ -1218,7 +1218,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 return ret;
             }
 
-            ret = DisableCUCMSource(false, ref boolCheckNoneFlag, false);
+            ret = DisableCUCMSource(false, out boolCheckNoneFlag, false);
             if (ret != BRADATOR.ReturnCodes.NoErrors)
             {
                 SetStatusTxtCommonMgrErrors();
@@ -1257,7 +1257,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                     reqExtSrcProp.Reset();
                     reqExtSrcProp.Clear();
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "AUTO_SYNCH_STARTUP", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "AUTO_SYNCH_STARTUP", out defPartition);
                     if ((chkOnStartUp.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "YES") || (!chkOnStartUp.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "NO"))
                     {
                         reqExtSrcProp.AddInfoItems(1);
@@ -1275,7 +1275,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         }
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "AUTO_SYNCH_RECONNECT", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "AUTO_SYNCH_RECONNECT", out defPartition);
                     if ((chkOnReconnect.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "YES") || (!chkOnReconnect.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "NO"))
                     {
                         reqExtSrcProp.AddInfoItems(1);
@@ -1293,7 +1293,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         }
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_TYPE", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_TYPE", out defPartition);
 
                     if (((BRADATOR.IExtSourceProp)defPartition).PropertyData != dlstType.SelectedValue)
                     {
@@ -1305,7 +1305,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         sor_sch_typ.PropertyData = dlstType.SelectedValue;
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_DURATION", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_DURATION", out defPartition);
                     if ((dlstType.SelectedIndex == 0 && !string.IsNullOrEmpty(((BRADATOR.IExtSourceProp)defPartition).PropertyData)) || (dlstType.SelectedIndex != 0 && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != txtEvery.Text))
                     {
                         reqExtSrcProp.AddInfoItems(1);
@@ -1323,7 +1323,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         }
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_START", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "SCHEDULE_START", out defPartition);
 
                     if (dlstType.SelectedIndex == 0)
                     {
@@ -1387,7 +1387,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         }
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "DEFAULT_IMPORT_PARTITION", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "DEFAULT_IMPORT_PARTITION", out defPartition);
 
                     // The sCUCMPartition value is important to the Common Components. It is important that we use the right value here
                     sCUCMPartition = "";
@@ -1425,7 +1425,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                         reqExtSrcProp.RequestItem.PropertyData = sCUCMPartition;
                     }
 
-                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "LDAP_SYS_CONFIG", ref defPartition);
+                    reqDefaultImportPartition.GetItemFromIndex("PropertyName", "LDAP_SYS_CONFIG", out defPartition);
                     if ((chkEnableLDAPIntegration.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "YES") || (!chkEnableLDAPIntegration.Checked && ((BRADATOR.IExtSourceProp)defPartition).PropertyData != "NO"))
                     {
                         reqExtSrcProp.AddInfoItems(1);
@@ -1684,7 +1684,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
                 sLdapInt = chkEnableLDAPIntegration.Checked ? "YES" : "NO";
                 if (AllowedForCiscoVersion(null) == BRADATOR.ReturnCodes.NoErrors)
                 {
-                    ret = ExtSrcProps.GetItemFromIndex("PropertyName", "PLATFORM", ref defPartition);
+                    ret = ExtSrcProps.GetItemFromIndex("PropertyName", "PLATFORM", out defPartition);
                     if (ret != BRADATOR.ReturnCodes.NoErrors)
                     {
                         SetStatusTxtCommonMgrErrors();
@@ -1755,7 +1755,7 @@ public class ccmsynchroniztion : PageEx, System.Web.SessionState.IRequiresSessio
             i = ReqData.get_ItemsCount("Name");
             for (var index = 0; index < i; index++)
             {
-                ret = ReqData.GetItemByIndex("Name", index, ref DataItem);
+                ret = ReqData.GetItemByIndex("Name", index, out DataItem);
                 ICUCMRoutePartitionObj = (BRADATOR.ICUCMRoutePartition)DataItem;
                 string litem = ICUCMRoutePartitionObj.Name;
             }

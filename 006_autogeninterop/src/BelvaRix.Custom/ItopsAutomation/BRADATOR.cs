@@ -204,7 +204,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
-        public virtual extern object RequestItem
+        public virtual extern IAXLSyncReport RequestItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

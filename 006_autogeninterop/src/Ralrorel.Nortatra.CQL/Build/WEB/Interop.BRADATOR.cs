@@ -123,6 +123,11 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern object ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 
     [Guid("42C91483-4586-419A-AFE2-92E046762CB7"), TypeLibType(2), ComImport, ClassInterface(ClassInterfaceType.None)]

@@ -68,5 +68,26 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         set;
     }
+    public virtual extern string SourceUniqueRef
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern string SourceDescription
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern string SourceDataAccess
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
   }
 }

@@ -138,7 +138,7 @@ namespace BRADATOR
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    set;
 		}
-		public virtual extern object RequestItem
+		public virtual extern IExtSourceDetails RequestItem
 		{
 		    [MethodImpl(MethodImplOptions.InternalCall)]
 		    get;

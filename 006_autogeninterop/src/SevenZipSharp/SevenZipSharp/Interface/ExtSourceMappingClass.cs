@@ -103,5 +103,19 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         set;
     }
+    public virtual extern string DefaultValue
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern string SourceMappingDescription
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
   }
 }

@@ -273,7 +273,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
         }
-        public virtual extern object RequestItem
+        public virtual extern IConfiguration RequestItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

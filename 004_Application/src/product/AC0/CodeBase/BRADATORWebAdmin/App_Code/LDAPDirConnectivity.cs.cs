@@ -277,7 +277,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 BRADATOR.ConfigurationRequestClass configRequest = (BRADATOR.ConfigurationRequestClass)Session["ExtSrcProp"];
 
                 runStatus = 130;
-                configRequest.GetItemFromIndex("PropertyName", "PLATFORM", ref pDataItem);
+                configRequest.GetItemFromIndex("PropertyName", "PLATFORM", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -285,7 +285,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 140;
-                configRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", ref pDataItem);
+                configRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -297,7 +297,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 if ((ddl_DirPlatform.SelectedValue == sCurrentDirPlatform) && ((chkUseSSL.Checked == true && sCurrentUseSSL == "YES") || (chkUseSSL.Checked == false && sCurrentUseSSL == "NO")))
                 {
                     runStatus = 150;
-                    configRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", ref pDataItem);
+                    configRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", out pDataItem);
                     if (pDataItem != null)
                     {
                         pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -305,7 +305,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                     }
 
                     runStatus = 160;
-                    configRequest.GetItemFromIndex("PropertyName", "BASE_DN", ref pDataItem);
+                    configRequest.GetItemFromIndex("PropertyName", "BASE_DN", out pDataItem);
                     if (pDataItem != null)
                     {
                         pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -313,7 +313,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                     }
 
                     runStatus = 170;
-                    configRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", ref pDataItem);
+                    configRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", out pDataItem);
                     if (pDataItem != null)
                     {
                         pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -444,7 +444,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             {
                 runStatus = 120;
                 // each of these validations consist of searching the db query results for an item with the specified property name.
-                objConfigRequest.GetItemFromIndex("PropertyName", "PLATFORM", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PLATFORM", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -468,7 +468,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 130;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -524,7 +524,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 140;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -532,7 +532,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 150;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -540,7 +540,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 160;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -548,7 +548,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 170;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -556,7 +556,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 180;
-                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -572,7 +572,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 190;
-                objConfigRequest.GetItemFromIndex("PropertyName", "BASE_DN", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "BASE_DN", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -580,7 +580,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 200;
-                objConfigRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", ref pDataItem);
+                objConfigRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", out pDataItem);
                 if (pDataItem != null)
                 {
                     pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -710,7 +710,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
                 runStatus = 150;
                 pExtSrcDetails = (BRADATOR.ExtSourceDetailsResponse)pBRADATORCfgRqstObj.Response;
-                pEnumerator = pExtSrcDetails;
+                pEnumerator = (BRADATOR.IEnumerator)pExtSrcDetails;
                 pEnumerator.Reset();
 
                 runStatus = 160;
@@ -762,7 +762,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
-            retVal = this.DisableCUCMSource(false, ref bDisable, false);
+            retVal = this.DisableCUCMSource(false, out bDisable, false);
             if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 this.SetStatusTxtCommonMgrErrors();
@@ -790,7 +790,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 pExtSrcPropRqst.Clear();
 
                 runStatus = 150;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PLATFORM", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PLATFORM", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != ddl_DirPlatform.SelectedValue)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -802,7 +802,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 160;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtHostName.Text)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -814,7 +814,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 170;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtHostPort.Text)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -826,7 +826,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 180;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != ddl_ProtocolVersion.SelectedValue)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -838,7 +838,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 190;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", out pDataItem);
                 if ((chkUseSSL.Checked == true && ((BRADATOR.IExtSourceProp)pDataItem).PropertyData != "YES") || (chkUseSSL.Checked == false && ((BRADATOR.IExtSourceProp)pDataItem).PropertyData != "NO"))
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -857,7 +857,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 200;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtUserName.Text)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -869,7 +869,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 210;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtPassword.Text && !txtPassword.Text.Equals("***************"))
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -889,7 +889,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 220;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "BASE_DN", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "BASE_DN", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtBaseDN.Text)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -901,7 +901,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 230;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "OBJECT_CLASS", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "OBJECT_CLASS", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtObjectClass.Text)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -913,7 +913,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 240;
-                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PLATFORM", ref pDataItem);
+                pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PLATFORM", out pDataItem);
                 if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != ddl_DirPlatform.SelectedValue)
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
@@ -1022,7 +1022,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             {
                 pBRADATORSessCfgRqstObj = (BRADATOR.ConfigurationRequestClass)Session["ExtSrcProp"];
 
-                retVal = pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "SEARCH_SCOPE", ref pDataItem);
+                retVal = pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "SEARCH_SCOPE", out pDataItem);
 
                 runStatus = 150;
                 pExtSrcPropRqst = new BRADATOR.ExtSourcePropRequestClass();
@@ -1157,7 +1157,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
         try
         {
             runStatus = 110;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PLATFORM", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PLATFORM", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1165,7 +1165,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 120;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_SSL", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1180,7 +1180,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 130;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_NAME", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1188,7 +1188,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 140;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_HOST_PORT", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1196,7 +1196,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 150;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PROTOCOL_VERSION", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1204,7 +1204,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 160;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_USER_DN", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1212,7 +1212,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 170;
-            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1228,7 +1228,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 180;
-            objConfigRequest.GetItemFromIndex("PropertyName", "BASE_DN", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "BASE_DN", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1236,7 +1236,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             }
 
             runStatus = 190;
-            objConfigRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", ref pDataItem);
+            objConfigRequest.GetItemFromIndex("PropertyName", "OBJECT_CLASS", out pDataItem);
             if (pDataItem != null)
             {
                 pExtSrcProp = (BRADATOR.IExtSourceProp)pDataItem;
@@ -1270,7 +1270,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             pBRADATORSessCfgRqstObj = (BRADATOR.ConfigurationRequestClass)Session["ExtSrcProp"];
 
             runStatus = 110;
-            pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "LDAP_SYS_CONFIG", ref pDataItem);
+            pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "LDAP_SYS_CONFIG", out pDataItem);
             if (pDataItem != null)
             {
                 ldapSysConfig = ((BRADATOR.IExtSourceProp)pDataItem).PropertyData;
@@ -1344,7 +1344,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
                 }
 
                 runStatus = 200;
-                retVal = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, ref retryCount);
+                retVal = m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr.GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, out retryCount);
                 runStatus = 300;
                 pUpgradeMgr.RetryCount = (int)retryCount;
                 pUpgradeMgr.PersistedState = false;
