@@ -64,6 +64,7 @@ public class Browser
 	readonly CookieContainer m_Cookies = new CookieContainer();
 	public string Url;
 	public string Html;
+	public string UserAgent;
 
 	public Browser(SiteFixture site)
 	{
@@ -118,6 +119,7 @@ public class Browser
 	{
 		var req = (HttpWebRequest)WebRequest.Create(m_BaseUrl + page);
 		req.CookieContainer = m_Cookies;
+		req.UserAgent = UserAgent;
 		if (body != null)
 		{
 			req.Method = "POST";
