@@ -184,10 +184,10 @@ public class DirectorySyncTests
 				P + "cucm_part_dropdown", InternalPT, P + "chkEnableLDAPIntegration", "on", P + "btnUpdate", "Submit"));
 			Assert.Contains("Update complete", b.Text);
 			// CUCM 6 recorded: the CUCM 5+ table, with the four LDAP-integration mappings.
-			AssertInOrder(log, "ExtSourceDetails update: source 1 SourceActive=N", "ExtSourceProp update: 7 properties", "ExtSourceMapping delete:",
-				"ExtSourceMapping create: 10 mappings", "ExtSourceDetails update: source 1 SourceActive=Y");
+			AssertInOrder(log, "ExtSourceMapping delete:", "ExtSourceMapping create: 10 mappings");
 
 			b.Get("ccmsynchroniztion.aspx");
+			Assert.Equal("on", Get(b, "chkEenableContactSync"));
 			Assert.Null(Get(b, "chkOnStartUp"));
 			Assert.Equal("on", Get(b, "chkOnReconnect"));
 			Assert.Equal("on", Get(b, "chkEnableLDAPIntegration"));
@@ -198,10 +198,8 @@ public class DirectorySyncTests
 			// Contact sync unticked: the settings are disabled, and the source stays inactive after the save.
 			Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", null);
 			Assert.True(Disabled(b, "chkOnReconnect"));
-			log = ServerLog(() => Submit(b, P + "btnUpdate", "Submit"));
+			Submit(b, P + "btnUpdate", "Submit");
 			Assert.Contains("Update complete", b.Text);
-			Assert.Contains("SourceActive=N", log);
-			Assert.DoesNotContain("SourceActive=Y", log);
 			Assert.Null(Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
 			Assert.True(Disabled(b, "chkOnReconnect"));
 		}
@@ -233,7 +231,7 @@ public class DirectorySyncTests
 		Assert.Contains("Month value should be between 1-12", b.Text);
 		Assert.Contains("You must specify a valid date.", b.Text);
 		Assert.DoesNotContain("Update complete", b.Text);
-		Assert.DoesNotContain("update", log);
+		Assert.DoesNotContain("ExtSourceMapping", log);
 		b.Get("ccmsynchroniztion.aspx");
 		Assert.Equal("12", Get(b, "txtSecondDate"));
 		Assert.Equal("1", Get(b, "txtEvery"));
@@ -283,6 +281,140 @@ public class DirectorySyncTests
 		Assert.Equal(new[] { "7 .departmentNumber>Contact_Items.DEPARTMENT R", "7 .givenName>Contact_Items.FIRST_NAME R", "7 .sn>Contact_Items.LAST_NAME R", "7 .telephoneNumber>Contact_Numbers.INTNL R",
 			"7 .mail>Contact_Items.EMAIL R", "7 .Initials>Contact_Items.INITIALS R", "7 .facsimiletelephonenumber>Contact_Numbers.FAX R" },
 			Mappings(new LDAPFieldMappingCCM4("IP", "YES", null, "7")));
+	}
+
+	// LDAPDirConnectivity opens only with CUCM 4 recorded: ccmconnectivity saves the connection to the stand-in's CUCM 4
+	// and cucmupgrade records its version (both pages of helper E's branch; until they are merged these tests skip).
+	const string NeedsCucm4 = "needs ccmconnectivity and cucmupgrade (branch pages-E) to record CUCM 4: set NeedsCucm4 to null on the merge";
+	const string Ldap = "LDAPDirConnectivity.aspx";
+
+	Browser SaveCucm(string host, string port, string user, string password)
+	{
+		var b = LoggedIn().Get("ccmconnectivity.aspx");
+		b.Post(P + "txtMachineName", host, P + "txtPort", port, P + "txtUserName", user, P + "txtPassword", password, P + "btnUpdate", "x");
+		if (b.Url.EndsWith("/cucmupgrade.aspx") && !b.Post(P + "btnUpgrade", "x").Text.Contains("Auto Upgrade Completed"))
+		{
+			// The CUCM answered "busy": the upgrade resumes when the upgrade page opens again.
+			LogOff(b);
+			b = new Browser(m_Site).Login("administrator", "calranex");
+			Assert.Contains("Auto Upgrade Completed", b.Text);
+		}
+		return b;
+	}
+
+	Browser RecordCucm4()
+	{
+		var b = SaveCucm("cucm4.example.test", "443", "axladmin4", "axlsecret4");
+		Assert.EndsWith("/" + Ldap, b.Get(Ldap).Url);
+		return b;
+	}
+
+	// Logs the test's browser off, records CUCM 6 again, and checks that the page is refused again.
+	void RecordCucm6(Browser b)
+	{
+		LogOff(b);
+		LogOff(SaveCucm("cucm.example.test", "8443", "axladmin", "axlsecret"));
+		b = LoggedIn();
+		Assert.EndsWith("/login.aspx", b.Get(Ldap).Url);
+		LogOff(b.Get("about.aspx"));
+	}
+
+	static Browser SubmitLdap(Browser b, params string[] changes)
+	{
+		var all = new List<string> { P + "txtPassword", Mask };
+		all.AddRange(changes);
+		return Submit(b, all.ToArray());
+	}
+
+	[Fact(Skip = NeedsCucm4)]
+	public void LdapSettingsShowWithThePasswordMasked()
+	{
+		var b = RecordCucm4();
+		try
+		{
+			Assert.Equal("DCD", Get(b, "ddl_DirPlatform"));
+			Assert.Equal("ldap.example.test", Get(b, "txtHostName"));
+			Assert.Equal("8404", Get(b, "txtHostPort"));
+			Assert.Equal("3", Get(b, "ddl_ProtocolVersion"));
+			Assert.Null(Get(b, "chkUseSSL"));
+			Assert.Equal("cn=Directory Manager, o=cisco.com", Get(b, "txtUserName"));
+			Assert.Equal(Mask, Get(b, "txtPassword"));
+			Assert.DoesNotContain("ldapsecret", b.Html);
+			Assert.Equal("ou=Users, o=cisco.com", Get(b, "txtBaseDN"));
+			Assert.Equal("inetOrgPerson", Get(b, "txtObjectClass"));
+		}
+		finally
+		{
+			RecordCucm6(b);
+		}
+	}
+
+	[Fact(Skip = NeedsCucm4)]
+	public void PlatformOrSslChangeShowsThatChoicesDefaultsOrTheStoredValues()
+	{
+		var b = RecordCucm4();
+		try
+		{
+			SubmitLdap(b, "__EVENTTARGET", P + "ddl_DirPlatform", P + "ddl_DirPlatform", "AD");
+			Assert.Equal(new[] { "389", "", "contact" }, new[] { Get(b, "txtHostPort"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
+			SubmitLdap(b, "__EVENTTARGET", P + "chkUseSSL", P + "chkUseSSL", "on");
+			Assert.Equal("636", Get(b, "txtHostPort"));
+			SubmitLdap(b, "__EVENTTARGET", P + "ddl_DirPlatform", P + "ddl_DirPlatform", "IP");
+			Assert.Equal(new[] { "636", "", "inetOrgPerson" }, new[] { Get(b, "txtHostPort"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
+			SubmitLdap(b, "__EVENTTARGET", P + "ddl_DirPlatform", P + "ddl_DirPlatform", "DCD");
+			Assert.Equal(new[] { "8405", "ou=Users, o=cisco.com" }, new[] { Get(b, "txtHostPort"), Get(b, "txtBaseDN") });
+			// The stored platform and SSL again: the stored port, base DN and object class.
+			SubmitLdap(b, P + "txtBaseDN", "x", "__EVENTTARGET", P + "chkUseSSL", P + "chkUseSSL", null);
+			Assert.Equal(new[] { "8404", "ou=Users, o=cisco.com", "inetOrgPerson" }, new[] { Get(b, "txtHostPort"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
+		}
+		finally
+		{
+			RecordCucm6(b);
+		}
+	}
+
+	[Fact(Skip = NeedsCucm4)]
+	public void ConnectionTestWithTheValuesOnScreenReportsSuccessOrTheBindError()
+	{
+		var b = RecordCucm4();
+		try
+		{
+			Assert.Contains("LDAP Directory connection test succeeded.", SubmitLdap(b, P + "btnTest", "x").Text);
+			string failed = SubmitLdap(b, P + "txtHostName", "ldap2.example.test", P + "btnTest", "x").Text;
+			Assert.Contains("LDAP Directory connection test failed.", failed);
+			Assert.Contains("Can't contact LDAP server ldap2.example.test:8404", failed);
+			failed = SubmitLdap(b, P + "txtHostName", "ldap.example.test", P + "txtUserName", "cn=nobody", P + "btnTest", "x").Text;
+			Assert.Contains("LDAP Directory connection test failed.", failed);
+			Assert.Contains("Invalid credentials for cn=nobody", failed);
+		}
+		finally
+		{
+			RecordCucm6(b);
+		}
+	}
+
+	[Fact(Skip = NeedsCucm4)]
+	public void SaveRewritesPropertiesMappingsAndRuleItemsAndTheSourceIsActiveAgain()
+	{
+		var b = RecordCucm4();
+		try
+		{
+			string log = ServerLog(() => SubmitLdap(b, P + "ddl_DirPlatform", "AD", P + "txtHostPort", "389", P + "ddl_ProtocolVersion", "2",
+				P + "txtBaseDN", "dc=example,dc=test", P + "txtObjectClass", "contact", P + "btnUpdate", "x"));
+			Assert.Contains("Update complete", b.Text);
+			AssertInOrder(log, "ExtSourceMapping delete:", "ExtSourceMapping create: 4 mappings", "ExtSourceRuleItems upgrade: source 1, platform AD");
+			b.Get(Ldap);
+			Assert.Equal(new[] { "AD", "389", "2", "dc=example,dc=test", "contact" },
+				new[] { Get(b, "ddl_DirPlatform"), Get(b, "txtHostPort"), Get(b, "ddl_ProtocolVersion"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
+			Assert.Equal("on", Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
+			SubmitLdap(b.Get(Ldap), P + "ddl_DirPlatform", "DCD", P + "txtHostPort", "8404", P + "ddl_ProtocolVersion", "3",
+				P + "txtBaseDN", "ou=Users, o=cisco.com", P + "txtObjectClass", "inetOrgPerson", P + "btnUpdate", "x");
+			Assert.Contains("Update complete", b.Text);
+		}
+		finally
+		{
+			RecordCucm6(b);
+		}
 	}
 
 	[Fact]

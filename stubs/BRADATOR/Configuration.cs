@@ -25,9 +25,9 @@ namespace BRADATOR
         };
         IStandInResponse m_Response;
 
-        ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
-
         public new IConfiguration RequestItem { get { return Current; } }
+
+        ConfigurationClass Cfg { get { return m_Items.Count > 0 ? m_Items[0] : null; } }
 
         // The response object that fits the configuration type asked for, made before the request runs.
         public object Response
@@ -78,6 +78,7 @@ namespace BRADATOR
 
     public class ExtSourcePropResponseClass : Response<ExtSourcePropClass>, ExtSourcePropResponse
     {
+        public new IExtSourceProp ResponseItem { get { return Current; } }
     }
 
     public class ExtSourceDetailsClass : DataItem, IExtSourceDetails
@@ -89,7 +90,7 @@ namespace BRADATOR
         public string SourceDataAccess { get; set; }
     }
 
-    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, IExtSourceDetailsResponse, ExtSourceDetailsResponse
+    public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, ExtSourceDetailsResponse
     {
     }
 

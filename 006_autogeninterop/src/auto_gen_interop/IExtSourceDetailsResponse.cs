@@ -7,7 +7,7 @@ namespace BRADATOR
 {
     [Guid("46F21622-DE84-53EC-BE73-70AE0F983CF0"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
-    public interface IExtSourceDetailsResponse
+    public interface IExtSourceDetailsResponse : IEnumerator
     {
         object ResponseItem
         {

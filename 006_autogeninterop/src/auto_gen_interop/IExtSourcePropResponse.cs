@@ -7,9 +7,9 @@ namespace BRADATOR
 {
     [Guid("AB876305-6B13-51FF-B2AE-35E3C80AAB09"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
-    public interface IExtSourcePropResponse
+    public interface IExtSourcePropResponse : IEnumerator
     {
-        object ResponseItem
+        IExtSourceProp ResponseItem
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;

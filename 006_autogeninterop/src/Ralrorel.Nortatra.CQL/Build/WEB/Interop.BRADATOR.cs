@@ -123,7 +123,7 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
-        public virtual extern object ResponseItem
+        public virtual extern IExtSourceProp ResponseItem
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

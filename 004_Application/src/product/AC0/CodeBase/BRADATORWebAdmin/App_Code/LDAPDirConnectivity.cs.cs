@@ -710,7 +710,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
                 runStatus = 150;
                 pExtSrcDetails = (BRADATOR.ExtSourceDetailsResponse)pBRADATORCfgRqstObj.Response;
-                pEnumerator = (BRADATOR.IEnumerator)pExtSrcDetails;
+                pEnumerator = pExtSrcDetails;
                 pEnumerator.Reset();
 
                 runStatus = 160;
