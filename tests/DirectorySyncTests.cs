@@ -304,7 +304,7 @@ public class DirectorySyncTests
 
 	Browser RecordCucm4()
 	{
-		var b = SaveCucm("cucm4.example.test", "443", "axladmin4", "axlsecret4");
+		var b = SaveCucm("cucm4dir.example.test", "443", "axladmin4dir", "axlsecret4dir");
 		Assert.EndsWith("/" + Ldap, b.Get(Ldap).Url);
 		return b;
 	}
@@ -399,20 +399,20 @@ public class DirectorySyncTests
 		var b = RecordCucm4();
 		try
 		{
-			string log = ServerLog(() => SubmitLdap(b, P + "ddl_DirPlatform", "AD", P + "txtHostPort", "389", P + "ddl_ProtocolVersion", "2",
-				P + "txtBaseDN", "dc=example,dc=test", P + "txtObjectClass", "contact", P + "btnUpdate", "x"));
+			SubmitLdap(b, "__EVENTTARGET", P + "ddl_DirPlatform", P + "ddl_DirPlatform", "AD");
+			string log = ServerLog(() => SubmitLdap(b, P + "ddl_ProtocolVersion", "2", P + "txtBaseDN", "dc=example,dc=test", P + "btnUpdate", "x"));
 			Assert.Contains("Update complete", b.Text);
 			AssertInOrder(log, "ExtSourceMapping delete:", "ExtSourceMapping create: 4 mappings", "ExtSourceRuleItems upgrade: source 1, platform AD");
 			b.Get(Ldap);
 			Assert.Equal(new[] { "AD", "389", "2", "dc=example,dc=test", "contact" },
 				new[] { Get(b, "ddl_DirPlatform"), Get(b, "txtHostPort"), Get(b, "ddl_ProtocolVersion"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
 			Assert.Equal("on", Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
-			SubmitLdap(b.Get(Ldap), P + "ddl_DirPlatform", "DCD", P + "txtHostPort", "8404", P + "ddl_ProtocolVersion", "3",
-				P + "txtBaseDN", "ou=Users, o=cisco.com", P + "txtObjectClass", "inetOrgPerson", P + "btnUpdate", "x");
-			Assert.Contains("Update complete", b.Text);
 		}
 		finally
 		{
+			SubmitLdap(b.Get(Ldap), "__EVENTTARGET", P + "ddl_DirPlatform", P + "ddl_DirPlatform", "DCD");
+			SubmitLdap(b, P + "ddl_ProtocolVersion", "3", P + "txtBaseDN", "ou=Users, o=cisco.com", P + "btnUpdate", "x");
+			Assert.Contains("Update complete", b.Text);
 			RecordCucm6(b);
 		}
 	}
