@@ -223,6 +223,31 @@ public class DirectorySyncTests
 		LogOff(b);
 	}
 
+	// A device synchronisation runs when synchronizeccm starts one (branch pages-F; until it is merged this test skips).
+	const string NeedsDeviceSync = "needs synchronizeccm (branch pages-F) to start a device sync: set NeedsDeviceSync to null on the merge";
+
+	[Fact(Skip = NeedsDeviceSync)]
+	public void EnablingContactSyncWhileADeviceSyncRunsIsRefused()
+	{
+		var b = LoggedIn();
+		b.Get("synchronizeccm.aspx").Post(P + "btnsynchronizeWithccm", "Synchronize with CUCM");
+		Assert.Contains("CUCM sync initialized.", b.Text);
+		b.Get("ccmsynchroniztion.aspx");
+		Assert.Null(Get(b, "chkEenableContactSync"));
+		Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", "on");
+		Assert.Contains("Device synchronization is in progress. Please try again after few minutes.", b.Text);
+		Assert.Null(Get(b, "chkEenableContactSync"));
+		Assert.True(Disabled(b, "chkOnStartUp"));
+		// The sync ends, re-activates the source and runs a contact sync for a moment.
+		for (int i = 0; i < 8; i++)
+		{
+			System.Threading.Thread.Sleep(1000);
+			b.Heartbeat("heartbeat");
+		}
+		Assert.Equal("on", Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
+		LogOff(b);
+	}
+
 	[Fact]
 	public void AStartDateTheRangeValidatorsRefuseChangesNothingAndTheTimeRangesReachTheBrowser()
 	{

@@ -1,5 +1,7 @@
 // Stand-in for the BRADATOR server (see README): the CUCM AXL connection, device lines and the device
 // synchronisation report. No CUCM is contacted: the answers come from the store.
+using System.Linq;
+
 namespace BRADATOR
 {
     public class AXLConnectionDataClass : DataItem, IAXLConnectionData
@@ -49,25 +51,14 @@ namespace BRADATOR
         public bool SyncInProgress { get; set; }
     }
 
+    // The report of the last device synchronisation (store table AXLSyncReport, one row).
     public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>, IStandInRequest
     {
         public new IAXLSyncReport RequestItem { get { return Current; } }
 
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
-            switch (RequestSubType)
-            {
-                case RequestSubTypes.ReqSTypeAXLSyncInProgress:
-                    return SyncInProgressState();
-            }
-            return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
-        }
-
-        // Whether a device synchronisation runs: the SyncInProgress field of the store's AXLSync row (none: no sync runs).
-        ReturnCodes SyncInProgressState()
-        {
-            var sync = Store.Rows("AXLSync");
-            SetItems(new[] { new AXLSyncReportClass { SyncInProgress = sync.Count > 0 && sync[0].ContainsKey("SyncInProgress") && bool.Parse(sync[0]["SyncInProgress"]) } });
+            SetItems(Store.Rows("AXLSyncReport").Select(r => Store.ToItem<AXLSyncReportClass>(r)).ToList());
             return ReturnCodes.NoErrors;
         }
     }
