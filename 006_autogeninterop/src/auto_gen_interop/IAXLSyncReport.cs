@@ -9,12 +9,15 @@ namespace BRADATOR
     [ComImport]
     public interface IAXLSyncReport
     {
+        string SyncReportXML
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
         bool SyncInProgress
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            set;
         }
     }
 
