@@ -4,24 +4,24 @@
     <asp:Label ID="lblError" runat="server" Visible="false" />
     <fieldset id="fldset_Connection" runat="server">
         <p>
-            <asp:DropDownList ID="ddl_DirPlatform" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddl_DirPlatform_SelectedIndexChanged">
+            Directory platform: <asp:DropDownList ID="ddl_DirPlatform" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddl_DirPlatform_SelectedIndexChanged">
                 <asp:ListItem Value="DCD" Text="Cisco DC Directory" />
                 <asp:ListItem Value="AD" Text="Microsoft Active Directory" />
                 <asp:ListItem Value="IP" Text="Netscape/iPlanet Directory" />
             </asp:DropDownList>
         </p>
         <p>
-            <asp:TextBox ID="txtHostName" runat="server" />
+            Host name: <asp:TextBox ID="txtHostName" runat="server" />
             <asp:RequiredFieldValidator ID="reqFldHN" runat="server" ControlToValidate="txtHostName" Display="None" />
         </p>
         <p>
-            <asp:TextBox ID="txtHostPort" runat="server" />
+            Port: <asp:TextBox ID="txtHostPort" runat="server" />
             <asp:Label ID="lblHostPortLenFmt" runat="server" />
             <asp:RequiredFieldValidator ID="reqfldHP" runat="server" ControlToValidate="txtHostPort" Display="None" />
             <asp:RangeValidator ID="rvfldHP" runat="server" ControlToValidate="txtHostPort" Type="Integer" MinimumValue="1" MaximumValue="2147483647" Display="None" />
         </p>
         <p>
-            <asp:DropDownList ID="ddl_ProtocolVersion" runat="server">
+            Protocol version: <asp:DropDownList ID="ddl_ProtocolVersion" runat="server">
                 <asp:ListItem Value="2" Text="2" />
                 <asp:ListItem Value="3" Text="3" />
             </asp:DropDownList>
@@ -30,21 +30,21 @@
     </fieldset>
     <fieldset id="fldset_Authentication" runat="server">
         <p>
-            <asp:TextBox ID="txtUserName" runat="server" />
+            User DN: <asp:TextBox ID="txtUserName" runat="server" />
             <asp:RequiredFieldValidator ID="reqfldUN" runat="server" ControlToValidate="txtUserName" Display="None" />
         </p>
         <p>
-            <asp:TextBox ID="txtPassword" runat="server" TextMode="Password" />
+            Password: <asp:TextBox ID="txtPassword" runat="server" TextMode="Password" />
             <asp:RequiredFieldValidator ID="reqfldPassword" runat="server" ControlToValidate="txtPassword" Display="None" />
         </p>
     </fieldset>
     <fieldset id="fldset_Container" runat="server">
         <p>
-            <asp:TextBox ID="txtBaseDN" runat="server" />
+            Base DN: <asp:TextBox ID="txtBaseDN" runat="server" />
             <asp:RequiredFieldValidator ID="reqfldBDN" runat="server" ControlToValidate="txtBaseDN" Display="None" />
         </p>
         <p>
-            <asp:TextBox ID="txtObjectClass" runat="server" />
+            Object class: <asp:TextBox ID="txtObjectClass" runat="server" />
             <asp:RequiredFieldValidator ID="reqfldOC" runat="server" ControlToValidate="txtObjectClass" Display="None" />
         </p>
     </fieldset>

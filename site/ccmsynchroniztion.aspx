@@ -6,13 +6,13 @@
     <p><asp:CheckBox ID="chkOnStartUp" runat="server" /></p>
     <p><asp:CheckBox ID="chkOnReconnect" runat="server" /></p>
     <p>
-        <asp:DropDownList ID="dlstType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dlstType_SelectedIndexChanged" />
-        <asp:TextBox ID="txtEvery" runat="server" MaxLength="5" />
+        Schedule: <asp:DropDownList ID="dlstType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dlstType_SelectedIndexChanged" />
+        every <asp:TextBox ID="txtEvery" runat="server" MaxLength="5" />
         <asp:Label ID="lblEveryMsg" runat="server" />
         <asp:RegularExpressionValidator ID="valExpEvery" runat="server" ControlToValidate="txtEvery" ValidationExpression="[1-9][0-9]*" Display="None" />
     </p>
     <p>
-        <asp:TextBox ID="txtFirstDate" runat="server" MaxLength="4" Columns="4" />
+        Start date: <asp:TextBox ID="txtFirstDate" runat="server" MaxLength="4" Columns="4" />
         <asp:Label ID="Label5" runat="server" Text="/" />
         <asp:TextBox ID="txtSecondDate" runat="server" MaxLength="2" Columns="2" />
         <asp:Label ID="Label1" runat="server" Text="/" />
@@ -23,7 +23,7 @@
         <asp:RangeValidator ID="valDateThird" runat="server" ControlToValidate="txtThirdDate" Type="Integer" MinimumValue="1" MaximumValue="31" Display="None" />
     </p>
     <p>
-        <asp:TextBox ID="txtFirstTime" runat="server" MaxLength="2" Columns="2" />
+        Start time: <asp:TextBox ID="txtFirstTime" runat="server" MaxLength="2" Columns="2" />
         <asp:Label ID="Label3" runat="server" Text=":" />
         <asp:TextBox ID="txtSecondTime" runat="server" MaxLength="2" Columns="2" />
         <asp:Label ID="Label4" runat="server" Text=":" />
