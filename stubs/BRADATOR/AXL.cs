@@ -162,6 +162,8 @@ namespace BRADATOR
     // The report of the last device synchronisation (store table AXLSyncReport, one row).
     public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>, IStandInRequest
     {
+        public new IAXLSyncReport RequestItem { get { return Current; } }
+
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
             SetItems(Store.Rows("AXLSyncReport").Select(r => Store.ToItem<AXLSyncReportClass>(r)).ToList());

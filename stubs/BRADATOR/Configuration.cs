@@ -92,6 +92,8 @@ namespace BRADATOR
         public string SourceUniqueRef { get; set; }
         public string SourceType { get; set; }
         public string SourceActive { get; set; }
+        public string SourceDescription { get; set; }
+        public string SourceDataAccess { get; set; }
     }
 
     public class ExtSourceDetailsResponseClass : Response<ExtSourceDetailsClass>, ExtSourceDetailsResponse
@@ -107,13 +109,19 @@ namespace BRADATOR
         public string DestinationTable { get; set; }
         public string DestinationProperty { get; set; }
         public string DirectionType { get; set; }
+        public string DefaultValue { get; set; }
+        public string SourceMappingDescription { get; set; }
+
+        // NoErrors when the other mapping holds the same source and destination (the unique reference aside).
+        public ReturnCodes CompareTo(uint Item, DataSourceTypes ItemType, bool IgnoreUnique)
+        {
+            var other = FromHandle(Item) as ExtSourceMappingClass;
+            return other != null && other.SourceProperty == SourceProperty && other.DestinationTable == DestinationTable && other.DestinationProperty == DestinationProperty
+                ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
     }
 
     public class ExtSourceMappingResponseClass : Response<ExtSourceMappingClass>, IExtSourceMappingResponse
-    {
-    }
-
-    public class ExtSourceMappingRequestClass : Request<ExtSourceMappingClass>
     {
     }
 

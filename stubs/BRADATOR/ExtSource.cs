@@ -3,10 +3,15 @@
 namespace BRADATOR
 {
     // Upserts each item's property row of its source, by PropertyName.
+    // The LDAP search test (LDAPDirConnectivity) goes to the directory side (Directory.cs).
     public class ExtSourcePropRequestClass : Request<ExtSourcePropClass>, IStandInRequest
     {
+        public new IExtSourceProp RequestItem { get { return Current; } }
+
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
+            if (RequestSubType == RequestSubTypes.ReqSTypeExtSourcePropSearchTest)
+                return LDAPDirectory.SearchTest(this, m_Items);
             foreach (ExtSourcePropClass item in m_Items)
             {
                 var row = Store.Rows("ExtSourceProp").Find(r => r["SourceUniqueRef"] == item.SourceUniqueRef && r["PropertyName"] == item.PropertyName);
@@ -22,6 +27,8 @@ namespace BRADATOR
     // active flag is refused while the source's contact synchronisation runs (see AXLDeviceSyncRequestClass).
     public class ExtSourceDetailsRequestClass : Request<ExtSourceDetailsClass>, IStandInRequest
     {
+        public new IExtSourceDetails RequestItem { get { return Current; } }
+
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
             foreach (ExtSourceDetailsClass item in m_Items)

@@ -9,7 +9,7 @@ namespace BRADATOR
     [ComImport]
     public interface IExtSourcePropRequest
     {
-        object RequestItem
+        IExtSourceProp RequestItem
         {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;

@@ -80,5 +80,19 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
     }
+    public virtual extern string SourceDescription
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern string SourceDataAccess
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
   }
 }

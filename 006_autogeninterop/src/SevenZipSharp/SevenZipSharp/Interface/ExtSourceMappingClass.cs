@@ -108,5 +108,19 @@ namespace BRADATOR
         [MethodImpl(MethodImplOptions.InternalCall)]
         get;
     }
+    public virtual extern string DefaultValue
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
+    public virtual extern string SourceMappingDescription
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        set;
+    }
   }
 }

@@ -199,7 +199,7 @@ namespace BRADATOR
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             set;
         }
-        public virtual extern object RequestItem
+        public virtual extern IExtSourceProp RequestItem
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
