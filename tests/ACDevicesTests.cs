@@ -27,12 +27,6 @@ public class ACDevicesTests
 		return b;
 	}
 
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	// The listed devices: delete box name and DN, in grid order.
 	static List<KeyValuePair<string, string>> Rows(Browser b)
 	{
@@ -87,7 +81,7 @@ public class ACDevicesTests
 		Assert.Contains("Images/error.gif", Row(b, "6009"));
 		Assert.DoesNotContain("error.gif", Row(b, "6001"));
 		Assert.Contains("indicates a problem while loading device information from CUCM", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -101,7 +95,7 @@ public class ACDevicesTests
 		Assert.Contains("Night service", Row(b.Post("ctl00$Button1", "Go"), "6004"));
 		Delete(b, "6004");
 		Assert.DoesNotContain("Night service", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -118,7 +112,7 @@ public class ACDevicesTests
 		Assert.Matches("radio_select_line_1\"[^>]*checked=\"checked\"", b.Html);
 		SaveLine(b, 0);
 		Assert.Contains("Reception console", Row(b.Get("acdevices.aspx"), "6001"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -129,7 +123,7 @@ public class ACDevicesTests
 		Assert.True(count >= 3);
 		Assert.Equal(count, Ticked(b.Post(P + "btnSelAll", "Select All")).Count);
 		Assert.Empty(Ticked(b.Post(P + "btnClrAll", "Clear All")));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -151,7 +145,7 @@ public class ACDevicesTests
 		Delete(b.Get("acdevices.aspx"), "6003");
 		Assert.Contains("Update complete.", b.Text);
 		Assert.DoesNotContain("6003", Rows(b).Select(r => r.Value));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -166,7 +160,7 @@ public class ACDevicesTests
 		Assert.Contains("Cannot be same as a system device.", SaveLine(FindLines(b, "2101"), 0).Text);
 		Assert.DoesNotContain("2101", Rows(b.Get("acdevices.aspx")).Select(r => r.Value));
 		Assert.Contains("Incorrect", FindLines(b, "20x1").Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -181,7 +175,7 @@ public class ACDevicesTests
 		// no status line and no error text
 		Assert.DoesNotContain("ctl00_statustxt", b.Html);
 		Assert.DoesNotContain("lblError", b.Html);
-		LogOff(b);
+		b.LogOff();
 		// the AC devices are gone for good
 		m_Site.Restart();
 	}

@@ -23,12 +23,6 @@ public class CUCMConnectivityTests
 		return b;
 	}
 
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	static Browser Send(Browser b, string button, string host, string port, string user, string password)
 	{
 		b.Get("ccmconnectivity.aspx");
@@ -58,7 +52,7 @@ public class CUCMConnectivityTests
 		Assert.Equal("axladmin", Field(b, "txtUserName"));
 		Assert.Contains("Value=\"" + Mask + "\"", b.Html);
 		Assert.DoesNotContain("axlsecret", b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -70,7 +64,7 @@ public class CUCMConnectivityTests
 		Assert.Contains("CUCM connection test failed", b.Text);
 		Assert.Contains("AXL connection to cucm.example.test:8443 refused", b.Text);
 		Assert.Contains("CUCM connection test succeeded", Send(b, "btnTest", "CUCM.example.test", "8443", "axladmin", "axlsecret").Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -83,7 +77,7 @@ public class CUCMConnectivityTests
 		b.Get("ccmconnectivity.aspx");
 		Assert.Equal("cucm.example.test", Field(b, "txtMachineName"));
 		Assert.Equal("8443", Field(b, "txtPort"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -97,7 +91,7 @@ public class CUCMConnectivityTests
 		Send(b, "btnUpdate", "cucm.example.test", "8443", "axladmin", Mask);
 		Assert.EndsWith("/ccmconnectivity.aspx", b.Url);
 		Assert.Contains("Update complete", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -126,13 +120,13 @@ public class CUCMConnectivityTests
 			b = b.Get("ccmconnectivity.aspx");
 			Assert.Equal("cucm5.example.test", Field(b, "txtMachineName"));
 			Assert.Equal("axladmin5", Field(b, "txtUserName"));
-			LogOff(b);
+			b.LogOff();
 			b = LoggedIn("about.aspx");
 		}
 		finally
 		{
 			Restore(b);
-			LogOff(b);
+			b.LogOff();
 		}
 	}
 
@@ -151,19 +145,19 @@ public class CUCMConnectivityTests
 			Assert.Contains("Update CUCM Source Type Complete", failed);
 			Assert.Contains("Update CUCM Source Properties Incomplete", failed);
 			Assert.Contains("Update CUCM Field Mappings Pending", failed);
-			LogOff(b);
+			b.LogOff();
 
 			b = LoggedIn("cucmupgrade.aspx");
 			string resumed = Regex.Replace(b.Text, @"\s+", " ");
 			Assert.Contains("Auto Upgrade Completed", resumed);
 			Assert.Contains("Update CUCM Source Properties Complete", resumed);
-			LogOff(b);
+			b.LogOff();
 			b = LoggedIn("about.aspx");
 		}
 		finally
 		{
 			Restore(b);
-			LogOff(b);
+			b.LogOff();
 		}
 	}
 
@@ -172,6 +166,6 @@ public class CUCMConnectivityTests
 	{
 		var b = LoggedIn("about.aspx");
 		Assert.EndsWith("/about.aspx", b.Get("cucmupgrade.aspx").Url);
-		LogOff(b);
+		b.LogOff();
 	}
 }

@@ -15,21 +15,6 @@ public class DbAndServicesTests
 		m_Site = site;
 	}
 
-	Browser LoggedIn(string page)
-	{
-		var b = new Browser(m_Site).Login("administrator", "calranex");
-		Assert.EndsWith("/about.aspx", b.Url);
-		b.Get(page);
-		Assert.EndsWith("/" + page, b.Url);
-		return b;
-	}
-
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	static string Input(Browser b, string id)
 	{
 		return Regex.Match(b.Html, "<input [^>]*id=\"ctl00_ContentPlaceHolder1_" + id + "\"[^>]*>").Value;
@@ -78,7 +63,7 @@ public class DbAndServicesTests
 	[Fact]
 	public void DbShowsStoredServerAndLoginAndTheCheckBoxEnablesTheLoginBoxes()
 	{
-		var b = LoggedIn("dbmgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "dbmgt.aspx");
 		Assert.Contains("value=\"DBSERVER\\BRADATOR\"", Input(b, "txtserver"));
 		Assert.Contains("value=\"bradator_web\"", Input(b, "txtUserName"));
 		Assert.Contains("checked", Input(b, "chkSQLAuthentication"));
@@ -89,13 +74,13 @@ public class DbAndServicesTests
 		b.Post("__EVENTTARGET", SqlAuth, SqlAuth, "on", Server, "DBSERVER\\BRADATOR", Login, "bradator_web");
 		Assert.DoesNotContain("disabled", Input(b, "txtUserName"));
 		Assert.DoesNotContain("disabled", Input(b, "txtPassword"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void DbSaveShowsOnAFreshLoadAndUntickedSaveClearsTheLogin()
 	{
-		var b = LoggedIn("dbmgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "dbmgt.aspx");
 		try
 		{
 			b.Post(Server, "SQL02\\INST", SqlAuth, "on", Login, "webadmin2", Password, "pw2", P + "btnUpdate", "Submit");
@@ -116,7 +101,7 @@ public class DbAndServicesTests
 		{
 			SaveSeed(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -138,24 +123,24 @@ public class DbAndServicesTests
 		{
 			SaveSeed(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void DbTestConnectionToThisMachineReportsTheFailure()
 	{
-		var b = LoggedIn("dbmgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "dbmgt.aspx");
 		b.Post(Server, "127.0.0.1", SqlAuth, "on", Login, "sa", Password, "x", P + "btnTest", "Test Connection");
 		Assert.Equal("Unable to connect to the database. Please check the connection details and try again.", Inner(b, "statustxt"));
 		Assert.Contains("DBMgt.TestConnection | System.Data.SqlClient.SqlException", Log);
 		b.Heartbeat("heartbeat");
-		LogOff(b.Get("dbmgt.aspx"));
+		b.Get("dbmgt.aspx").LogOff();
 	}
 
 	[Fact]
 	public void DbRepairStopsTheRunningServersThenStartsTheRepair()
 	{
-		var b = LoggedIn("dbmgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "dbmgt.aspx");
 		try
 		{
 			// with the servers running, the repair asks first
@@ -182,13 +167,13 @@ public class DbAndServicesTests
 		{
 			StartBoth(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void ServicesShowBothStatesAndEnableTheButtonsEachStateAllows()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		Assert.Equal("Active – Server is active and fully operational", Inner(b, "lblStatusCT"));
 		Assert.Equal("Active – Server is active and fully operational", Inner(b, "lblStatusLDAP"));
 		foreach (string s in new[] { "CT", "LDAP" })
@@ -199,13 +184,13 @@ public class DbAndServicesTests
 		}
 		Assert.Contains("openstatwindow('attendantserverstats.aspx','attendant_server_stats_wind')", System.Net.WebUtility.HtmlDecode(Input(b, "ibtnInfoServer")));
 		Assert.Contains("openstatwindow('ldappluginstats.aspx','ldap_plugin_stats_wind')", System.Net.WebUtility.HtmlDecode(Input(b, "ibtnInfoLDAP")));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void ServicesStopTheAttendantServerThenStartIt()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		try
 		{
 			Click(b, "ibtnStopServerCT");
@@ -216,8 +201,8 @@ public class DbAndServicesTests
 			Assert.False(Enabled(b, "ibtnInfoServer"));
 			Assert.Contains("Active", Inner(b, "lblStatusLDAP"));
 			// a new login while it is stopped is offline; this page and dbmgt still open
-			LogOff(b);
-			b = LoggedIn("dbmgt.aspx");
+			b.LogOff();
+			b = Browser.LoggedIn(m_Site, "dbmgt.aspx");
 			Assert.Contains("<offline>", b.Heartbeat("heartbeat").Html);
 			b.Get("serverservicemgt.aspx");
 			Assert.EndsWith("/serverservicemgt.aspx", b.Url);
@@ -234,13 +219,13 @@ public class DbAndServicesTests
 		{
 			StartBoth(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void ServicesStopAndStartTheLdapPlugin()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		try
 		{
 			Click(b, "ibtnStopServerLDAP");
@@ -258,26 +243,26 @@ public class DbAndServicesTests
 		{
 			StartBoth(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void ServicesRefreshFromTheButtonAndTheToolbar()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		b.Post(P + "btnRefresh", "Refresh");
 		Assert.Equal("Update complete.", Inner(b, "statustxt"));
 		Assert.Contains("Active", Inner(b, "lblStatusCT"));
 		b.Post("ctl00$ctl00.x", "3", "ctl00$ctl00.y", "3");
 		Assert.Equal("Update complete.", Inner(b, "statustxt"));
 		Assert.Contains("Active", Inner(b, "lblStatusLDAP"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void AttendantServerStatsShowStatesAndBarsAndRefreshThemselves()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		b.Get("attendantserverstats.aspx?pageName=attendant_server_stats_wind");
 		Assert.Contains("/attendantserverstats.aspx?pageName=attendant_server_stats_wind", b.Url);
 		Assert.Equal("Connected", Inner(b, "lblCallManagerLink"));
@@ -293,13 +278,13 @@ public class DbAndServicesTests
 		Assert.Single(Regex.Matches(Regex.Match(b.Html, "(?s)pbarActiveUsers.*?</table>").Value, "pbfill"));
 		Assert.Contains("closewindow(&#39;attendant_server_stats_wind&#39;", b.Html);
 		b.Get("serverservicemgt.aspx");
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void LdapPluginStatsShowTheStatisticsOrThatThePluginIsStopped()
 	{
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		try
 		{
 			b.Get("ldappluginstats.aspx?pageName=ldap_plugin_stats_wind");
@@ -319,17 +304,17 @@ public class DbAndServicesTests
 		{
 			StartBoth(b);
 		}
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void StatsPopUpsWithoutTheirWindowNameAreTurnedAway()
 	{
 		Assert.EndsWith("/login.aspx", new Browser(m_Site).Get("ldappluginstats.aspx").Url);
-		var b = LoggedIn("serverservicemgt.aspx");
+		var b = Browser.LoggedIn(m_Site, "serverservicemgt.aspx");
 		Assert.EndsWith("/serverservicemgt.aspx", b.Get("attendantserverstats.aspx").Url);
 		Assert.EndsWith("/serverservicemgt.aspx", b.Get("ldappluginstats.aspx").Url);
 		Assert.EndsWith("/serverservicemgt.aspx", b.Get("ldappluginstats.aspx?pageName=attendant_server_stats_wind").Url);
-		LogOff(b);
+		b.LogOff();
 	}
 }

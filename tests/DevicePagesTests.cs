@@ -22,19 +22,6 @@ public class DevicePagesTests
 		m_Site = site;
 	}
 
-	Browser LoggedIn()
-	{
-		var b = new Browser(m_Site).Login("administrator", "calranex");
-		Assert.EndsWith("/about.aspx", b.Url);
-		return b;
-	}
-
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	// Text of the page after the menu, if it has one (the content and the status line).
 	static string Content(Browser b)
 	{
@@ -85,15 +72,15 @@ public class DevicePagesTests
 	[Fact]
 	public void Report_NeedsItsWindowName()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.EndsWith("/about.aspx", b.Get("axlsyncreport.aspx").Url);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void Sync_ListsDevicesByType()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		string t = Content(b.Get("synchronizeccm.aspx"));
 		Assert.Matches("Queue locations Device DN Device Type 2000 21[05]0 CT gateway", t);
 		Assert.Contains("CT gateway devices Device DN Device Type 2001 2002 2003 Service", t);
@@ -102,13 +89,13 @@ public class DevicePagesTests
 		Assert.Contains("Operator devices Device DN Device Type 4001 4002 4009", t);
 		Assert.DoesNotContain("5001", t);
 		Assert.DoesNotContain("6001", t);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void Sync_RunsAndTheReportShowsIt()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		StartSync(b);
 		string t = CompletedReport(b);
 		Assert.Matches(@"Start time: \d{4}-\d\d-\d\d \d\d:\d\d:\d\d End time: \d{4}-\d\d-\d\d \d\d:\d\d:\d\d", t);
@@ -119,49 +106,49 @@ public class DevicePagesTests
 		Assert.Contains("4001 Operator Device Synched 0", t);
 		Assert.Contains("4009 Operator Device Not synched 1 Device not found on CUCM", t);
 		WaitContactSync(b);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void Sync_IsRefusedWhileAContactSyncRuns()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		StartSync(b);
 		CompletedReport(b);
 		b.Get("synchronizeccm.aspx").Post(P + "btnsynchronizeWithccm", "Synchronize with CUCM");
 		Assert.Contains("A sync is already in progress. Please try again after few minutes.", Content(b));
 		Assert.DoesNotContain("CUCM sync initialized.", Content(b));
 		WaitContactSync(b);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void System_ShowsRangesLengthsAndTemplates()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		b.Get("ctgatewaydevicemgt.aspx");
 		Assert.Equal(new[] { "2001", "2003", "2101", "2102", "*2201", "*2202" }, RangeBoxes(b));
 		Assert.Contains("<option value=\"None\">None</option>", b.Html);
 		Assert.Contains("<option selected=\"selected\" value=\"7d1c0e52-0001\">CTI-Port-Template</option>", b.Html);
 		Assert.Contains("<option value=\"7d1c0e52-0002\">CTI-Route-Template</option>", b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void System_RefusesLettersAndReversedRangesAndNothingChanges()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.Contains("Please enter a correct value for CT Gateway from field", Content(SaveRanges(b, "20a1", "2003", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
 		Assert.Contains("Invalid device range specified. CT Gateway Devices.", Content(SaveRanges(b, "2009", "2003", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
 		Assert.DoesNotContain("Update complete.", Content(b));
 		Assert.Equal(new[] { "2001", "2003", "2101", "2102", "*2201", "*2202" }, RangeBoxes(b.Get("ctgatewaydevicemgt.aspx")));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void System_RefusesOverlapsOverlongAndTooLargeRangesAndNumbersInUse()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.Contains("CT Gateway device range overlaps Service device range.", Content(SaveRanges(b, "2001", "2003", "2003", "2004", "*2201", "*2202", "7d1c0e52-0001")));
 		Assert.Contains("Device DN length for CT Gateway devices should be between 3-10", Content(SaveRanges(b, "20010000001", "20010000003", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
 		Assert.Contains("Maximum limit of 100 CT gateway devices has been exceeded.", Content(SaveRanges(b, "2001", "2150", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
@@ -169,22 +156,22 @@ public class DevicePagesTests
 		Assert.Contains("Invalid device range specified.", Content(SaveRanges(b, "8998", "9001", "2101", "2102", "*2201", "*2202", "7d1c0e52-0001")));
 		Assert.DoesNotContain("Update complete.", Content(b));
 		Assert.Equal(new[] { "2001", "2003", "2101", "2102", "*2201", "*2202" }, RangeBoxes(b.Get("ctgatewaydevicemgt.aspx")));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void System_SynchroniseGoesToSynchronizeccm()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		b.Get("ctgatewaydevicemgt.aspx").Post(P + "btnSynchronizeWithCCM", "Synchronize with CUCM");
 		Assert.EndsWith("/synchronizeccm.aspx", b.Url);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void System_UpdateReplacesTheSystemDevices()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.Contains("Update complete.", Content(SaveRanges(b, "2301", "2305", "2401", "2402", "#2501", "#2503", "7d1c0e52-0002")));
 		b.Get("ctgatewaydevicemgt.aspx");
 		Assert.Equal(new[] { "2301", "2305", "2401", "2402", "#2501", "#2503" }, RangeBoxes(b));
@@ -193,7 +180,7 @@ public class DevicePagesTests
 		Assert.Contains("CT gateway devices Device DN Device Type 2301 2302 2303 2304 2305 Service", t);
 		Assert.Contains("Service devices Device DN Device Type 2401 2402 Park", t);
 		Assert.Contains("Park devices Device DN Device Type #2501 #2502 #2503 Operator", t);
-		LogOff(b);
+		b.LogOff();
 		// the save also removed the queue locations and the operator devices
 		m_Site.Restart();
 	}

@@ -21,19 +21,6 @@ public class DirectorySyncTests
 		m_Site = site;
 	}
 
-	Browser LoggedIn()
-	{
-		var b = new Browser(m_Site).Login("administrator", "calranex");
-		Assert.EndsWith("/about.aspx", b.Url);
-		return b;
-	}
-
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	static string Attr(string tag, string name)
 	{
 		Match m = Regex.Match(tag, " " + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);
@@ -141,7 +128,7 @@ public class DirectorySyncTests
 	[Fact]
 	public void SyncSettingsShowTheCcmSourcesScheduleAndPartitions()
 	{
-		var b = LoggedIn().Get("ccmsynchroniztion.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		Assert.EndsWith("/ccmsynchroniztion.aspx", b.Url);
 		Assert.Equal("on", Get(b, "chkEenableContactSync"));
 		Assert.Equal("on", Get(b, "chkOnStartUp"));
@@ -153,13 +140,13 @@ public class DirectorySyncTests
 		Assert.Equal("None", Get(b, "cucm_part_dropdown"));
 		AssertInOrder(Status(b), "<None>", "CUCM <None> partition", "External_PT", "Internal_PT");
 		Assert.Contains("value=\"" + InternalPT + "\"", b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void ScheduleTypeEnablesOrDisablesItsFieldsAndTheirValidators()
 	{
-		var b = LoggedIn().Get("ccmsynchroniztion.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		b.UserAgent = "Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36";
 		Submit(b, "__EVENTTARGET", P + "dlstType", P + "dlstType", "N");
 		foreach (string id in new[] { "txtEvery", "txtFirstDate", "txtSecondDate", "txtThirdDate", "txtFirstTime", "txtSecondTime", "txtThirdTime" })
@@ -170,13 +157,13 @@ public class DirectorySyncTests
 			Assert.False(Disabled(b, id), id);
 		Assert.DoesNotMatch("valRangeTimeHours[^;]*enabled = \"False\"|valRangeTimeHours\"[^>]*enabled=\"False\"", b.Html);
 		Assert.Contains("Week(s)", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void SaveIsShownOnAFreshLoadRewritesTheMappingsAndLeavesTheSourceActiveOrNotAsTicked()
 	{
-		var b = LoggedIn().Get("ccmsynchroniztion.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		try
 		{
 			string log = ServerLog(() => Submit(b, P + "chkOnStartUp", null, P + "chkOnReconnect", "on", P + "dlstType", "W", P + "txtEvery", "2",
@@ -206,21 +193,21 @@ public class DirectorySyncTests
 		finally
 		{
 			RestoreSync(b);
-			LogOff(b);
+			b.LogOff();
 		}
 	}
 
 	[Fact]
 	public void EnablingContactSyncWithNoDeviceSyncRunningEnablesTheSettings()
 	{
-		var b = LoggedIn().Get("ccmsynchroniztion.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", null);
 		Assert.True(Disabled(b, "chkOnStartUp"));
 		Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", "on");
 		Assert.Equal("on", Get(b, "chkEenableContactSync"));
 		Assert.False(Disabled(b, "chkOnStartUp"));
 		Assert.DoesNotContain("Device synchronization is in progress", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	// A device synchronisation runs when synchronizeccm starts one (branch pages-F; until it is merged this test skips).
@@ -229,7 +216,7 @@ public class DirectorySyncTests
 	[Fact(Skip = NeedsDeviceSync)]
 	public void EnablingContactSyncWhileADeviceSyncRunsIsRefused()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		b.Get("synchronizeccm.aspx").Post(P + "btnsynchronizeWithccm", "Synchronize with CUCM");
 		Assert.Contains("CUCM sync initialized.", b.Text);
 		b.Get("ccmsynchroniztion.aspx");
@@ -245,13 +232,13 @@ public class DirectorySyncTests
 			b.Heartbeat("heartbeat");
 		}
 		Assert.Equal("on", Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
 	public void AStartDateTheRangeValidatorsRefuseChangesNothingAndTheTimeRangesReachTheBrowser()
 	{
-		var b = LoggedIn().Get("ccmsynchroniztion.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		string log = ServerLog(() => Submit(b, P + "txtSecondDate", "13", P + "txtEvery", "7", P + "btnUpdate", "Submit"));
 		Assert.Contains("Month value should be between 1-12", b.Text);
 		Assert.Contains("You must specify a valid date.", b.Text);
@@ -266,7 +253,7 @@ public class DirectorySyncTests
 		b.Get("ccmsynchroniztion.aspx");
 		foreach (var v in new[] { "valRangeTimeHours\\W[^;]*maximumvalue\\W+23", "valRangeTimeMin\\W[^;]*maximumvalue\\W+59", "valRangeTimeSec\\W[^;]*maximumvalue\\W+59" })
 			Assert.Matches(v, b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	// The field-mapping tables, filled into a create request as LDAPFieldMapping.CreateSourceMapping does.
@@ -315,12 +302,12 @@ public class DirectorySyncTests
 
 	Browser SaveCucm(string host, string port, string user, string password)
 	{
-		var b = LoggedIn().Get("ccmconnectivity.aspx");
+		var b = Browser.LoggedIn(m_Site).Get("ccmconnectivity.aspx");
 		b.Post(P + "txtMachineName", host, P + "txtPort", port, P + "txtUserName", user, P + "txtPassword", password, P + "btnUpdate", "x");
 		if (b.Url.EndsWith("/cucmupgrade.aspx") && !b.Post(P + "btnUpgrade", "x").Text.Contains("Auto Upgrade Completed"))
 		{
 			// The CUCM answered "busy": the upgrade resumes when the upgrade page opens again.
-			LogOff(b);
+			b.LogOff();
 			b = new Browser(m_Site).Login("administrator", "calranex");
 			Assert.Contains("Auto Upgrade Completed", b.Text);
 		}
@@ -337,11 +324,11 @@ public class DirectorySyncTests
 	// Logs the test's browser off, records CUCM 6 again, and checks that the page is refused again.
 	void RecordCucm6(Browser b)
 	{
-		LogOff(b);
-		LogOff(SaveCucm("cucm.example.test", "8443", "axladmin", "axlsecret"));
-		b = LoggedIn();
+		b.LogOff();
+		SaveCucm("cucm.example.test", "8443", "axladmin", "axlsecret").LogOff();
+		b = Browser.LoggedIn(m_Site);
 		Assert.EndsWith("/login.aspx", b.Get(Ldap).Url);
-		LogOff(b.Get("about.aspx"));
+		b.Get("about.aspx").LogOff();
 	}
 
 	static Browser SubmitLdap(Browser b, params string[] changes)
@@ -445,9 +432,9 @@ public class DirectorySyncTests
 	[Fact]
 	public void LdapDirectoryPageIsRefusedWithCucm6Recorded()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.EndsWith("/login.aspx", b.Get("LDAPDirConnectivity.aspx").Url);
 		Assert.EndsWith("/about.aspx", b.Get("about.aspx").Url);
-		LogOff(b);
+		b.LogOff();
 	}
 }

@@ -40,12 +40,6 @@ public class OperatorMgtTests
 		return b.Post(P + "txtLoginName", login, P + "txtPassword", password, P + "txtConfirmPassword", password, P + "btnUpdate", "Submit");
 	}
 
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	// The page's text with its white space run together.
 	static string Words(Browser b)
 	{
@@ -73,7 +67,7 @@ public class OperatorMgtTests
 		Assert.Contains("Select OPERATOR2", Words(b));
 		Assert.DoesNotContain("Select ADMINISTRATOR", Words(b));
 		Assert.DoesNotContain(">" + stringconstants.TEXT_TEAM + "<", b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -84,7 +78,7 @@ public class OperatorMgtTests
 		Assert.Contains("name=\"" + P + "txtPassword\"", b.Html);
 		Assert.Contains("Value=\"" + Mask + "\"", b.Html);
 		Assert.DoesNotContain("Select OPERATOR2", Words(b));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -96,22 +90,22 @@ public class OperatorMgtTests
 		Assert.Contains("Select OPERATOR2B", Words(b));
 		// the mask kept as it is keeps the password
 		b = Update(Select(b, 1), "operator2", Mask);
-		LogOff(b);
+		b.LogOff();
 		Assert.True(PasswordIs("operator2", "secret"));
 		b = Update(Select(Operators(), 1), "operator2", "operator2");
 		Assert.Contains("Select OPERATOR2", Words(b.Get("operatormgt.aspx")));
-		LogOff(b);
+		b.LogOff();
 		Assert.True(PasswordIs("operator2", "operator2"));
 	}
 
 	[Fact]
 	public void ResetPasswordSetsItToTheLoginName()
 	{
-		LogOff(Update(Select(Operators(), 0), "operator1", "temporary"));
+		Update(Select(Operators(), 0), "operator1", "temporary").LogOff();
 		Assert.True(PasswordIs("operator1", "temporary"));
 		var b = Select(Operators(), 0).Post(P + "txtLoginName", "operator1", P + "txtPassword", Mask, P + "txtConfirmPassword", Mask, P + "btnResetPassword", "Reset Password");
 		Assert.Contains(stringconstants.TEXT_UPDATE_COMPLETE, Words(b));
-		LogOff(b);
+		b.LogOff();
 		Assert.False(PasswordIs("operator1", "temporary"));
 		Assert.True(PasswordIs("operator1", "operator1"));
 	}
@@ -131,7 +125,7 @@ public class OperatorMgtTests
 		Assert.Contains(stringconstants.VALIDATION_VALID_OPERATOR_LOGIN, b.Html);
 		Assert.Matches("name=\"" + Regex.Escape(P) + "btnUpdate\"[^>]*onclick=\"WebForm_DoPostback\\([^)]*true", b.Html);
 		Assert.Contains("Select OPERATOR1", Words(b.Get("operatormgt.aspx")));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -142,7 +136,7 @@ public class OperatorMgtTests
 		b.Post("ctl00$Button1", "Go");
 		Assert.EndsWith("/operatormgt.aspx", b.Url);
 		Assert.Contains("Select OPERATOR2", Words(b));
-		LogOff(b);
+		b.LogOff();
 	}
 }
 

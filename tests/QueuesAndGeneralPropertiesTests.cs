@@ -26,12 +26,6 @@ public class QueuesAndGeneralPropertiesTests
 		return b.Get(page);
 	}
 
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	// The value of a text box of the content (Mono writes value before name), "" when it has none.
 	static string Value(Browser b, string id)
 	{
@@ -77,7 +71,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Contains("DDI", b.Text);
 		Assert.Matches("Select\\s+2000", b.Text);
 		Assert.DoesNotContain("2900", b.Text);	// the service queue is not a call queue
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -91,7 +85,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.True(Checked(b, "chkNoOperatorOverFlow"));
 		Assert.Equal("", Value(b, "txtNightServicenumber"));	// Enterprise only
 		Assert.Contains("No operator overflow", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -126,7 +120,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Contains("DDI already assigned to another queue.", b.Text);
 		Submit(b, P + "txtPriority", "5", P + "txtLocation", "2000", P + "btnUpdate", "Submit");
 		Assert.Contains("Update complete.", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 	// A browser runs the page's validators before it posts: a destination with letters or a priority outside 1-99
 	// stops the post (the page's code does not look at IsValid itself: a post made without the script is saved).
@@ -149,7 +143,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Contains("valRangePriority.minimumvalue = \"1\";", b.Html);
 		Assert.Contains("valRangePriority.maximumvalue = \"99\";", b.Html);
 		Assert.Contains("Please enter a value in the range 1 to 99", b.Html);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -169,12 +163,12 @@ public class QueuesAndGeneralPropertiesTests
 			// synchronizeccm.aspx is another page's work: only where the redirect leads matters here
 			Assert.EndsWith("/synchronizeccm.aspx", e.Response.ResponseUri.ToString());
 			b.Get("queuemgt.aspx");
-			LogOff(b);
+			b.LogOff();
 			return;
 		}
 		Assert.EndsWith("/synchronizeccm.aspx", b.Url);
 		b.Get("queuemgt.aspx");
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -199,7 +193,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Equal("2000", Value(b, "txtLocation"));
 		Assert.Equal("3000", Value(b, "txtOverFlowNumber"));
 		Assert.Equal("5", Value(b, "txtMaximumNumber"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	// PopulateQueue reads the overflow details the way queuemgt writes them.
@@ -276,7 +270,7 @@ public class QueuesAndGeneralPropertiesTests
 		// working days and hours are read for the Enterprise edition only
 		Assert.Equal("", Value(b, "txtFirstFromTime"));
 		Assert.False(Checked(b, "chkMonday"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -290,7 +284,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Equal("3", Value(b, "txtMinDeviceLength"));
 		Assert.Equal("123", Value(b, "txtFAC"));
 		Assert.Equal("30", Value(b, "txtHoldRecall"));
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -305,6 +299,6 @@ public class QueuesAndGeneralPropertiesTests
 		b.Get("generalproperties.aspx");
 		Assert.Equal("30", Value(b, "txtHoldRecall"));
 		Assert.Equal("60", Value(b, "txtParkRecall"));
-		LogOff(b);
+		b.LogOff();
 	}
 }

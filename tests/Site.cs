@@ -156,6 +156,25 @@ public class Browser
 		return this;
 	}
 
+	// Logs in as the seeded administrator, lands on about.aspx and opens the page.
+	public static Browser LoggedIn(SiteFixture site, string page = "about.aspx")
+	{
+		var b = new Browser(site).Login("administrator", "calranex");
+		Assert.EndsWith("/about.aspx", b.Url);
+		if (page != "about.aspx")
+			b.Get(page);
+		Assert.EndsWith("/" + page, b.Url);
+		return b;
+	}
+
+	// The master page's log-off button.
+	public Browser LogOff()
+	{
+		Post("ctl00$btnLogoff", "Log Off");
+		Assert.EndsWith("/login.aspx", Url);
+		return this;
+	}
+
 	public string Text
 	{
 		get { return WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<script.*?</script>", " ", RegexOptions.Singleline), "<[^>]+>", " ")); }

@@ -12,28 +12,15 @@ public class StartTests
 		m_Site = site;
 	}
 
-	Browser LoggedIn()
-	{
-		var b = new Browser(m_Site).Login("administrator", "calranex");
-		Assert.EndsWith("/about.aspx", b.Url);
-		return b;
-	}
-
-	static void LogOff(Browser b)
-	{
-		b.Post("ctl00$btnLogoff", "Log Off");
-		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
 	[Fact]
 	public void LoginLandsOnAboutWithLicenceStateAndVersions()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		Assert.Contains("UNLICENSED COPY", b.Text);
 		Assert.Contains("System Version: 5.2.0", b.Text);
 		Assert.Contains("Administration Version: 5.2.0 (stand-in)", b.Text);
 		Assert.Contains("ADMINISTRATOR", b.Text);
-		LogOff(b);
+		b.LogOff();
 	}
 
 	[Fact]
@@ -54,12 +41,12 @@ public class StartTests
 	[Fact]
 	public void OnlyOneAdministratorSessionAtATime()
 	{
-		var first = LoggedIn();
+		var first = Browser.LoggedIn(m_Site);
 		var second = new Browser(m_Site).SubmitLogin("administrator", "calranex");
 		Assert.EndsWith("/login.aspx", second.Url);
 		Assert.Contains("A user has already logged in with your credentials.", second.Text);
-		LogOff(first);
-		LogOff(LoggedIn());
+		first.LogOff();
+		Browser.LoggedIn(m_Site).LogOff();
 	}
 
 	[Fact]
@@ -71,16 +58,16 @@ public class StartTests
 	[Fact]
 	public void LogOffEndsTheSession()
 	{
-		var b = LoggedIn();
-		LogOff(b);
+		var b = Browser.LoggedIn(m_Site);
+		b.LogOff();
 		Assert.EndsWith("/login.aspx", b.Get("about.aspx").Url);
-		LogOff(LoggedIn());
+		Browser.LoggedIn(m_Site).LogOff();
 	}
 
 	[Fact]
 	public void HeartbeatKeepsTheSessionAndAbandonEndsIt()
 	{
-		var b = LoggedIn();
+		var b = Browser.LoggedIn(m_Site);
 		for (int i = 0; i < 5; i++)
 		{
 			Thread.Sleep(5000);
@@ -89,6 +76,6 @@ public class StartTests
 		Assert.EndsWith("/about.aspx", b.Get("about.aspx").Url);
 		b.Heartbeat("abandon");
 		Assert.EndsWith("/login.aspx", b.Get("about.aspx").Url);
-		LogOff(LoggedIn());
+		Browser.LoggedIn(m_Site).LogOff();
 	}
 }
