@@ -231,7 +231,7 @@ public class QueuesAndGeneralPropertiesTests
 		Assert.Equal("300", a.OverflowNumber);
 		Assert.Equal(8, a.MaxCalls);
 		Assert.True(a.NoOperatorOverflow);
-		Assert.Equal("", a.Emergency);	// read for the Standard edition only
+		Assert.Equal("", a.Emergency);	// read for the Enterprise edition only
 		var b = (Queue)populate.ArrayObjects[1];
 		Assert.Equal("", b.OverflowNumber);	// "None" is no destination
 		Assert.Equal(0, b.MaxCalls);

@@ -1376,6 +1376,10 @@ public partial class queuemgt :  PageEx
                 {
                     retCode = ReturnCodes.NoErrors;
                 }
+                else
+                {
+                    retCode = ReturnCodes.WinSystemError;
+                }
                 #endregion
             }
 			finally

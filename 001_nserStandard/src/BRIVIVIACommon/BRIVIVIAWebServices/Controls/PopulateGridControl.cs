@@ -697,7 +697,7 @@ public class PopulateQueue:PopulateGridControl
 					while(QODEnum.Next()==ReturnCodes.NoErrors)
 					{
 						QODClass = QORClass.ResponseItem;
-						if(m_ProductEdition== ProductEditions.PelStandardVal)
+						if(m_ProductEdition== ProductEditions.PelEnterpriseVal)
 						{
 							if(QODClass.OverflowDestinationType == ICDRedirectionType.DeviceRedirection &&
 								QODClass.OverflowType == ICDOverflowType.EmergencyOverflow)
