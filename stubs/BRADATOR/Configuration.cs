@@ -28,6 +28,7 @@ namespace BRADATOR
             { ICDConfigurationType.QueueConfiguration, typeof(QueueConfigurationItemsResponseClass) },
             { ICDConfigurationType.ExtSourceRuleGroupConfiguration, typeof(ExtSourceRuleGroupResponseClass) },
             { ICDConfigurationType.FilterItemConfiguration, typeof(FilterItemDetailsResponseClass) },
+            { ICDConfigurationType.BHBreaksConfiguration, typeof(BHBreaksConfigurationItemsResponseClass) },
         };
         IStandInResponse m_Response;
 

@@ -116,5 +116,10 @@ namespace BRADATOR
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+        public virtual extern object ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
     }
 }

@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IBHBreakDetailsRequest
     {
-
+        object RequestItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

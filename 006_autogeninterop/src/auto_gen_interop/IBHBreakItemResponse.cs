@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IBHBreakItemResponse
     {
-
+        object ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

@@ -9,7 +9,16 @@ namespace BRADATOR
     [ComImport]
     public interface IBHBreaksConfigurationItems
     {
-
+        IBHBreakDetails BHBreakDetailsItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
+        BHBreakItemResponse BHBreakItems
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

@@ -9,7 +9,11 @@ namespace BRADATOR
     [ComImport]
     public interface IBHBreaksConfigurationItemsResponse
     {
-
+        object ResponseItem
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+        }
     }
 
 }

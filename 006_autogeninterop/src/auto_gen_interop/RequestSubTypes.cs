@@ -55,7 +55,10 @@ namespace BRADATOR
         ReqSTypeServerPropertySet = 44,
         ReqSTypeDatabaseSettingsGet = 45,
         ReqSTypeDatabaseSettingsSave = 46,
-        ReqSTypeRepairDatabase = 47
+        ReqSTypeRepairDatabase = 47,
+        ReqSTypeBHBreakDetailsUpdate = 48,
+        ReqSTypeBHBreakItemUpdate = 49,
+        ReqSTypeBHBreakItemDelete = 50
     }
 
 
