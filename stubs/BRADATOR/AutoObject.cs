@@ -190,7 +190,7 @@ namespace BRADATOR
     }
 
     // A response holds what a configuration request found: the rows of the store table named after its items
-    // (AgentDetailsClass: table AgentDetails), those of one source when CfgPReference names it.
+    // (ExtSourcePropClass: table ExtSourceProp), those of one source when CfgPReference names it.
     public class Response<T> : InfoObject<T>, IResponse, IStandInResponse where T : class, new()
     {
         public Response()
@@ -200,20 +200,29 @@ namespace BRADATOR
 
         public object ResponseItem { get { return Current; } }
 
-        public virtual void Load(ConfigurationClass Cfg)
+        protected virtual string Table { get { return typeof(T).Name.Replace("Class", ""); } }
+        protected virtual string ReferenceField { get { return "SourceUniqueRef"; } }
+
+        // The table's rows that the query asks for: those of the one CfgPReference names, if it names one; at most
+        // MaxRecords.
+        protected List<Dictionary<string, string>> Rows(ConfigurationClass Cfg)
         {
-            var rows = Store.Rows(typeof(T).Name.Replace("Class", ""));
-            var found = new List<T>();
-            foreach (var row in rows)
+            var found = new List<Dictionary<string, string>>();
+            foreach (var row in Store.Rows(Table))
             {
-                string src;
-                if (!string.IsNullOrEmpty(Cfg.CfgPReference) && row.TryGetValue("SourceUniqueRef", out src) && src != Cfg.CfgPReference)
+                string reference;
+                if (!string.IsNullOrEmpty(Cfg.CfgPReference) && row.TryGetValue(ReferenceField, out reference) && reference != Cfg.CfgPReference)
                     continue;
                 if (Cfg.MaxRecords > 0 && found.Count >= Cfg.MaxRecords)
                     break;
-                found.Add(Store.ToItem<T>(row));
+                found.Add(row);
             }
-            SetItems(found);
+            return found;
+        }
+
+        public virtual void Load(ConfigurationClass Cfg)
+        {
+            SetItems(Rows(Cfg).ConvertAll(r => Store.ToItem<T>(r)));
         }
     }
 }

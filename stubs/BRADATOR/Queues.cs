@@ -41,15 +41,14 @@ namespace BRADATOR
     public class QueueConfigurationItemsResponseClass : Response<QueueConfigurationItemsClass>, QueueConfigurationItemsResponse
     {
         public new IQueueConfigurationItems ResponseItem { get { return Current; } }
+        protected override string Table { get { return "QueueDetails"; } }
+        protected override string ReferenceField { get { return "QueueUniqueRef"; } }
+
         public override void Load(ConfigurationClass Cfg)
         {
             var found = new List<QueueConfigurationItemsClass>();
-            foreach (var row in Store.Rows("QueueDetails"))
+            foreach (var row in Rows(Cfg))
             {
-                if (!string.IsNullOrEmpty(Cfg.CfgPReference) && row["QueueUniqueRef"] != Cfg.CfgPReference)
-                    continue;
-                if (Cfg.MaxRecords > 0 && found.Count >= Cfg.MaxRecords)
-                    break;
                 var overflows = new QueueOverflowDetailsResponseClass();
                 var items = new List<QueueOverflowDetailsClass>();
                 foreach (var o in Store.Rows("QueueOverflowDetails"))

@@ -8,19 +8,8 @@ namespace BRADATOR
     public class AgentDetailsResponseClass : Response<AgentDetailsClass>, AgentDetailsResponse
     {
         // The agents are in table Agent; CfgPReference names one agent (AgentUniqueRef).
-        public override void Load(ConfigurationClass Cfg)
-        {
-            var found = new List<AgentDetailsClass>();
-            foreach (var row in Store.Rows("Agent"))
-            {
-                if (!string.IsNullOrEmpty(Cfg.CfgPReference) && row["AgentUniqueRef"] != Cfg.CfgPReference)
-                    continue;
-                if (Cfg.MaxRecords > 0 && found.Count >= Cfg.MaxRecords)
-                    break;
-                found.Add(Store.ToItem<AgentDetailsClass>(row));
-            }
-            SetItems(found);
-        }
+        protected override string Table { get { return "Agent"; } }
+        protected override string ReferenceField { get { return "AgentUniqueRef"; } }
     }
 
     public class DirectoryGroupDetailsClass : DataItem, IDirectoryGroupDetails
