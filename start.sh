@@ -48,6 +48,7 @@ http {
 		listen 127.0.0.1:$PORT;
 		root $SITE;
 		index login.aspx;
+		charset utf-8;
 		location / {
 			include /etc/nginx/fastcgi_params;
 			fastcgi_param PATH_INFO "";

@@ -194,7 +194,7 @@ public class Browser
 				s.Write(data, 0, data.Length);
 		}
 		using (var resp = (HttpWebResponse)req.GetResponse())
-		using (var reader = new StreamReader(resp.GetResponseStream()))
+		using (var reader = new StreamReader(resp.GetResponseStream(), Encoding.GetEncoding(resp.CharacterSet)))	// as a browser reads it
 		{
 			Url = resp.ResponseUri.ToString();
 			Html = reader.ReadToEnd();
