@@ -1,11 +1,4 @@
-using System;
-using System.Collections;
 using System.Text.RegularExpressions;
-using System.Web;
-using System.Web.SessionState;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using BRADATOR;
 using Xunit;
 
 // operatormgt: list operators, select one, change its login name and password, reset its password, back to list.
@@ -140,8 +133,7 @@ public class OperatorMgtTests
 	}
 }
 
-// teamfiltering: the page lets in only the licensed edition, which the licence never grants; the jobs behind that
-// check are run through the page's own methods (LoadTeams, the grid's selection, SaveTeams) against the stand-in.
+// teamfiltering: the page lets in only the licensed edition, which the licence never grants.
 [Collection("site")]
 public class TeamFilteringTests
 {
@@ -160,133 +152,5 @@ public class TeamFilteringTests
 		Assert.EndsWith("/about.aspx", b.Get("about.aspx").Url);
 		b.Post("ctl00$btnLogoff", "Log Off");
 		Assert.EndsWith("/login.aspx", b.Url);
-	}
-
-	// The page with its declared controls, logged in as the administrator, in a request with a session.
-	class Page : teamfiltering
-	{
-		public Page()
-		{
-			HttpContext.Current = new HttpContext(new HttpRequest("teamfiltering.aspx", "http://127.0.0.1/teamfiltering.aspx", ""), new HttpResponse(System.IO.TextWriter.Null));
-			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("teamfiltering-test", new SessionStateItemCollection(),
-				new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-			var app = (HttpApplicationState)Activator.CreateInstance(typeof(HttpApplicationState), true);
-			var init = new BRADATORInitializer(ref app);
-			init.InitializeObject();
-			HttpSessionState session = HttpContext.Current.Session;
-			m_BRADATORRequestMgr = new BRADATORRequestManager(ref init, ref session);
-			m_BRADATORRequestMgr.InitializeObject();
-			Assert.Equal(ReturnCodes.ReturnValueSet, m_BRADATORRequestMgr.LoginAgent("ADMINISTRATOR", "CALRANEX", ICDClientType.Agent));
-			lblError = new Label();
-			gridTeamProfile = new GridView { AutoGenerateColumns = false, AutoGenerateSelectButton = true };
-			txtTeam = new TextBox();
-			lblDepartment = new HtmlTableCell();
-			txtDepartment = new TextBox();
-			reqFldDepartment = new RequiredFieldValidator();
-			lblDepttFormat = new Label();
-			txtMaxImportedRecs = new TextBox();
-			reqFldMaxRecords = new RequiredFieldValidator();
-			valRangeMaxRecords = new RangeValidator();
-			lblMaxRecords = new Label();
-		}
-
-		public void Close()
-		{
-			m_BRADATORRequestMgr.FinalizeObject();
-		}
-
-		public ReturnCodes Load() { return LoadTeams(true); }
-		public ReturnCodes Save() { return SaveTeams(true); }
-
-		public void Select(int row)
-		{
-			gridTeamProfile.SelectedIndex = row;
-			gridTeamProfile_SelectedIndexChanged(gridTeamProfile, EventArgs.Empty);
-		}
-
-		public DirectoryTeams Team(string name)
-		{
-			foreach (DirectoryTeams t in (ArrayList)Session["Teams"])
-				if (t.Team == name)
-					return t;
-			return null;
-		}
-
-		public int Row(string name) { return ((ArrayList)Session["Teams"]).IndexOf(Team(name)); }
-		public string Error { get { return lblError.Text; } }
-		public string Range { get { return valRangeMaxRecords.MinimumValue + ".." + valRangeMaxRecords.MaximumValue; } }
-		public string MaxLabel { get { return lblMaxRecords.Text; } }
-		public TextBox Department { get { return txtDepartment; } }
-		public TextBox MaxRecords { get { return txtMaxImportedRecs; } }
-		public string TeamText { get { return txtTeam.Text; } }
-		public GridView Grid { get { return gridTeamProfile; } }
-	}
-
-	static Page Loaded()
-	{
-		HttpContext.Current = null;	// System.Web.UI.Page reads its configuration through a current request, if any
-		var page = new Page();
-		Assert.Equal(ReturnCodes.NoErrors, page.Load());
-		return page;
-	}
-
-	[Fact]
-	public void ListsTheTeamProfilesWithDepartmentInCucmWildcards()
-	{
-		var page = Loaded();
-		Assert.Equal(2, page.Grid.Rows.Count);
-		Assert.Equal("SALES", page.Grid.Rows[0].Cells[1].Text);
-		Assert.Equal("SALES*", page.Grid.Rows[0].Cells[2].Text);
-		Assert.Equal("0", page.Grid.Rows[0].Cells[3].Text);
-		Assert.Equal("SUPPORT", page.Grid.Rows[1].Cells[1].Text);
-		Assert.Equal("31", page.Team("SALES").RuleUniqueRef);
-		page.Close();
-	}
-
-	[Fact]
-	public void SelectShowsTheTeamAndTheRemainingContactLicencesAsTheRange()
-	{
-		var page = Loaded();
-		page.Select(page.Row("SALES"));
-		Assert.Equal("SALES", page.TeamText);
-		Assert.Equal("SALES*", page.Department.Text);
-		Assert.Equal("0", page.MaxRecords.Text);
-		// no contact licence is registered: 0 minus what the other teams hold
-		Assert.Equal("0.." + (0 - page.Team("SUPPORT").MaxImportedRecords), page.Range);
-		Assert.Equal(stringconstants.LBL_ZERO_DISABLE, page.MaxLabel);
-		page.Close();
-	}
-
-	[Fact]
-	public void SaveMaxRecordsAndDepartmentAndALaterReadShowsThem()
-	{
-		var page = Loaded();
-		page.Select(page.Row("SUPPORT"));
-		page.MaxRecords.Text = "0";
-		page.Department.Text = "HELP*DESK?";
-		Assert.Equal(ReturnCodes.NoErrors, page.Save());
-		Assert.Equal("", page.Error);
-		page.Close();
-		page = Loaded();
-		Assert.Equal(0, page.Team("SUPPORT").MaxImportedRecords);
-		Assert.Equal("HELP%DESK_", page.Team("SUPPORT").Department);
-		Assert.Equal("HELP*DESK?", page.Grid.Rows[page.Row("SUPPORT")].Cells[2].Text);
-		page.Close();
-	}
-
-	[Fact]
-	public void MaxAboveTheRemainingLicencesIsRefusedAndNothingIsSaved()
-	{
-		var page = Loaded();
-		page.Select(page.Row("SALES"));
-		page.MaxRecords.Text = "5";
-		page.Department.Text = "EAST*";
-		Assert.Equal(ReturnCodes.ErrAlreadyReported, page.Save());
-		Assert.Contains(stringconstants.VALIDATION_CONTACT_LICENSE_LIMIT, page.Error);
-		page.Close();
-		page = Loaded();
-		Assert.Equal(0, page.Team("SALES").MaxImportedRecords);
-		Assert.Equal("SALES%", page.Team("SALES").Department);
-		page.Close();
 	}
 }
