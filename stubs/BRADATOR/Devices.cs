@@ -139,7 +139,7 @@ namespace BRADATOR
                 var row = Store.Find("HuntDeviceDetails", "DeviceUniqueRef", item.DeviceUniqueRef);
                 if (row == null)
                     continue;
-                var line = Store.Rows("CUCMLine").Find(l => l["DirectoryNumber"] == row["DeviceIdentifier"] && row.ContainsKey("DeviceID") && l["DeviceID"] == row["DeviceID"]);
+                var line = Store.Rows("CUCMLine").Find(l => l["DirectoryNumber"] == row["DeviceIdentifier"] && row.ContainsKey("DeviceID") && l.ContainsKey("DeviceID") && l["DeviceID"] == row["DeviceID"]);
                 if (line != null && line.ContainsKey("InUse") && line["InUse"] == "Y")
                 {
                     item.SetError(ReturnCodes.WinSystemError, ErrCodeLineInUse, "Device " + row["DeviceIdentifier"] + " is in use");
