@@ -120,6 +120,10 @@ public class CUCMConnectivityTests
 			b = b.Get("ccmconnectivity.aspx");
 			Assert.Equal("cucm5.example.test", Field(b, "txtMachineName"));
 			Assert.Equal("axladmin5", Field(b, "txtUserName"));
+			// a device sync uses the connection in use
+			DevicePagesTests.StartSync(b);
+			Assert.Contains("axladmin5 Validated 0", DevicePagesTests.CompletedReport(b));
+			DevicePagesTests.WaitContactSync(b);
 			b.LogOff();
 			b = LoggedIn("about.aspx");
 		}

@@ -30,7 +30,7 @@ public class DevicePagesTests
 	}
 
 	// Starts a device sync, waiting (with heartbeats) while a contact sync from an earlier test still runs.
-	static void StartSync(Browser b)
+	internal static void StartSync(Browser b)
 	{
 		for (int i = 0; i < 10; i++)
 		{
@@ -43,7 +43,7 @@ public class DevicePagesTests
 		Assert.Contains("CUCM sync initialized.", Content(b));
 	}
 
-	static string CompletedReport(Browser b)
+	internal static string CompletedReport(Browser b)
 	{
 		for (int i = 0; i < 20 && !Content(b.Get(Report)).Contains("Status: Completed"); i++)
 			Thread.Sleep(500);
@@ -52,7 +52,7 @@ public class DevicePagesTests
 	}
 
 	// The contact sync that a completed device sync starts ends before the next test (other pages may need the source).
-	static void WaitContactSync(Browser b)
+	internal static void WaitContactSync(Browser b)
 	{
 		Thread.Sleep(3500);
 		b.Heartbeat("heartbeat").Get("synchronizeccm.aspx");

@@ -203,7 +203,8 @@ public class DirectorySyncTests
 		var b = Browser.LoggedIn(m_Site).Get("ccmsynchroniztion.aspx");
 		Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", null);
 		Assert.True(Disabled(b, "chkOnStartUp"));
-		Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", "on");
+		// the page asks whether a device sync is in progress, whether or not one has run
+		Assert.DoesNotContain("Exception", ServerLog(() => Submit(b, "__EVENTTARGET", P + "chkEenableContactSync", P + "chkEenableContactSync", "on")));
 		Assert.Equal("on", Get(b, "chkEenableContactSync"));
 		Assert.False(Disabled(b, "chkOnStartUp"));
 		Assert.DoesNotContain("Device synchronization is in progress", b.Text);
@@ -386,7 +387,7 @@ public class DirectorySyncTests
 	}
 
 	[Fact(Skip = NeedsCucm4)]
-	public void ConnectionTestWithTheValuesOnScreenReportsSuccessOrTheBindError()
+	public void ConnectionTestWithTheValuesOnScreenReportsSuccessOrTheBindOrSearchError()
 	{
 		var b = RecordCucm4();
 		try
@@ -398,6 +399,11 @@ public class DirectorySyncTests
 			failed = SubmitLdap(b, P + "txtHostName", "ldap.example.test", P + "txtUserName", "cn=nobody", P + "btnTest", "x").Text;
 			Assert.Contains("LDAP Directory connection test failed.", failed);
 			Assert.Contains("Invalid credentials for cn=nobody", failed);
+			failed = SubmitLdap(b, P + "txtUserName", "cn=Directory Manager, o=cisco.com", P + "txtBaseDN", "ou=Nowhere, o=example.org", P + "btnTest", "x").Text;
+			Assert.Contains("LDAP Directory connection test failed.", failed);
+			Assert.Contains("No such object ou=Nowhere, o=example.org", failed);
+			failed = SubmitLdap(b, P + "txtBaseDN", "ou=Users, o=cisco.com", P + "txtPassword", "wrongpw", P + "btnTest", "x").Text;
+			Assert.Contains("Invalid credentials for cn=Directory Manager, o=cisco.com", failed);
 		}
 		finally
 		{

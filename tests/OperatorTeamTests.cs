@@ -92,6 +92,17 @@ public class OperatorMgtTests
 	}
 
 	[Fact]
+	public void RenameToAnotherOperatorsLoginNameIsRefused()
+	{
+		var b = Update(Select(Operators(), 1), "operator1", "secret");
+		Assert.Contains("ErrDuplicateKey : 3 : Login name OPERATOR1 already exists", Words(b));
+		Assert.DoesNotContain(stringconstants.TEXT_UPDATE_COMPLETE, Words(b));
+		Assert.Contains("Select OPERATOR2", Words(b.Get("operatormgt.aspx")));
+		b.LogOff();
+		Assert.True(PasswordIs("operator2", "operator2"));
+	}
+
+	[Fact]
 	public void ResetPasswordSetsItToTheLoginName()
 	{
 		Update(Select(Operators(), 0), "operator1", "temporary").LogOff();

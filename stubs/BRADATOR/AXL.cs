@@ -159,14 +159,18 @@ namespace BRADATOR
         public bool SyncInProgress { get; set; }
     }
 
-    // The report of the last device synchronisation (store table AXLSyncReport, one row).
+    // The report of the last device synchronisation (store table AXLSyncReport, one row), or whether one is in progress.
     public class AXLSyncReportRequestClass : Request<AXLSyncReportClass>, IStandInRequest
     {
         public new IAXLSyncReport RequestItem { get { return Current; } }
 
         public ReturnCodes Execute(RequestExecutorClass Executor)
         {
-            SetItems(Store.Rows("AXLSyncReport").Select(r => Store.ToItem<AXLSyncReportClass>(r)).ToList());
+            var items = Store.Rows("AXLSyncReport").Select(r => Store.ToItem<AXLSyncReportClass>(r)).ToList();
+            // the in-progress question is answered whether or not a report exists
+            if (RequestSubType == RequestSubTypes.ReqSTypeAXLSyncInProgress && items.Count == 0)
+                items.Add(new AXLSyncReportClass());
+            SetItems(items);
             return ReturnCodes.NoErrors;
         }
     }
@@ -243,8 +247,7 @@ namespace BRADATOR
                 return SetError(ReturnCodes.ErrTextSyncInProgress, -1, "A contact synchronisation is in progress");
             if (Report.ContainsKey("SyncInProgress") && Report["SyncInProgress"] == "True")
                 return SetError(ReturnCodes.ErrDeviceSyncInProgress, -1, "A device synchronisation is in progress");
-            var cucm = Store.Rows("CUCM").FirstOrDefault();
-            if (cucm == null || string.IsNullOrEmpty(cucm["HOST_NAME"]))
+            if (string.IsNullOrEmpty(CUCMExtSrcPropsUpgMgr.Property("HOST_NAME")))
                 return SetError(ReturnCodes.ErrAXLDataMissing, -1, "CUCM connection data missing");
             AXLDeviceSyncDataClass data = Current;
             string pkid = ((IAXLConnectionData)data.AXLConnectionData).AXLTemplateDevice;
@@ -254,7 +257,7 @@ namespace BRADATOR
                 new XElement("SyncStatus", new XAttribute("Status", "Device sync in progress"), new XAttribute("StartTDS", start), new XAttribute("EndTDS", "")),
                 new XElement("TemplateDevice", new XElement("Name", template != null ? template["Name"] : "")),
                 new XElement("UserValidation", new XAttribute("Status", "Validated"), new XAttribute("ErrorCode", "0"), new XAttribute("ErrorDescription", ""),
-                    new XElement("User", cucm["USER_DN"])));
+                    new XElement("User", CUCMExtSrcPropsUpgMgr.Property("USER_DN"))));
             Report["SyncReportXML"] = doc.ToString();
             Report["SyncInProgress"] = "True";
             List<HuntDeviceDetailsClass> devices = data.Devices.ToList();

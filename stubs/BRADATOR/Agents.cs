@@ -34,12 +34,15 @@ namespace BRADATOR
             return SetError(ReturnCodes.ErrRequestNotExecuted, (int)ICDErrorCode.InvalidParamError, "Request sub-type not supported: " + RequestSubType);
         }
 
-        // Writes the agent's details (as the page copied and changed them) into its row.
+        // Writes the agent's details (as the page copied and changed them) into its row; the login name is the key.
         ReturnCodes Update(AgentDetailsClass item)
         {
             Dictionary<string, string> row = Store.Find("Agent", "AgentUniqueRef", item.AgentUniqueRef);
             if (row == null)
                 return SetError(ReturnCodes.ErrNoData, (int)ICDErrorCode.InvalidParamError, "Unknown agent " + item.AgentUniqueRef);
+            Dictionary<string, string> same = Store.Find("Agent", "LoginName", item.LoginName);
+            if (same != null && same != row)
+                return SetError(ReturnCodes.ErrDuplicateKey, (int)ICDErrorCode.InvalidLoginError, "Login name " + item.LoginName + " already exists");
             Store.FromItem(item, row, "LoginName", "Password", "LoginType", "FullName", "DDI", "DeviceOptions");
             Store.Log("agent " + item.LoginName + " updated");
             return ReturnCodes.NoErrors;

@@ -115,23 +115,29 @@ namespace BRADATOR
         }
     }
 
-    // The LDAP search test with the connection values the request's items carry: it binds when host, port and user DN
-    // are those of the directory in table LDAPDirectory, and otherwise fails as the server does on a failed bind.
+    // The LDAP search test with the connection values the request's items carry: it binds when host, port, user DN and
+    // password are those of the directory in table LDAPDirectory, and otherwise fails as the server does on a failed
+    // bind; the search then fails when the base DN is none of the directory's entries (BASE_DNS, ';' between them).
     public static class LDAPDirectory
     {
         public static ReturnCodes SearchTest(AutoObject Request, IEnumerable<ExtSourcePropClass> Items)
         {
             var values = Items.Where(i => i.PropertyName != null).ToDictionary(i => i.PropertyName, i => i.PropertyData ?? string.Empty);
             var dir = Store.Rows("LDAPDirectory").FirstOrDefault();
-            string host, port, user;
+            string host, port, user, password, baseDN;
             values.TryGetValue("PASSTHROUGH_HOST_NAME", out host);
             values.TryGetValue("PASSTHROUGH_HOST_PORT", out port);
             values.TryGetValue("PASSTHROUGH_USER_DN", out user);
+            values.TryGetValue("PASSTHROUGH_PASSWORD", out password);
+            values.TryGetValue("BASE_DN", out baseDN);
             Store.Log("LDAP search test: " + host + ":" + port + " as " + user + " (" + values.Count + " properties)");
             if (dir == null || !string.Equals(host, dir["HOST_NAME"], StringComparison.OrdinalIgnoreCase) || port != dir["HOST_PORT"])
                 return Request.SetError(ReturnCodes.DSClientANSLDAPBindFailed, 81, "ldap_bind: Can't contact LDAP server " + host + ":" + port);
-            if (!string.Equals(user, dir["USER_DN"], StringComparison.OrdinalIgnoreCase))
+            if (!string.Equals(user, dir["USER_DN"], StringComparison.OrdinalIgnoreCase) || password != dir["PASSWORD"])
                 return Request.SetError(ReturnCodes.DSClientANSLDAPBindFailed, 49, "ldap_bind: Invalid credentials for " + user);
+            Func<string, string> dn = d => string.Join(",", (d ?? string.Empty).Split(',').Select(p => p.Trim())).ToLowerInvariant();
+            if (!dir["BASE_DNS"].Split(';').Any(d => dn(d) == dn(baseDN)))
+                return Request.SetError(ReturnCodes.DSClientANACommunicationError, 32, "ldap_search: No such object " + baseDN);
             return ReturnCodes.NoErrors;
         }
     }

@@ -266,12 +266,19 @@ namespace BRADATOR
 
         public ReturnCodes GetPropertyData(string PropertyName, out string PropertyData)
         {
+            string data = Property(PropertyName);
+            PropertyData = data ?? string.Empty;
+            return data != null ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+        }
+
+        // A property of the CUCM source (the connection that ccmconnectivity saves), or null.
+        internal static string Property(string PropertyName)
+        {
             lock (Store.Lock)
             {
                 var source = CUCMExtSourceUpgradeMgr.Source;
                 var row = source == null ? null : Store.Rows("ExtSourceProp").Find(r => r["SourceUniqueRef"] == source["SourceUniqueRef"] && r["PropertyName"] == PropertyName);
-                PropertyData = row != null ? row["PropertyData"] : string.Empty;
-                return row != null ? ReturnCodes.NoErrors : ReturnCodes.ErrNoData;
+                return row != null ? row["PropertyData"] : null;
             }
         }
 

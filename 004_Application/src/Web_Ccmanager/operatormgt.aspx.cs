@@ -440,6 +440,10 @@ public partial class operatormgt : PageEx, IRequiresSessionState
                             //Reload the data
                             LoadOperators(false);
                         }
+                        else
+                        {
+                            SetStatusAndErrors(stringconstants.TEXT_SERVER_ERROR, m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode, m_BRADATORRequestMgr.ErrorString, false, true, true);
+                        }
 
                     }
                 }
