@@ -1653,7 +1653,7 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
             {
                 DebugCode = 230;
                 //Build action URL
-                winURL = Request.Url.AbsoluteUri;
+                winURL = HttpUtility.JavaScriptStringEncode(Request.Url.AbsoluteUri);
             }
 
             DebugCode = 240;
