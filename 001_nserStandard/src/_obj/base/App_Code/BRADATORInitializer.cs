@@ -147,7 +147,8 @@ public class BRADATORInitializer : IClientEventLogger, IBaseAutoObject
                 iTrackingCode = 130;
                 m_SystemVersion = m_SystemInitializer.SystemVersion;
             }
-            iRC = ReturnCodes.NoErrors;
+            else
+                iRC = ReturnCodes.NoErrors;
         }
         catch (Exception ex)
         {
