@@ -998,6 +998,7 @@ public class PopulateDeviceGrid : PopulateGridControl
                 }
             }
 
+            Ret = ReturnCodes.ErrNoData;
         }
         catch (Exception ex)
         {
