@@ -787,6 +787,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                         SetStatusTxtAndError(stringconstants.TEXT_DB_REPAIR_FAILURE,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
                             m_BRADATORRequestMgr.ErrorString);
+                        return ret;
                     }
                 }
                 if (SvcMgr.ArcLDAPServerServiceStatus == ServiceStateType.SubSystemRunning)
@@ -798,6 +799,7 @@ public class dbmgt : PageEx, System.Web.SessionState.IRequiresSessionState
                         SetStatusTxtAndError(stringconstants.TEXT_DB_REPAIR_FAILURE,
                             m_BRADATORRequestMgr.LastError, m_BRADATORRequestMgr.ErrorCode,
                             m_BRADATORRequestMgr.ErrorString);
+                        return ret;
                     }
                 }
                 RegKeyRequest = new RegistryKeyRequestClass();
