@@ -780,14 +780,17 @@ public partial class generalproperties : PageEx, System.Web.SessionState.IRequir
 
                         NightServiceConfigMgrObj = new NightServiceConfigMgr(ref m_BRADATORRequestMgr);
                         retCode = NightServiceConfigMgrObj.LoadQueues(true);
-                        retCode = NightServiceConfigMgrObj.LoadQueueProperties(true);
+                        if (retCode == BRADATOR.ReturnCodes.NoErrors)
+                            retCode = NightServiceConfigMgrObj.LoadQueueProperties(true);
 
+                        if (retCode == BRADATOR.ReturnCodes.NoErrors)
                         {
                             NightServiceConfigMgrObj.WorkingDaysRule = true;
                             NightServiceConfigMgrObj.NoNightServiceNumRule = true;
                             NightServiceConfigMgrObj.NightServiceNumRule = true;
                         }
-                        retCode = NightServiceConfigMgrObj.UpdateNightServiceConfig();
+                        if (retCode == BRADATOR.ReturnCodes.NoErrors)
+                            retCode = NightServiceConfigMgrObj.UpdateNightServiceConfig();
                     }
                     else
                         retCode = BRADATOR.ReturnCodes.NoErrors;
