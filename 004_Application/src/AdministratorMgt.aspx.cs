@@ -285,7 +285,7 @@ public partial class adminmgt : PageEx
                         rc = m_BRADATORRequestMgr.ExecuteRequest(requestSGEdit);
                         if (rc == BRADATOR.ReturnCodes.NoErrors)
                         {
-                            m_BRADATORRequestMgr.LoggedInAgent.Password = txtNnewPassword.Text.ToUpper();
+                            m_BRADATORRequestMgr.LoggedInAgent.Password = skillgroup.Password;
                             base.SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                         }
                         else
