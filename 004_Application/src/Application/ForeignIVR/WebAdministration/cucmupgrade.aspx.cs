@@ -300,6 +300,7 @@ public partial class cucmupgrade : PageEx, IRequiresSessionState
                 return BRADATORReq.ReturnCodes.ErrAlreadyReported;
             }
 
+            Result = BRADATORReq.ReturnCodes.WinSystemError;
             try
             {
                 Result = objCUCMAutoUpgradeMgr.StartUpgrade();
