@@ -369,7 +369,7 @@ public partial class serverloggingmgt : PageEx
     					custom = true;
     				}
 
-    				if(strMain.Equals("1") && strComm.Equals("131073") && strRouter.Equals("131073") && strDatabase.Equals("65537") && strCTIFeed.Equals("131073") && !custom)
+    				else if(strMain.Equals("1") && strComm.Equals("131073") && strRouter.Equals("131073") && strDatabase.Equals("65537") && strCTIFeed.Equals("131073") && !custom)
     				{
     					drplogginglevel.SelectedIndex = 2;
     				}
