@@ -435,7 +435,7 @@ public class ccmconnectivity : PageEx
 
                     //CM Password
                     configuration.GetItemFromIndex("PropertyName", "PASSWORD", out dataItem);
-                    if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtPassword.Text) && !(txtPassword.Text.Equals(CONST_PASSWORD_MASK)))
+                    if (Convert.ToString(((IExtSourceProp)dataItem).PropertyData) != Convert.ToString(txtPassword.Text.Equals(CONST_PASSWORD_MASK) ? Session["CCMPassword"] : txtPassword.Text))
                     {
                         extSourcePropRequest.AddInfoItems(1);
                         extSourcePropRequest.Next();
@@ -487,6 +487,11 @@ public class ccmconnectivity : PageEx
                     else if (m_CiscoVersion == "6")
                     {
                         CUCMAutoUpgradeMgr = new CUCM6AutoUpgradeMgrClass();
+                    }
+                    else
+                    {
+                        //No autoupgrade manager exists for this version.
+                        return hr;
                     }
 
 
