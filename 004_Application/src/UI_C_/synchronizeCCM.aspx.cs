@@ -302,7 +302,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     workrequest.RequestSubType = RequestSubTypes.ReqSTypeCfgRead;
                     ((IConfiguration)workrequest.RequestItem).CfgPReference = "";
                     ((IConfiguration)workrequest.RequestItem).CfgType = ICDConfigurationType.HuntDeviceConfiguration;
-                    ((IConfiguration)workrequest.RequestItem).MaxRecords = 1000;
+                    ((IConfiguration)workrequest.RequestItem).MaxRecords = 5000;
                     loc = 255;
                     RetCode = workrequest.ResetObject();
 
