@@ -23,7 +23,7 @@ namespace BRADATORWebAdmin.Hosting
             if (!s_Mono)
                 return base.LoadPostData(postDataKey, postCollection);
             bool was = Checked;
-            Checked = postCollection[UniqueID] == Value;
+            Checked = postCollection[Name.Length == 0 ? UniqueID : Name] == Value;
             return was != Checked;
         }
     }
