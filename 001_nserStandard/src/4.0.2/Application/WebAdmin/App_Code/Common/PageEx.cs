@@ -2393,6 +2393,11 @@ public abstract class PageEx : System.Web.UI.Page, BRADATOR.IClientEventLogger
                 {
                     objCUCMAutoUpgradeMgr = (ICUCMAutoUpgradeMgr)(new CUCM6AutoUpgradeMgrClass());
                 }
+                else
+                {
+                    //No autoupgrade manager exists for this version.
+                    return tempRet;
+                }
                 DebugCode = 250;
                 tempRet = ((IEnvironmentSettingsMgr)m_BRADATORInit.SystemInitializerObj.EnvironmentSettingsMgr).GetUnsignedIntEnvSetting(CommonDefs.CALL_CONNECT_WEB_ADMIN_DEFAULTS + CommonDefs.REG_VAL_AUTOUPGRADE_RETRY_COUNT, out iRetryCount);
 
