@@ -870,7 +870,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
 
                 runStatus = 210;
                 pBRADATORSessCfgRqstObj.GetItemFromIndex("PropertyName", "PASSTHROUGH_PASSWORD", out pDataItem);
-                if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != txtPassword.Text && !txtPassword.Text.Equals("***************"))
+                if (((BRADATOR.IExtSourceProp)pDataItem).PropertyData != (txtPassword.Text.Equals("***************") ? (string)Session["PASSTHROUGH_PASSWORD"] : txtPassword.Text))
                 {
                     pExtSrcPropRqst.AddInfoItems(1);
                     pExtSrcPropRqst.Next();
