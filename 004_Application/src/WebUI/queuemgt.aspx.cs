@@ -1001,7 +1001,8 @@ public partial class queuemgt :  PageEx
 
                         nightServiceConfigMgr.NightServiceNumRule = true;
 
-                        retCode = nightServiceConfigMgr.UpdateNightServiceConfig();
+                        if (retCode == ReturnCodes.NoErrors)
+                            retCode = nightServiceConfigMgr.UpdateNightServiceConfig();
 						if (retCode != ReturnCodes.NoErrors)
 						{
 							if (this.m_BRADATORRequestMgr.LastError == ReturnCodes.NoErrors)
