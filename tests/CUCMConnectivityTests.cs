@@ -100,7 +100,9 @@ public class CUCMConnectivityTests
 		var b = LoggedIn("about.aspx");
 		try
 		{
-			Send(b, "btnUpdate", "cucm5.example.test", "8443", "axladmin5", "axlsecret5");
+			// tested with its password, which then comes back masked: Update saves the tested password
+			Assert.Contains("CUCM connection test succeeded", Send(b, "btnTest", "cucm5.example.test", "8443", "axladmin5", "axlsecret5").Text);
+			b.Post(P + "txtPassword", Mask, P + "btnUpdate", "x");
 			Assert.EndsWith("/cucmupgrade.aspx", b.Url);
 			string page = b.Text;
 			foreach (string step in new[] { "Update CUCM Version in Database Pending", "Update CUCM Source Type Pending", "Update CUCM Source Properties Pending", "Update CUCM Source Rules Pending", "Update CUCM Field Mappings Pending" })
@@ -126,6 +128,7 @@ public class CUCMConnectivityTests
 			DevicePagesTests.WaitContactSync(b);
 			b.LogOff();
 			b = LoggedIn("about.aspx");
+			Assert.Contains("CUCM connection test succeeded", Send(b, "btnTest", "cucm5.example.test", "8443", "axladmin5", Mask).Text);
 		}
 		finally
 		{
