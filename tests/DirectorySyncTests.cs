@@ -211,10 +211,8 @@ public class DirectorySyncTests
 		b.LogOff();
 	}
 
-	// A device synchronisation runs when synchronizeccm starts one (branch pages-F; until it is merged this test skips).
-	const string NeedsDeviceSync = null;
-
-	[Fact(Skip = NeedsDeviceSync)]
+	// A device synchronisation runs when synchronizeccm starts one.
+	[Fact]
 	public void EnablingContactSyncWhileADeviceSyncRunsIsRefused()
 	{
 		var b = Browser.LoggedIn(m_Site);
@@ -297,8 +295,7 @@ public class DirectorySyncTests
 	}
 
 	// LDAPDirConnectivity opens only with CUCM 4 recorded: ccmconnectivity saves the connection to the stand-in's CUCM 4
-	// and cucmupgrade records its version (both pages of helper E's branch; until they are merged these tests skip).
-	const string NeedsCucm4 = null;
+	// and cucmupgrade records its version.
 	const string Ldap = "LDAPDirConnectivity.aspx";
 
 	Browser SaveCucm(string host, string port, string user, string password)
@@ -339,7 +336,7 @@ public class DirectorySyncTests
 		return Submit(b, all.ToArray());
 	}
 
-	[Fact(Skip = NeedsCucm4)]
+	[Fact]
 	public void LdapSettingsShowWithThePasswordMasked()
 	{
 		var b = RecordCucm4();
@@ -362,7 +359,7 @@ public class DirectorySyncTests
 		}
 	}
 
-	[Fact(Skip = NeedsCucm4)]
+	[Fact]
 	public void PlatformOrSslChangeShowsThatChoicesDefaultsOrTheStoredValues()
 	{
 		var b = RecordCucm4();
@@ -386,7 +383,7 @@ public class DirectorySyncTests
 		}
 	}
 
-	[Fact(Skip = NeedsCucm4)]
+	[Fact]
 	public void ConnectionTestWithTheValuesOnScreenReportsSuccessOrTheBindOrSearchError()
 	{
 		var b = RecordCucm4();
@@ -411,7 +408,7 @@ public class DirectorySyncTests
 		}
 	}
 
-	[Fact(Skip = NeedsCucm4)]
+	[Fact]
 	public void SaveRewritesPropertiesMappingsAndRuleItemsAndTheSourceIsActiveAgain()
 	{
 		var b = RecordCucm4();
