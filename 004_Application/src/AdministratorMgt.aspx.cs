@@ -165,10 +165,10 @@ public partial class adminmgt : PageEx
         Int32 traceID = 101;
         BRADATOR.ReturnCodes rc = BRADATOR.ReturnCodes.WinSystemError;
         BRADATOR.ConfigurationRequestClass requestCfgEdit = null;
-        BRADATOR.IAgentDetails bradaTor_Skillgroup = null;
+        BRADATOR.IAgentDetails bradaTor_AgentDetails = null;
         BRADATOR.IDataItem bradaTor_DataItem = null;
-        BRADATOR.AgentDetailsRequestClass requestSGEdit = null;
-        BRADATOR.AgentDetailsClass skillgroup = null;
+        BRADATOR.AgentDetailsRequestClass requestAgentEdit = null;
+        BRADATOR.AgentDetailsClass agentDetails = null;
 
         string strPasswordInput = string.Empty;
 
@@ -205,7 +205,7 @@ public partial class adminmgt : PageEx
                     requestCfgEdit = new BRADATOR.ConfigurationRequestClass();
 
                     traceID = 140;
-                    requestSGEdit = new BRADATOR.AgentDetailsRequestClass();
+                    requestAgentEdit = new BRADATOR.AgentDetailsRequestClass();
 
                     // add an index on the AgentUniqueRef column so that the get AgentDetails later on will work
 
@@ -254,38 +254,38 @@ public partial class adminmgt : PageEx
                         }
 
                         traceID = 220;
-                        bradaTor_Skillgroup = (BRADATOR.IAgentDetails)bradaTor_DataItem;
+                        bradaTor_AgentDetails = (BRADATOR.IAgentDetails)bradaTor_DataItem;
 
                         traceID = 230;
-                        if (string.Compare(strPasswordInput, bradaTor_Skillgroup.Password, false) != 0)
+                        if (string.Compare(strPasswordInput, bradaTor_AgentDetails.Password, false) != 0)
                         {
                             SetErrorText(stringconstants.TEXT_INCORRECT_OLD_PASSWORD, true);
                             return BRADATOR.ReturnCodes.WinSystemError;
                         }
 
                         traceID = 240;
-                        requestSGEdit.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAgentUpdate;
+                        requestAgentEdit.RequestSubType = BRADATOR.RequestSubTypes.ReqSTypeAgentUpdate;
 
                         traceID = 250;
-                        skillgroup = (BRADATOR.AgentDetailsClass)requestSGEdit.RequestItem;
-                        rc = skillgroup.CopyFrom(bradaTor_DataItem.APIObject, BRADATOR.DataSourceTypes.AgentDetailsData);
+                        agentDetails = (BRADATOR.AgentDetailsClass)requestAgentEdit.RequestItem;
+                        rc = agentDetails.CopyFrom(bradaTor_DataItem.APIObject, BRADATOR.DataSourceTypes.AgentDetailsData);
 
                         traceID = 260;
                         if (!Reset == true)
                         {
-                            skillgroup.Password = txtNnewPassword.Text.ToUpper();
+                            agentDetails.Password = txtNnewPassword.Text.ToUpper();
 
                         }
                         else
                         {
-                            skillgroup.Password = "CALRANEX";
+                            agentDetails.Password = "CALRANEX";
                         }
 
                         traceID = 270;
-                        rc = m_BRADATORRequestMgr.ExecuteRequest(requestSGEdit);
+                        rc = m_BRADATORRequestMgr.ExecuteRequest(requestAgentEdit);
                         if (rc == BRADATOR.ReturnCodes.NoErrors)
                         {
-                            m_BRADATORRequestMgr.LoggedInAgent.Password = skillgroup.Password;
+                            m_BRADATORRequestMgr.LoggedInAgent.Password = agentDetails.Password;
                             base.SetStatusTxt(stringconstants.TEXT_UPDATE_COMPLETE);
                         }
                         else
@@ -311,10 +311,10 @@ public partial class adminmgt : PageEx
         }	// end of catch
         finally
         {
-            skillgroup = null;
-            bradaTor_Skillgroup = null;
+            agentDetails = null;
+            bradaTor_AgentDetails = null;
             bradaTor_DataItem = null;
-            requestSGEdit = null;
+            requestAgentEdit = null;
             requestCfgEdit = null;
         }	// end of finally
 
