@@ -154,10 +154,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
         ConfigurationRequestClass workrequest = null;
         PopulateDeviceGrid report_client = null;
         ITwoKeyCollection AllDevIndex = null;
-        IMultiKeyCollection mservers = null;
+        IMultiKeyCollection multiKeyDevIndex = null;
         IKeyManagerProvider kmanagerProvider = null;
         IKeyManager keymanager = null;
-        IMultiKeyInfoObject Datasent1 = null;
+        IMultiKeyInfoObject multiKeyResponse = null;
 
         try
         {
@@ -191,10 +191,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     loc = 180;
                     RetCode = AllDevIndex.SetKeys("DeviceType", "DeviceIdentifier", keymanager);
                     RetCode = ((IBaseAutoObject)AllDevIndex).InitializeObject(); 
-                    mservers = (IMultiKeyCollection)AllDevIndex;
+                    multiKeyDevIndex = (IMultiKeyCollection)AllDevIndex;
                     loc = 190;
-                    Datasent1 = (IMultiKeyInfoObject)workrequest.Response;
-                    Datasent1.MultiKeyObj = mservers;
+                    multiKeyResponse = (IMultiKeyInfoObject)workrequest.Response;
+                    multiKeyResponse.MultiKeyObj = multiKeyDevIndex;
                     loc = 200;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)workrequest);
 
@@ -223,7 +223,7 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                         
                         loc = 280;
                         RetCode = ((ICollection)AllDevIndex).Clear();
-                        Datasent1.MultiKeyObj =null;
+                        multiKeyResponse.MultiKeyObj =null;
                     }
                     else
                     {
