@@ -278,7 +278,7 @@ public partial class adminmgt : PageEx
                         }
                         else
                         {
-                            agentDetails.Password = "CALRANEX";
+                            agentDetails.Password = System.Configuration.ConfigurationManager.AppSettings["DefaultAdminPassword"];
                         }
 
                         traceID = 270;
