@@ -422,6 +422,13 @@ public class DirectorySyncTests
 			Assert.Equal(new[] { "AD", "389", "2", "dc=example,dc=test", "contact" },
 				new[] { Get(b, "ddl_DirPlatform"), Get(b, "txtHostPort"), Get(b, "ddl_ProtocolVersion"), Get(b, "txtBaseDN"), Get(b, "txtObjectClass") });
 			Assert.Equal("on", Get(b.Get("ccmsynchroniztion.aspx"), "chkEenableContactSync"));
+
+			// A save while a contact sync runs is refused, and the session's write lock is free again.
+			DevicePagesTests.StartSync(b);
+			DevicePagesTests.CompletedReport(b);
+			Assert.Contains("A contact synchronisation is in progress", SubmitLdap(b.Get(Ldap), P + "btnUpdate", "x").Text);
+			Assert.DoesNotContain("Lock failure", b.Get(Ldap).Text);
+			System.Threading.Thread.Sleep(4500);	// the contact sync ends before the settings are put back
 		}
 		finally
 		{

@@ -766,6 +766,7 @@ public class LDAPDirConnectivity : PageEx, System.Web.SessionState.IRequiresSess
             if (retVal != BRADATOR.ReturnCodes.NoErrors)
             {
                 this.SetStatusTxtCommonMgrErrors();
+                UnlockWriteNHeartbeat(Lock);
                 return BRADATOR.ReturnCodes.ErrAlreadyReported;
             }
 
