@@ -371,7 +371,10 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
                     loc = 700;
                     RetCode = m_BRADATORRequestMgr.ExecuteRequest((IRequest)AXLCUCMreq);
                     if (RetCode == ReturnCodes.NoErrors)
+                    {
+                        BeActive = false; // the server re-activates the source when the sync ends
                         SetStatusTxt(stringconstants.TEXT_CUCM_SYNC_INITIALIZED);
+                    }
                     else
                     {
                         SetStatusTxtCommonMgrErrors();
@@ -382,6 +385,11 @@ public partial class synchronizeccm : PageEx, System.Web.SessionState.IRequiresS
             }
             finally
             {
+                if (BeActive)
+                {
+                    EnableCUCMSource(false);
+                }
+
                 UnlockWriteNHeartbeat(Lock);
             }
         }
